@@ -1,0 +1,1177 @@
+internal partial class Module1
+{
+internal static unsafe bool gfj(std.hs* a, std.hs* _Right)
+{
+// Comparing iterators that are unbound, or bound to different containers, calls the
+// invalid-parameter handler before the pointer test.
+uint  container;
+ int  hasContainer;
+container = (uint)((int)a->_Mydata);
+if (container == 0) {
+hasContainer = 0;
+} else {
+hasContainer = 1;
+}if (hasContainer == 0 || container != (uint)((int)_Right->_Mydata))
+{
+_invalid_parameter_noinfo();
+}return a->_Myptr != _Right->_Myptr;
+}
+internal static unsafe void gfk(std.bp* a)
+{
+delete((void*)a->_Ptr);
+}
+internal static unsafe void gfl(std.ik* a)
+{
+delete((void*)a->_Ptr);
+}
+internal static unsafe void gfm(std.im* a)
+{
+delete((void*)a->_Ptr);
+}
+internal static unsafe global::PlayerInfo** gfs(std.ig* a, global::PlayerInfo** _Ptr, uint _Count, global::PlayerInfo** _Val)
+{
+global::PlayerInfo** _Result;
+uint _Oldcount=_Count;
+_Result = _Ptr;
+if(0U<_Count)
+{
+// Writes the pointer in *_Val into _Count consecutive 4-byte slots and returns the end of the
+// filled range. A count of 0 writes nothing and returns _Ptr.
+do
+{
+*(int*)_Result = *(int*)_Val;
+ _Oldcount--;
+_Result = (global::PlayerInfo**)((int)_Result+4);
+} while (0U<_Oldcount);
+}return (global::PlayerInfo**)((int)((uint)(_Count*4))+(int)_Ptr);
+}
+internal static unsafe void gfw(std.ij* a, global::BrickInfo* _Ptr, uint __unnamed001)
+{
+delete((void*)_Ptr);
+}
+internal static unsafe void gga(std.il* a, global::PlayerInfo** _Ptr, uint __unnamed001)
+{
+delete((void*)_Ptr);
+}
+internal static unsafe global::PlayerInfo** ggl(std.ig* a, global::PlayerInfo** _First, global::PlayerInfo** _Last, global::PlayerInfo** _Ptr)
+{
+int _Count_bytes;
+uint _Count;
+// The range holds 4-byte pointers, so the byte difference shifted right by 2 gives the element
+// count. The copy runs forward, and the method returns the end of the destination.
+_Count = ((uint)((int)_Last-(int)_First)>>2);
+_Count_bytes = (int)(_Count*4);
+int _Ptr2 = _Count_bytes+(int)_Ptr;
+if(0U<_Count)
+{
+memmove_s((void*)_Ptr,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
+}return (global::PlayerInfo**)(_Ptr2);
+}
+internal static unsafe global::PlayerInfo** ggm(global::PlayerInfo** _First, global::PlayerInfo** _Last, global::PlayerInfo** _Dest)
+{
+int _Count_bytes;
+global::PlayerInfo** _Result;
+int _Count;
+_Count = (int)((int)((uint)((int)((int)_Last-(int)_First))>>2));
+_Count_bytes = _Count*4;
+// Copies the range so that it ends at _Dest and returns its new start. memmove_s allows the source
+// and destination to overlap.
+_Result = (global::PlayerInfo**)((int)_Dest-_Count_bytes);
+if(0<_Count)
+{
+memmove_s((void*)_Result,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
+}return _Result;
+}
+internal static unsafe void ghd(global::RadioButton* a, global::JRenderer* renderer)
+{
+global::JQuad* quad;
+if (a->mIsChecked)
+{
+quad = a->mCheckedQuad;
+}
+else {
+quad = a->mUncheckedQuad;
+}if ((((int)quad)!=0) && a->isVisible)
+{
+iki(renderer,quad,a->mX,a->mY,0.0F,1.0F,1.0F);
+}
+}
+internal static unsafe HandleResultType ghe(global::RadioButton* a, global::JTouch* touch)
+{
+// Any result other than EAT from the base button is reported as NONE.
+if (ffq((global::BaseButton*)a,touch)!=HandleResultType.HANDLE_EAT)
+{
+return HandleResultType.HANDLE_NONE;
+}
+return HandleResultType.HANDLE_EAT;
+}
+internal static unsafe void ghi(global::ScrollBar* a, global::JRenderer* renderer)
+{
+global::JQuad* quad;
+global::JQuad* thumbQuad;
+float thumbPosition;
+quad = a->mBar;
+if ((((int)quad)!=0) && a->isVisible)
+{
+iki(renderer,quad,a->mX,a->mY,0.0F,1.0F,1.0F);
+}
+if (a->isVisible)
+{
+thumbQuad = a->mThumb;
+if (thumbQuad!=null)
+{
+thumbPosition = ghp(a,a->mValue);
+switch(a->mMode)
+{
+case global::ScrollMode.SM_VERTICAL:
+{
+iki(renderer,thumbQuad,a->mX,(float)((double)a->mY+(double)thumbPosition),0.0F,1.0F,1.0F);
+break;
+}
+case global::ScrollMode.SM_HORIZONTAL:
+{
+iki(renderer,thumbQuad,(float)((double)a->mX+(double)thumbPosition),a->mY,0.0F,1.0F,1.0F);
+break;
+}
+}
+}
+}
+}
+internal static unsafe HandleResultType ghj(global::ScrollBar* a, global::JTouch* touch)
+{
+// A scroll only starts when the base button claims the touch. The later move and up handlers then
+// always update and consume it.
+if (ffq((global::BaseButton*)a,touch)==HandleResultType.HANDLE_EAT)
+{
+ghn(a,touch->mX,touch->mY);
+return HandleResultType.HANDLE_EAT;
+}
+else {
+return HandleResultType.HANDLE_NONE;
+}
+}
+internal static unsafe HandleResultType ghk(global::ScrollBar* a, global::JTouch* touch)
+{
+ghn(a,touch->mX,touch->mY);
+return HandleResultType.HANDLE_EAT;
+}
+internal static unsafe HandleResultType ghl(global::ScrollBar* a, global::JTouch* touch)
+{
+ghn(a,touch->mX,touch->mY);
+return HandleResultType.HANDLE_EAT;
+}
+internal static unsafe float gho(global::ScrollBar* a, float posi)
+{
+float result;
+// Maps a thumb offset to a value and clamps it to [min, max]. For example, scroll height 200,
+// thumb 20, range 0..100 and posi 90 give 90/180*100 = 50.
+result = (float)((float)(posi/((double)a->mScrollHeight-(double)a->mThumbHeight))*((double)a->mMaxValue-(double)a->mMinValue)+a->mMinValue);
+if ((double)result<(double)a->mMinValue)
+{
+result = a->mMinValue;
+}
+if ((double)result>(double)a->mMaxValue)
+{
+result = a->mMaxValue;
+}
+return result;
+}
+internal static unsafe float ghp(global::ScrollBar* a, float v)
+{
+// Maps the current value back to a thumb offset within [0, scrollHeight - thumbHeight].
+return (float)((float)(((double)a->mValue-(double)a->mMinValue)/((double)a->mMaxValue-(double)a->mMinValue))*((double)a->mScrollHeight-(double)a->mThumbHeight));
+}
+internal static unsafe global::AimType gik(global::WeaponBase* a)
+{
+return a->mAimType;
+}
+internal static unsafe int gil(global::WeaponBase* a)
+{
+return a->mNumBullet;
+}
+internal static unsafe float gim(global::WeaponBase* a)
+{
+return a->mReloadTime;
+}
+internal static unsafe float gin(global::WeaponBase* a)
+{
+return a->mWaitTimeAfterAttack;
+}
+internal static unsafe float gio(global::WeaponBase* a)
+{
+return a->mWaitTimeBeforeRepeat;
+}
+internal static unsafe float gip(global::WeaponBase* a)
+{
+return a->mRepeatDelay;
+}
+internal static unsafe int giq(global::WeaponBase* a)
+{
+return a->mFreeMaxAmmo;
+}
+internal static unsafe int gir(global::WeaponBase* a)
+{
+return a->mFreeInitAmmo;
+}
+internal static unsafe global::SoundType gis(global::WeaponBase* a)
+{
+return a->mFireSound;
+}
+internal static unsafe global::SoundType git(global::WeaponBase* a)
+{
+return a->mReloadSound;
+}
+internal static unsafe int giu(global::WeaponBase* a)
+{
+return a->mTickTime;
+}
+internal static unsafe std.jj.iterator* gjk(std.jj* a, std.jj.iterator* b)
+{
+b->_Myptr=a->_Myhead;
+b->_Ptr=a->_Myproxy;
+return b;
+}
+internal static unsafe void gjm(std.jm* a)
+{
+jcl(&a->_Myval);
+}
+internal static unsafe void gjn(std.jn* a)
+{
+delete((void*)a->_Ptr);
+}
+internal static unsafe std.ah* gjo(std.jo._Node* _Pnode)
+{
+return (std.ah*)&_Pnode->_Myval;
+}
+internal static unsafe bool gjr(std.jk* a, std.ah* _Left, std.ah* _Right)
+{
+return jcy(_Left,_Right);
+}
+internal static unsafe bool gjs(std.jj.const_iterator* a, std.jj.const_iterator* _Right)
+{
+uint  container;
+ int  hasContainer;
+// Same container check as gfj, applied to tree iterators before testing equality.
+container = (uint)(a->_Ptr);
+if (container == 0) {
+hasContainer = 0;
+} else {
+hasContainer = 1;
+}if (hasContainer == 0 || container != (uint)(_Right->_Ptr))
+{
+_invalid_parameter_noinfo();
+}return a->_Myptr == _Right->_Myptr;
+}
+internal static unsafe std.jo._Node* gjt(std.jj.const_iterator* a)
+{
+return a->_Myptr;
+}
+internal static unsafe sbyte* gju(std.jo._Node* _Pnode)
+{
+return &_Pnode->mIsNil;
+}
+internal static unsafe std.jo._Node** gjv(std.jo._Node* _Pnode)
+{
+return (std.jo._Node**)_Pnode;
+}
+internal static unsafe std.jo._Node** gjw(std.jo._Node* _Pnode)
+{
+return (std.jo._Node**)&_Pnode->_Parent;
+}
+internal static unsafe std.jo._Node** gjx(std.jo._Node* _Pnode)
+{
+return (std.jo._Node**)&_Pnode->_Right;
+}
+internal static unsafe std.jo._Node** gkb(std.jj* a)
+{
+return (std.jo._Node**)&a->_Myhead->_Right;
+}
+internal static unsafe std.ah* gkc(std.jm* _Val)
+{
+return (std.ah*)_Val;
+}
+internal static unsafe void gkd(std.jq* a, std.jo._Node* _Ptr, uint __unnamed001)
+{
+delete((void*)_Ptr);
+}
+internal static unsafe std.jj.const_iterator* gke(std.jj.const_iterator* a)
+{
+gkm(a);
+return a;
+}
+internal static unsafe std.jj.const_iterator* gkf(std.jj.const_iterator* a)
+{
+gkl(a);
+return a;
+}
+internal static unsafe sbyte* gkg(std.jo._Node* _Pnode)
+{
+// Fixed byte offset 44 within the node.
+return (sbyte*)((int)_Pnode+44);
+}
+internal static unsafe std.jo._Node** gki(std.jj* a)
+{
+return (std.jo._Node**)&a->_Myhead->_Parent;
+}
+internal static unsafe void gkn(std.jj* a, std.jo._Node* _Rootnode)
+{
+// The right subtree is freed recursively and the left spine iteratively. The walk stops at the nil
+// sentinel, which is never freed here.
+std.jo._Node* _Pnode;
+_Pnode = _Rootnode;
+if ((byte)(_Rootnode->mIsNil) == 0)
+{
+do
+{
+gkn(a,_Rootnode->_Right);
+_Pnode = _Pnode->_Left;
+// The left child was read into _Pnode before this node is destroyed and deleted.
+jcl((std.ah*)&_Rootnode->_Myval);
+delete((void*)_Rootnode);
+_Rootnode = _Pnode;
+} while ((byte)(_Pnode->mIsNil) == 0);
+}
+}
+internal static unsafe void gkq(std.jq* a, std.jo._Node* _Ptr)
+{
+jcl((std.ah*)&_Ptr->_Myval);
+}
+internal static unsafe void gkx(global::DialogBase* a)
+{
+hgc((global::ViewBase*)a);
+}
+internal static unsafe void gky(global::DialogBase* a, float dt)
+{
+hgf((global::ViewBase*)a,dt);
+}
+internal static unsafe void gle(std.jw* a)
+{
+delete((void*)a->_Mylast);
+}
+internal static unsafe void glg(std.jt* a)
+{
+std.ah* _Pnode;
+std.ah* _Last;
+uint _Ptr;
+// Destroys each 28-byte element and frees the block. The three pointers are reset even when
+// nothing was allocated, which leaves the vector empty.
+_Ptr = a->_Myfirst;
+if(0U!=_Ptr)
+{
+_Last = (std.ah*)a->_Mylast;
+_Pnode = (std.ah*)_Ptr;
+if ((int)_Pnode!=(int)_Last)
+{
+do
+{
+jcl(_Pnode);
+_Pnode = (std.ah*)((int)_Pnode+28);
+} while ((int)_Pnode!=(int)_Last);
+}delete((void*)a->_Myfirst);
+}a->_Myfirst = 0;
+a->_Mylast = 0;
+a->_Myend = 0;
+}
+internal static unsafe void gli(std.jv* a, std.ah* _Ptr, uint __unnamed001)
+{
+delete((void*)_Ptr);
+}
+internal static unsafe void glk(std.jt* a, std.ah* _First, std.ah* _Last)
+{
+std.ah* _Pnode;
+_Pnode = _First;
+if ((int)_First!=(int)_Last)
+{
+do
+{
+jcl(_Pnode);
+_Pnode = (std.ah*)((int)_Pnode+28);
+} while ((int)_Pnode!=(int)_Last);
+}
+}
+internal static unsafe std.ah* glq(std.ah* _First, std.ah* _Last, std.ah* _Dest)
+{
+std.ah* _Result;
+std.ah* _Fnext;
+std.ah* _Fprev;
+// Elements are 28 bytes. Copying starts from the last element and moves backward, so the
+// destination may overlap the tail of the source. The return value is _Dest minus count*28.
+_Result = (std.ah*)((int)_Dest-((uint)((int)((int)_Last-(int)_First))/28*28));
+_Fnext = _Last;
+if ((int)_First!=(int)_Last)
+{
+// Holds the distance from the source to the destination, so _Fprev+_Fnext addresses the matching
+// destination slot.
+_Fprev = (std.ah*)((int)_Dest-(int)_Last);
+do
+{
+_Fnext = (std.ah*)((int)_Fnext-28);
+jdc((std.ah*)((int)_Fprev+(int)_Fnext),_Fnext);
+} while ((int)_Fnext!=(int)_First);
+}return _Result;
+}
+internal static unsafe void gls(std.jv* a, std.ah* _Ptr, std.ah* _Val)
+{
+std.ah* _Cleanup;
+ void*  _Second;
+_Second = _Ptr;
+_Cleanup = _Ptr;
+bool  _Constructed = false;
+// If the copy construction throws, the finally block frees the storage, so a failed construct does
+// not leak.
+try{
+if (_Ptr!=null)
+{
+jck(_Ptr,_Val);
+}
+_Constructed = true;
+} finally {
+if (!_Constructed) {
+delete((void*)_Cleanup,_Second);
+}}
+}
+internal static unsafe bool gly(global::Editor* a)
+{
+// The editor's own setup runs only after the base view initialises. The select mode is set before
+// the grid points are passed to gmb.
+if (hgb((global::ViewBase*)a))
+{
+glz(a);
+gmc(a);
+gmw(a,global::EditMode.kEM_SELECT);
+gma(a);
+gmb(a,jcm((std.ah*)&a->mEditGridPoints));
+gnn(a);
+return true;
+}
+else {
+return false;
+}
+}
+internal static unsafe void gmf(global::Editor* a)
+{
+global::JRenderer* renderer;
+renderer = ijw();
+// The 480x320 background quad is filled with the tint while the transform is reset. White is
+// restored before the world is scaled by the camera ratio and translated.
+ijz(renderer);
+ikg(renderer);
+glColor4f(0.7921569F,0.8392157F,1.1184211F,1.0F);
+ika(renderer,0,0,480,320);
+ikg(renderer);
+glColor4f(1.0F,1.0F,1.0F,1.0F);
+ikg(renderer);
+ijy(renderer,a->mCameraRatio);
+glTranslatef((float)((double)a->mCamera.mRoundedScreenWidth-(double)a->mCamera.mOffsetWidth),-(float)((double)a->mCamera.mRoundedScreenHeight-(double)a->mCamera.mOffsetHeight),0.0F);
+gmg(a,renderer);
+gmh(a,renderer);
+gnu(a,renderer);
+if (a->mDragging)
+{
+gnv(a,renderer);
+}
+gmj(a,renderer);
+// The transform is reset before gmk, so the overlay is drawn without the camera scale or offset.
+ijz(renderer);
+gmk(a,renderer);
+if (a->mSelecting)
+{
+gnr(a,renderer);
+}
+}
+internal static unsafe void gmm(global::Editor* a, float x, float y)
+{
+float  ix;
+float  iy;
+if (a->mSelecting)
+{
+gnq(a,x,y);
+}
+else {
+global::BaseButton* button;
+button = gml(a,x,y);
+a->mSelectedButton = button;
+if (button==null)
+{
+ix = (float)((((double)x-(double)a->mCamera.mRoundedScreenWidth)/a->mCamera.mRatio+a->mCamera.mOffsetWidth)/100.0);
+iy = (float)((((double)y-(double)a->mCamera.mRoundedScreenHeight)/a->mCamera.mRatio+a->mCamera.mOffsetHeight)/100.0);
+a->mInitMoveX = x;
+a->mInitMoveY = y;
+a->mIsMove = true;
+a->mIsScale = false;
+// Mode 0 has no case here, so a press in that mode only records the start point for panning in
+// gmn. Modes 12 and 13 place characters on press only; dragging does not repeat them.
+switch(a->mSelectedMode)
+{
+case 1:
+{
+gnf(a,ix,iy);
+return;
+}
+case 2:
+{
+gmz(a,ix,iy,0);
+gna(a,ix,iy,0);
+return;
+}
+case 3:
+{
+gmx(a,ix,iy,global::BrickType.BT_RELOAD);
+return;
+}
+case 4:
+{
+gmx(a,ix,iy,global::BrickType.BT_NORMAL);
+return;
+}
+case 5:
+{
+gmx(a,ix,iy,global::BrickType.BT_SLOPE);
+return;
+}
+case 6:
+{
+gmx(a,ix,iy,global::BrickType.BT_HALF);
+return;
+}
+case 7:
+{
+gmx(a,ix,iy,global::BrickType.BT_CORNER);
+return;
+}
+case 8:
+{
+gmx(a,ix,iy,global::BrickType.BT_SPIKE);
+return;
+}
+case 9:
+{
+gmx(a,ix,iy,global::BrickType.BT_START);
+return;
+}
+case 10:
+{
+gmx(a,ix,iy,global::BrickType.BT_CHECKPOINT);
+return;
+}
+case 11:
+{
+gmx(a,ix,iy,global::BrickType.BT_RAIL);
+return;
+}
+case 12:
+{
+gnc(a,ix,iy,global::CharacterType.CHARACTER_REMOVABLE);
+return;
+}
+case 13:
+{
+gnc(a,ix,iy,global::CharacterType.CHARACTER_EXPLOSIVE);
+return;
+}
+}
+}
+}
+}
+internal static unsafe void gmn(global::Editor* a, float x, float y)
+{
+if (!a->mSelecting && a->mIsMove)
+{
+// Any drag with the move flag set marks the gesture as a scale/drag, whatever the mode.
+a->mIsScale = true;
+global::Camera* camera;
+camera = &a->mCamera;
+float  ix;
+float  iy;
+ix = (float)((((double)x-(double)camera->mRoundedScreenWidth)/camera->mRatio+camera->mOffsetWidth)/100.0);
+iy = (float)((((double)y-(double)camera->mRoundedScreenHeight)/camera->mRatio+camera->mOffsetHeight)/100.0);
+switch(a->mSelectedMode)
+{
+case 0:
+{
+// The pan uses the delta since the last move, and the start point is then reset, so each move
+// applies only its own increment.
+fqz(camera,(float)((double)x-(double)a->mInitMoveX),(float)((double)y-(double)a->mInitMoveY));
+a->mInitMoveX = x;
+a->mInitMoveY = y;
+return;
+}
+case 1:
+{
+gng(a,ix,iy);
+return;
+}
+case 2:
+{
+gmz(a,ix,iy,0);
+gna(a,ix,iy,0);
+return;
+}
+case 3:
+{
+gmx(a,ix,iy,global::BrickType.BT_RELOAD);
+return;
+}
+case 4:
+{
+gmx(a,ix,iy,global::BrickType.BT_NORMAL);
+return;
+}
+case 5:
+{
+gmx(a,ix,iy,global::BrickType.BT_SLOPE);
+return;
+}
+case 6:
+{
+gmx(a,ix,iy,global::BrickType.BT_HALF);
+return;
+}
+case 7:
+{
+gmx(a,ix,iy,global::BrickType.BT_CORNER);
+return;
+}
+case 8:
+{
+gmx(a,ix,iy,global::BrickType.BT_SPIKE);
+return;
+}
+case 9:
+{
+gmx(a,ix,iy,global::BrickType.BT_START);
+return;
+}
+case 10:
+{
+gmx(a,ix,iy,global::BrickType.BT_CHECKPOINT);
+return;
+}
+case 11:
+{
+gmx(a,ix,iy,global::BrickType.BT_RAIL);
+return;
+}
+}
+}
+}
+internal static unsafe bool _CompareBrickInfoByCheckPointIndex_(global::BrickInfo* brick1, global::BrickInfo* brick2)
+{
+return brick1->mCheckPointIndex < brick2->mCheckPointIndex;
+}
+internal static unsafe void gmr(global::Editor* a, float x, float y, float z)
+{
+}
+internal static unsafe void gms(global::Editor* a)
+{
+global::Camera* camera;
+camera = &a->mCamera;
+// Clears any pending camera motion and pins the bounds to the current offset.
+camera->mInited = 1;
+camera->mMoveWidth = 0.0F;
+camera->mMoveHeight = 0.0F;
+camera->mBoundsLeft = camera->mOffsetWidth;
+camera->mBoundsTop = camera->mOffsetHeight;
+}
+internal static unsafe void gmt(global::Editor* a)
+{
+float  newRatio;
+global::Camera* camera;
+camera = &a->mCamera;
+// Zoom in steps by 0.1 and is capped at 1.0. Zoom out in gmu has a floor of 0.41. frc runs after
+// every change so the camera recomputes from the new ratio.
+newRatio = (float)((float)camera->mRatio+0.10000000149011612);
+if ((double)newRatio>1.0)
+{
+newRatio = (float)(1.0);
+}
+camera->mRatio = (float)(newRatio);
+frc(camera);
+}
+internal static unsafe void gmu(global::Editor* a)
+{
+float  newRatio;
+global::Camera* camera;
+camera = &a->mCamera;
+newRatio = (float)((float)camera->mRatio-0.10000000149011612);
+// The floor of 0.41 stops the ratio from reaching zero, which the screen-to-world division relies
+// on.
+if ((double)newRatio<0.40999999642372131)
+{
+newRatio = (float)(0.40999999642372131);
+}
+camera->mRatio = (float)(newRatio);
+frc(camera);
+}
+internal static unsafe void gnf(global::Editor* a, float pX, float pY)
+{
+int  iy;
+int  ix;
+float  roundY;
+float  roundX;
+float  scaledX;
+float  scaledY;
+scaledX = (float)((double)pX*100.0*0.03125);
+scaledY = (float)((double)pY*100.0*0.03125);
+if (pX>0.0F)
+{
+roundX = 0.5F;
+} else {
+roundX = -0.5F;
+}
+if (pY>0.0F)
+{
+roundY = 0.5F;
+} else {
+roundY = -0.5F;
+}
+ix = (int)(double)((float)((float)((double)scaledX+(double)roundX)));
+iy = (int)(double)((float)((float)((double)scaledY+(double)roundY)));
+// Columns are clamped to [-50, 50] and rows to [-20, 20], so a touch outside the grid acts on the
+// nearest edge cell.
+if (ix<-50)
+{
+ix = -50;
+} else if (ix>50)
+{
+ix = 50;
+}if (iy<-20)
+{
+iy = -20;
+} else if (iy>20)
+{
+iy = 20;
+}a->mMinBrickInfo = gmy(a,ix,iy,0);
+a->mMinCharInfo = gnb(a,ix,iy,0);
+}
+internal static unsafe bool gni(global::Editor* a, float pX, float pY)
+{
+bool result;
+global::BrickInfo* brickInfo;
+int ix, iy;
+int newBrickType;
+float  roundY;
+float  roundX;
+float  scaledX;
+float  scaledY;
+result = true;
+// Same snapping and clamping as gnf: 100/32 scale, rounding half away from zero, columns in [-50,
+// 50] and rows in [-20, 20].
+scaledX = (float)((double)pX*100.0*0.03125);
+scaledY = (float)((double)pY*100.0*0.03125);
+if (pX>0.0F)
+{
+roundX = 0.5F;
+} else {
+roundX = -0.5F;
+}
+if (pY>0.0F)
+{
+roundY = 0.5F;
+} else {
+roundY = -0.5F;
+}
+ix = (int)(double)((float)((float)((double)scaledX+(double)roundX)));
+iy = (int)(double)((float)((float)((double)scaledY+(double)roundY)));
+if (ix<-50)
+{
+ix = -50;
+} else if (ix>50)
+{
+ix = 50;
+}if (iy<-20)
+{
+iy = -20;
+} else if (iy>20)
+{
+iy = 20;
+}brickInfo = gmy(a,ix,iy,0);
+if (brickInfo==null)
+{
+result = false;
+} else {
+newBrickType = brickInfo->mBrickType;
+switch (newBrickType) {
+case 0:
+{
+brickInfo->mBrickType = (int)(10);
+return result;
+}
+case 1:
+{
+brickInfo->mBrickType = (int)(11);
+return result;
+}
+case 2:
+{
+brickInfo->mBrickType = (int)(12);
+return result;
+}
+case 3:
+{
+return result;
+}
+case 4:
+{
+brickInfo->mBrickType = (int)(13);
+return result;
+}
+case 5:
+{
+return result;
+}
+case 6:
+{
+brickInfo->mBrickType = (int)(14);
+return result;
+}
+case 7:
+{
+brickInfo->mBrickType = (int)(15);
+return result;
+}
+case 8:
+{
+brickInfo->mBrickType = (int)(16);
+return result;
+}
+case 9:
+{
+brickInfo->mBrickType = (int)(17);
+return result;
+}
+case 10:
+{
+brickInfo->mBrickType = (int)(6);
+return result;
+}
+case 11:
+{
+brickInfo->mBrickType = (int)(7);
+return result;
+}
+case 12:
+{
+brickInfo->mBrickType = (int)(8);
+return result;
+}
+case 13:
+{
+brickInfo->mBrickType = (int)(9);
+return result;
+}
+case 14:
+{
+brickInfo->mBrickType = (int)(0);
+return result;
+}
+case 15:
+{
+brickInfo->mBrickType = (int)(1);
+return result;
+}
+case 16:
+{
+brickInfo->mBrickType = (int)(2);
+return result;
+}
+case 17:
+{
+brickInfo->mBrickType = (int)(4);
+return result;
+}
+case 18:
+{
+return result;
+}
+case 19:
+{
+return result;
+}
+// Types 20 to 32 step up by one, and 33 wraps back to 20, so this range forms its own loop of 14
+// types.
+case 20:
+case 21:
+case 22:
+case 23:
+case 24:
+case 25:
+case 26:
+case 27:
+case 28:
+case 29:
+case 30:
+// The cycle for a brick that exists: 0→10→6→14→0, 1→11→7→15→1, 2→12→8→16→2 and 4→13→9→17→4; types
+// 3, 5, 18 and 19 stay as they are. The method returns false only when no brick sits at the cell.
+case 31:
+case 32:
+{
+brickInfo->mBrickType = (int)((uint)((int)brickInfo->mBrickType+1));
+return result;
+}
+case 33:
+{
+brickInfo->mBrickType = (int)(20);
+return result;
+}
+}
+}
+return result;
+}
+internal static unsafe bool gnj(global::Editor* a, float pX, float pY)
+{
+global::CharacterInfo* charInfo;
+int ix;
+int iy;
+float  scaledX;
+float  roundY;
+float  roundX;
+float  scaledY;
+int  railBrickIndex;
+int  nextRailBrickIndex;
+// Same snapping and clamping as gnf. The touched character's rail index then advances by one.
+scaledX = (float)((double)pX*100.0*0.03125);
+scaledY = (float)((double)pY*100.0*0.03125);
+if (pX>0.0F)
+{
+roundX = 0.5F;
+} else {
+roundX = -0.5F;
+}
+if (pY>0.0F)
+{
+roundY = 0.5F;
+} else {
+roundY = -0.5F;
+}
+ix = (int)(double)((float)((float)((double)scaledX+(double)roundX)));
+iy = (int)(double)((float)((float)((double)scaledY+(double)roundY)));
+if (ix<-50)
+{
+ix = -50;
+} else if (ix>50)
+{
+ix = 50;
+}if (iy<-20)
+{
+iy = -20;
+} else if (iy>20)
+{
+iy = 20;
+}charInfo = gnb(a,ix,iy,0);
+if (charInfo!=null)
+{
+railBrickIndex = charInfo->mRailBrickIndex;
+nextRailBrickIndex = 1+railBrickIndex;
+charInfo->mRailBrickIndex = (int)(nextRailBrickIndex);
+// The index may equal gns(a) and only wraps to 0 once it goes past it, so the cycle covers
+// 0..gns(a) inclusive.
+if ((int)nextRailBrickIndex>gns(a))
+{
+charInfo->mRailBrickIndex = (int)(0);
+}return true;
+}
+else {
+return false;
+}
+}
+/// <summary>
+/// Scans the checkpoint's column upward and downward and stops before the first brick of type 3 or
+/// at the grid edge (±20). If the start row itself holds a type-3 brick, minRow and maxRow are left
+/// as the caller passed them.
+/// </summary>
+internal static unsafe void gnw(global::Editor* a, global::BrickInfo* checkPointBrickInfo, int* minRow, int* maxRow)
+{
+global::BrickInfo* brickInfo;
+int col;
+int startRow;
+int row;
+col = checkPointBrickInfo->mCol;
+startRow = checkPointBrickInfo->mRow;
+row = startRow;
+if (startRow>=-20)
+{
+do
+{
+brickInfo = gmy(a,col,row,0);
+if (brickInfo!=null && (int)(brickInfo->mBrickType)==3)
+{
+break;
+}
+*minRow = row;
+row = row-1;
+} while (row>=-20);
+}
+row = startRow;
+if (startRow<=20)
+{
+do
+{
+brickInfo = gmy(a,col,row,0);
+if (brickInfo!=null && (int)(brickInfo->mBrickType)==3)
+{
+break;
+}
+*maxRow = row;
+row = row+1;
+} while (row<=20);
+}
+}
+internal static unsafe bool goj(std.kd* a, std.kd* _Right)
+{
+uint  container;
+ int  hasContainer;
+container = (uint)((int)a->_Mydata);
+if (container == 0) {
+hasContainer = 0;
+} else {
+hasContainer = 1;
+}if (hasContainer == 0 || container != (uint)((int)_Right->_Mydata))
+{
+_invalid_parameter_noinfo();
+}return a->_Myptr != _Right->_Myptr;
+}
+internal static unsafe void goo(std.km* a)
+{
+delete((void*)a->_Ptr);
+}
+internal static unsafe void gop(std.ko* a)
+{
+delete((void*)a->_Ptr);
+}
+internal static unsafe void goq(std.ks* a)
+{
+delete((void*)a->_Ptr);
+}
+internal static unsafe global::BaseButton** got(std.kg* a, global::BaseButton** _Ptr, uint _Count, global::BaseButton** _Val)
+{
+global::BaseButton** _Result;
+uint _Oldcount=_Count;
+_Result = _Ptr;
+if(0U<_Count)
+{
+do
+{
+*(int*)_Result = *(int*)_Val;
+ _Oldcount--;
+_Result = (global::BaseButton**)((int)_Result+4);
+} while (0U<_Oldcount);
+}return (global::BaseButton**)((int)((uint)(_Count*4))+(int)_Ptr);
+}
+internal static unsafe void gov(std.ki* a, global::ih* _First, global::ih* _Last)
+{
+gqc(_First,_Last,(std.kn*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
+}
+internal static unsafe void gow(std.ki* a)
+{
+uint _Last;
+uint _Ptr;
+// Destroys the elements through the allocator and frees the block. The pointers are then zeroed in
+// every case.
+_Ptr = a->_Myfirst;
+if(0U!=_Ptr)
+{
+_Last = a->_Mylast;
+gqc((global::ih*)_Ptr,(global::ih*)_Last,(std.kn*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
+delete((void*)a->_Myfirst);
+}a->_Myfirst = 0U;
+a->_Mylast = 0U;
+a->_Myend = 0U;
+}
+internal static unsafe global::BrickInfo** gpa(std.kf* a, global::BrickInfo** _Ptr, uint _Count, global::BrickInfo** _Val)
+{
+global::BrickInfo** _Result;
+uint _Oldcount=_Count;
+_Result = _Ptr;
+if(0U<_Count)
+{
+do
+{
+*(int*)_Result = *(int*)_Val;
+ _Oldcount--;
+_Result = (global::BrickInfo**)((int)_Result+4);
+} while (0U<_Oldcount);
+}return (global::BrickInfo**)((int)((uint)(_Count*4))+(int)_Ptr);
+}
+internal static unsafe void gpd(std.kl* a, global::BaseButton** _Ptr, uint __unnamed001)
+{
+delete((void*)_Ptr);
+}
+internal static unsafe void gph(std.kn* a, global::ih* _Ptr, uint __unnamed001)
+{
+delete((void*)_Ptr);
+}
+internal static unsafe void gpl(std.kr* a, global::BrickInfo** _Ptr, uint __unnamed001)
+{
+delete((void*)_Ptr);
+}
+internal static unsafe global::BaseButton** gps(std.kg* a, global::BaseButton** _First, global::BaseButton** _Last, global::BaseButton** _Ptr)
+{
+int _Count_bytes;
+uint _Count;
+_Count = ((uint)((int)_Last-(int)_First)>>2);
+_Count_bytes = (int)(_Count*4);
+int _Ptr2 = _Count_bytes+(int)_Ptr;
+if(0U<_Count)
+{
+memmove_s((void*)_Ptr,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
+}return (global::BaseButton**)(_Ptr2);
+}
+internal static unsafe global::BaseButton** gpt(global::BaseButton** _First, global::BaseButton** _Last, global::BaseButton** _Dest)
+{
+int _Count_bytes;
+global::BaseButton** _Result;
+int _Count;
+_Count = (int)((int)((uint)((int)((int)_Last-(int)_First))>>2));
+_Count_bytes = _Count*4;
+_Result = (global::BaseButton**)((int)_Dest-_Count_bytes);
+if(0<_Count)
+{
+memmove_s((void*)_Result,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
+}return _Result;
+}
+internal static unsafe global::BrickInfo** gpw(std.kf* a, global::BrickInfo** _First, global::BrickInfo** _Last, global::BrickInfo** _Ptr)
+{
+int _Count_bytes;
+uint _Count;
+_Count = ((uint)((int)_Last-(int)_First)>>2);
+_Count_bytes = (int)(_Count*4);
+int _Ptr2 = _Count_bytes+(int)_Ptr;
+if(0U<_Count)
+{
+memmove_s((void*)_Ptr,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
+}return (global::BrickInfo**)(_Ptr2);
+}
+internal static unsafe global::BrickInfo** gpx(global::BrickInfo** _First, global::BrickInfo** _Last, global::BrickInfo** _Dest)
+{
+int _Count_bytes;
+global::BrickInfo** _Result;
+int _Count;
+_Count = (int)((int)((uint)((int)((int)_Last-(int)_First))>>2));
+_Count_bytes = _Count*4;
+_Result = (global::BrickInfo**)((int)_Dest-_Count_bytes);
+if(0<_Count)
+{
+memmove_s((void*)_Result,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
+}return _Result;
+}
+internal static unsafe global::BrickInfo* gpz(global::BrickInfo* _First, global::BrickInfo* _Last, global::BrickInfo* _Val)
+{
+// Linear search over 24-byte BrickInfo records for a match on column, row and type. Returns _Last
+// when none matches.
+if ((int)_First!=(int)_Last)
+{
+int _Ckey;
+_Ckey = _Val->mCol;
+do
+{
+if (_First->mCol==_Ckey && _First->mRow==_Val->mRow && _First->mBrickType==_Val->mBrickType)
+{
+break;
+}
+_First = (global::BrickInfo*)((int)_First+24);
+} while ((int)_First!=(int)_Last);
+}
+return _First;
+}
+}

@@ -1,0 +1,1234 @@
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Returns the address of the node's nil flag. A nonzero byte there marks the sentinel head
+	/// node, which ends the erase loops below.
+	/// </summary>
+	internal unsafe static sbyte* BrickNodeIsNil(std.eq._Node* _Pnode)
+	{
+		return (sbyte*)_Pnode + 21;
+	}
+
+	internal unsafe static std.eq._Node** BrickNodeParent(std.eq._Node* _Pnode)
+	{
+		return (std.eq._Node**)_Pnode + 1;
+	}
+
+	internal unsafe static std.eq._Node** BrickNodeRight(std.eq._Node* _Pnode)
+	{
+		return (std.eq._Node**)_Pnode + 2;
+	}
+
+	/// <summary>
+	/// The Parameter and bullet getters read a float or int field at the byte offset in their name.
+	/// For example, float index 105 times 4 bytes gives byte 420.
+	/// </summary>
+	internal unsafe static float GetParameterAt420(Parameter* parameter)
+	{
+		return *((float*)parameter + 105);
+	}
+
+	internal unsafe static float GetParameterAt424(Parameter* parameter)
+	{
+		return *((float*)parameter + 106);
+	}
+
+	internal unsafe static float GetParameterAt444(Parameter* parameter)
+	{
+		return *((float*)parameter + 111);
+	}
+
+	internal unsafe static float GetParameterAt448(Parameter* parameter)
+	{
+		return *((float*)parameter + 112);
+	}
+
+	internal unsafe static int GetBulletIntAt104(BulletBase* bullet)
+	{
+		return *((int*)bullet + 26);
+	}
+
+	internal unsafe static float GetBulletFloatAt108(BulletBase* bullet)
+	{
+		return *((float*)bullet + 27);
+	}
+
+	internal unsafe static float GetBulletFloatAt112(BulletBase* bullet)
+	{
+		return *((float*)bullet + 28);
+	}
+
+	/// <summary>
+	/// Plays sounds on a rising edge only: a sound starts on the call where the watched field turns
+	/// nonzero. The stored flag stops it from repeating on later calls. Call this once per update
+	/// so the stored state tracks every change.
+	/// </summary>
+	internal unsafe static void UpdateBulletSounds(BulletBase* bullet)
+	{
+		bool flag = *((int*)bullet + 59) == 0;
+		bool flag2 = !flag;
+		// The byte at 336 holds the flying state from the previous call. Bullet kinds with no case
+		// here, such as 4, 7 and 8, are silent in flight, but their state is still recorded.
+		if (flag2 && *((byte*)bullet + 336) == 0)
+		{
+			switch (*((int*)bullet + 25))
+			{
+			case 0:
+				ghv(ghs(), SoundType.BulletFlying);
+				break;
+			case 1:
+				ghv(ghs(), SoundType.BallFlying);
+				break;
+			case 2:
+				ghv(ghs(), SoundType.BombFlying);
+				break;
+			case 3:
+				ghv(ghs(), SoundType.SpikeFlying);
+				break;
+			case 5:
+				ghv(ghs(), SoundType.CannonFlying);
+				break;
+			case 6:
+				ghv(ghs(), SoundType.GrenadeFlying);
+				break;
+			case 9:
+				ghv(ghs(), SoundType.BallFlying);
+				break;
+			case 11:
+				ghv(ghs(), SoundType.BallFlying);
+				break;
+			case 12:
+				ghv(ghs(), SoundType.BallFlying);
+				break;
+			case 13:
+				ghv(ghs(), SoundType.BallFlying);
+				break;
+			}
+		}
+		*((bool*)bullet + 336) = flag2;
+		flag = *((int*)bullet + 67) == 0;
+		bool flag3 = !flag;
+		// This is the same edge test for the hit sound, with the previous state kept at byte 337.
+		// Kinds 7, 8 and 15 to 18 have a hit sound but no flying sound.
+		if (flag3 && *((byte*)bullet + 337) == 0)
+		{
+			switch (*((int*)bullet + 25))
+			{
+			case 0:
+				ghv(ghs(), SoundType.BulletHit);
+				break;
+			case 1:
+				ghv(ghs(), SoundType.BallHit);
+				break;
+			case 2:
+				ghv(ghs(), SoundType.BombHit);
+				break;
+			case 3:
+				ghv(ghs(), SoundType.SpikeHit);
+				break;
+			case 5:
+				ghv(ghs(), SoundType.CannonHit);
+				break;
+			case 6:
+				ghv(ghs(), SoundType.GrenadeHit);
+				break;
+			case 7:
+				ghv(ghs(), SoundType.NailHit);
+				break;
+			case 8:
+				ghv(ghs(), SoundType.StickHit);
+				break;
+			case 9:
+				ghv(ghs(), SoundType.BallHit);
+				break;
+			case 11:
+				ghv(ghs(), SoundType.BallHit);
+				break;
+			case 12:
+				ghv(ghs(), SoundType.BallHit);
+				break;
+			case 13:
+				ghv(ghs(), SoundType.BallHit);
+				break;
+			case 15:
+				ghv(ghs(), SoundType.BrickHit);
+				break;
+			case 16:
+				ghv(ghs(), SoundType.BrickHit);
+				break;
+			case 17:
+				ghv(ghs(), SoundType.BrickHit);
+				break;
+			case 18:
+				ghv(ghs(), SoundType.BrickHit);
+				break;
+			}
+		}
+		*((bool*)bullet + 337) = flag3;
+	}
+
+	/// <summary>
+	/// Copies the container's first word, used as the owner, and the word at index 6 into the
+	/// iterator. EwIteratorEquals later relies on the owner word matching.
+	/// </summary>
+	internal unsafe static std.ew.iterator* MakeBeginIterator(std.ew* container, std.ew.iterator* result)
+	{
+		*((int*)result + 1) = *((int*)container + 6);
+		*(int*)result = *(int*)container;
+		return result;
+	}
+
+	internal unsafe static void FreeStorageEy(std.ey* storage)
+	{
+		delete((void*)(*(int*)storage));
+	}
+
+	internal unsafe static void FreeStorageEz(std.ez* storage)
+	{
+		delete((void*)(*(int*)storage));
+	}
+
+	internal unsafe static Character** CharacterNodeValue(std.ep._Node* _Pnode)
+	{
+		return (Character**)_Pnode + 3;
+	}
+
+	/// <summary>
+	/// Frees every node under the given root without rebalancing. It recurses into the right child
+	/// and loops down the left chain, so recursion depth follows only right links. It stops at any
+	/// node whose nil flag is set, so passing the sentinel frees nothing.
+	/// </summary>
+	internal unsafe static void EraseCharacterSubtree(std.el* tree, std.ep._Node* _Rootnode)
+	{
+		std.ep._Node* ptr = _Rootnode;
+		bool flag = *((sbyte*)_Rootnode + 21) == 0;
+		if (flag)
+		{
+			do
+			{
+				EraseCharacterSubtree(tree, (std.ep._Node*)(*((int*)ptr + 2)));
+				// Read the left link before the delete below, because the node's memory is invalid
+				// afterwards.
+				ptr = (std.ep._Node*)(*(int*)ptr);
+				delete((void*)_Rootnode);
+				_Rootnode = ptr;
+			}
+			while (*((sbyte*)ptr + 21) == 0);
+		}
+	}
+
+	/// <summary>
+	/// The tree header keeps its head node pointer at int index 6. The head's second and third
+	/// words hold the rightmost and root links.
+	/// </summary>
+	internal unsafe static std.ep._Node** CharacterTreeRightmost(std.el* tree)
+	{
+		return (std.ep._Node**)(*((int*)tree + 6) + 8);
+	}
+
+	internal unsafe static std.ep._Node** CharacterTreeRoot(std.el* tree)
+	{
+		return (std.ep._Node**)(*((int*)tree + 6) + 4);
+	}
+
+	/// <summary>
+	/// Orders entries by pointer address compared as unsigned, so the set order follows allocation
+	/// addresses, not any character property. A duplicate pointer compares not-less both ways,
+	/// which makes it equal.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool CharacterLess(std.es* comparer, Character** _Left, Character** _Right)
+	{
+		return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
+	}
+
+	internal unsafe static Brick** BrickNodeValue(std.eq._Node* _Pnode)
+	{
+		return (Brick**)_Pnode + 3;
+	}
+
+	/// <summary>
+	/// Same traversal and stop rule as EraseCharacterSubtree, applied to brick nodes.
+	/// </summary>
+	internal unsafe static void EraseBrickSubtree(std.em* tree, std.eq._Node* _Rootnode)
+	{
+		std.eq._Node* ptr = _Rootnode;
+		bool flag = *((sbyte*)_Rootnode + 21) == 0;
+		if (flag)
+		{
+			do
+			{
+				EraseBrickSubtree(tree, (std.eq._Node*)(*((int*)ptr + 2)));
+				ptr = (std.eq._Node*)(*(int*)ptr);
+				delete((void*)_Rootnode);
+				_Rootnode = ptr;
+			}
+			while (*((sbyte*)ptr + 21) == 0);
+		}
+	}
+
+	internal unsafe static std.eq._Node** BrickTreeRightmost(std.em* tree)
+	{
+		return (std.eq._Node**)(*((int*)tree + 6) + 8);
+	}
+
+	internal unsafe static std.eq._Node** BrickTreeRoot(std.em* tree)
+	{
+		return (std.eq._Node**)(*((int*)tree + 6) + 4);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool BrickLess(std.et* comparer, Brick** _Left, Brick** _Right)
+	{
+		return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
+	}
+
+	internal unsafe static std.ew.const_iterator* PreIncrementEwIterator(std.ew.const_iterator* iterator)
+	{
+		fkj(iterator);
+		return iterator;
+	}
+
+	/// <summary>
+	/// The first word of each iterator is its owner. A null owner, or owners that differ, send the
+	/// call to the invalid-parameter handler before the node words are compared. Only iterators
+	/// over the same container should be compared.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool EwIteratorEquals(std.ew.const_iterator* iterator, std.ew.const_iterator* _Right)
+	{
+		uint num = (uint)(*(int*)iterator);
+		bool flag = num == 0U;
+		int num2;
+		if (flag)
+		{
+			num2 = 0;
+		}
+		else
+		{
+			num2 = 1;
+		}
+		// Fails when the left iterator has no owner or its owner differs from the right one's.
+		bool flag2 = (byte)num2 == 0 || (byte)(((int)num == *(int*)_Right) ? 1 : 0) == 0;
+		if (flag2)
+		{
+			_invalid_parameter_noinfo();
+		}
+		return *((int*)iterator + 1) == *((int*)_Right + 1);
+	}
+
+	internal unsafe static std.ep._Node* CharacterIteratorNode(std.el.const_iterator* iterator)
+	{
+		return (std.ep._Node*)(*((int*)iterator + 1));
+	}
+
+	internal unsafe static std.eq._Node* BrickIteratorNode(std.em.const_iterator* iterator)
+	{
+		return (std.eq._Node*)(*((int*)iterator + 1));
+	}
+
+	internal unsafe static std.fa._Node** FaNodeLeft(std.fa._Node* _Pnode)
+	{
+		return (std.fa._Node**)_Pnode;
+	}
+
+	internal unsafe static Character** CharacterValuePtr(std.en* _Val)
+	{
+		return (Character**)_Val;
+	}
+
+	/// <summary>
+	/// The count argument is ignored, because each call frees exactly one node.
+	/// </summary>
+	internal unsafe static void DeallocateCharacterNode(std.fc* allocator, std.ep._Node* _Ptr, uint count)
+	{
+		delete((void*)_Ptr);
+	}
+
+	internal unsafe static Brick** BrickValuePtr(std.eo* _Val)
+	{
+		return (Brick**)_Val;
+	}
+
+	internal unsafe static void DeallocateBrickNode(std.fe* allocator, std.eq._Node* _Ptr, uint count)
+	{
+		delete((void*)_Ptr);
+	}
+
+	internal unsafe static std.el.const_iterator* PreIncrementCharacterIterator(std.el.const_iterator* iterator)
+	{
+		fky(iterator);
+		return iterator;
+	}
+
+	internal unsafe static std.em.const_iterator* PreIncrementBrickIterator(std.em.const_iterator* iterator)
+	{
+		fkz(iterator);
+		return iterator;
+	}
+
+	internal unsafe static sbyte* FaNodeIsNil(std.fa._Node* _Pnode)
+	{
+		return (sbyte*)_Pnode + 21;
+	}
+
+	internal unsafe static std.fa._Node** FaNodeParent(std.fa._Node* _Pnode)
+	{
+		return (std.fa._Node**)_Pnode + 1;
+	}
+
+	internal unsafe static std.fa._Node** FaNodeRight(std.fa._Node* _Pnode)
+	{
+		return (std.fa._Node**)_Pnode + 2;
+	}
+
+	/// <summary>
+	/// The colour byte sits just before the nil flag in the node layout.
+	/// </summary>
+	internal unsafe static sbyte* CharacterNodeColor(std.ep._Node* _Pnode)
+	{
+		return (sbyte*)_Pnode + 20;
+	}
+
+	internal unsafe static sbyte* BrickNodeColor(std.eq._Node* _Pnode)
+	{
+		return (sbyte*)_Pnode + 20;
+	}
+
+	internal unsafe static void BloodSuckerReset(BulletBloodSucker* bullet)
+	{
+	}
+
+	internal unsafe static void BloodSuckerRelease(BulletBloodSucker* bullet)
+	{
+	}
+
+	/// <summary>
+	/// Sets the done flag at byte 132 on the first update, so the bullet lasts a single step.
+	/// </summary>
+	internal unsafe static void BloodSuckerUpdate(BulletBloodSucker* bullet, float dt)
+	{
+		*((sbyte*)bullet + 132) = 1;
+	}
+
+	internal unsafe static void BloodSuckerInit(BulletBloodSucker* bullet, float pX, float pY, float param1, float param2)
+	{
+		*((float*)bullet + 86) = pX;
+		*((float*)bullet + 87) = pY;
+		byte b;
+		// Any nonzero param1 becomes a boolean flag, and its magnitude is discarded.
+		bool flag = param1 != 0f;
+		if (flag)
+		{
+			b = 1;
+		}
+		else
+		{
+			b = 0;
+		}
+		*((byte*)bullet + 352) = b;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool BrickCreatorCheck(BulletBrickCreator* bullet)
+	{
+		return false;
+	}
+
+	internal unsafe static void BrickCreatorReset(BulletBrickCreator* bullet)
+	{
+	}
+
+	internal unsafe static void BrickCreatorRelease(BulletBrickCreator* bullet)
+	{
+	}
+
+	internal unsafe static void BrickCreatorUpdate(BulletBrickCreator* bullet, float dt)
+	{
+		*((sbyte*)bullet + 132) = 1;
+	}
+
+	/// <summary>
+	/// Stores the offset position in two field pairs. Both must stay in step, so change them
+	/// together.
+	/// </summary>
+	internal unsafe static void BrickCreatorInit(BulletBrickCreator* bullet, float pX, float pY, float param1, float param2)
+	{
+		float num = pX + param1;
+		*((float*)bullet + 86) = num;
+		float num2 = pY + param2;
+		*((float*)bullet + 87) = num2;
+		*((float*)bullet + 21) = num;
+		*((float*)bullet + 22) = num2;
+	}
+
+	/// <summary>
+	/// Each update clears bit value 8 of the body's first short (65527 is every bit but 8) and
+	/// zeroes float 37. The bullet finishes once the int at index 16 is nonzero.
+	/// </summary>
+	internal unsafe static void CannonUpdate(BulletCannon* bullet, float dt)
+	{
+		b2Body* ptr = (b2Body*)(*((int*)bullet + 19));
+		*(short*)ptr = (short)((ushort)(*(short*)ptr) & 65527);
+		*((float*)ptr + 37) = 0f;
+		bool flag = *((int*)bullet + 16) == 0;
+		if (!flag)
+		{
+			*((sbyte*)bullet + 132) = 1;
+		}
+	}
+
+	internal unsafe static void ExchangeReset(BulletExchange* bullet)
+	{
+	}
+
+	internal unsafe static void ExchangeRelease(BulletExchange* bullet)
+	{
+	}
+
+	internal unsafe static void ExchangeUpdate(BulletExchange* bullet, float dt)
+	{
+		*((sbyte*)bullet + 132) = 1;
+	}
+
+	internal unsafe static void ExchangeInit(BulletExchange* bullet, float pX, float pY, float param1, float param2)
+	{
+		*((float*)bullet + 86) = pX + param1;
+		*((float*)bullet + 87) = pY + param2;
+	}
+
+	internal unsafe static void FoodReset(BulletFood* bullet)
+	{
+	}
+
+	internal unsafe static void FoodRelease(BulletFood* bullet)
+	{
+	}
+
+	internal unsafe static void FoodUpdate(BulletFood* bullet, float dt)
+	{
+		*((sbyte*)bullet + 132) = 1;
+	}
+
+	internal unsafe static void FoodInit(BulletFood* bullet, float pX, float pY, float param1, float param2)
+	{
+	}
+
+	/// <summary>
+	/// This is the reverse of the per-update clear: it sets bit 8 again and zeroes floats 17 to 22
+	/// and 37 of the body, stopping its motion.
+	/// </summary>
+	internal unsafe static void ResetBodyMotion(b2Body* body)
+	{
+		*(short*)body = (short)((ushort)(*(short*)body) | 8);
+		*((float*)body + 37) = 0f;
+		*((float*)body + 17) = 0f;
+		*((float*)body + 18) = 0f;
+		*((float*)body + 19) = 0f;
+		*((float*)body + 20) = 0f;
+		*((float*)body + 21) = 0f;
+		*((float*)body + 22) = 0f;
+	}
+
+	/// <summary>
+	/// Counts down the int at index 31 once per update while the bullet is not done. When it
+	/// reaches zero or below, the bullet is marked done and the body is stopped, so this happens
+	/// only once.
+	/// </summary>
+	internal unsafe static void GrenadeUpdate(BulletGrenade* bullet, float dt)
+	{
+		bool flag = *((byte*)bullet + 132) == 0;
+		if (flag)
+		{
+			b2Body* ptr = (b2Body*)(*((int*)bullet + 19));
+			*(short*)ptr = (short)((ushort)(*(short*)ptr) & 65527);
+			*((float*)ptr + 37) = 0f;
+			*((int*)bullet + 31) = *((int*)bullet + 31) - 1;
+			bool flag2 = *((int*)bullet + 31) <= 0;
+			if (flag2)
+			{
+				*((sbyte*)bullet + 132) = 1;
+				ResetBodyMotion((b2Body*)(*((int*)bullet + 19)));
+			}
+		}
+	}
+
+	internal unsafe static void GunReset(BulletGun* bullet)
+	{
+	}
+
+	internal unsafe static void HadoukenReset(BulletHadouken* bullet)
+	{
+	}
+
+	internal unsafe static void NailPlayFlyingSound(BulletNail* bullet)
+	{
+		bool flag = *((byte*)bullet + 140) == 0;
+		if (flag)
+		{
+			ghv(ghs(), SoundType.BallFlying);
+		}
+	}
+
+	/// <summary>
+	/// Unlike the grenade, this path runs even when the bullet is already done, and the countdown
+	/// keeps falling below zero.
+	/// </summary>
+	internal unsafe static void PricklyBallUpdate(BulletPricklyBall* bullet, float dt)
+	{
+		b2Body* ptr = (b2Body*)(*((int*)bullet + 19));
+		*(short*)ptr = (short)((ushort)(*(short*)ptr) & 65527);
+		*((float*)ptr + 37) = 0f;
+		foe(bullet);
+		*((int*)bullet + 31) = *((int*)bullet + 31) - 1;
+		bool flag = *((int*)bullet + 31) <= 0;
+		if (flag)
+		{
+			*((sbyte*)bullet + 132) = 1;
+		}
+	}
+
+	internal unsafe static void ShoryukenReset(BulletShoryuken* bullet)
+	{
+	}
+
+	internal unsafe static void ShoryukenRelease(BulletShoryuken* bullet)
+	{
+	}
+
+	internal unsafe static void StickReset(BulletStick* bullet)
+	{
+	}
+
+	internal unsafe static void StickRelease(BulletStick* bullet)
+	{
+	}
+
+	internal unsafe static void TreasurePlaySound(BulletTreasure* bullet)
+	{
+		bool flag = *((byte*)bullet + 140) == 0;
+		if (flag)
+		{
+			ghv(ghs(), SoundType.TreasureAppear);
+		}
+	}
+
+	internal unsafe static void WeaponBoxReset(BulletWeaponBox* bullet)
+	{
+	}
+
+	/// <summary>
+	/// Returns true when byte 354 is zero.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool WeaponBoxIsClosed(BulletWeaponBox* bullet)
+	{
+		int num;
+		bool flag = *((byte*)bullet + 354) == 0;
+		if (flag)
+		{
+			num = 1;
+		}
+		else
+		{
+			num = 0;
+		}
+		return num != 0;
+	}
+
+	internal unsafe static void WeaponBoxTableUpdate(BulletWeaponBoxTable* bullet, float dt)
+	{
+	}
+
+	internal unsafe static void WeaponBoxTableReset(BulletWeaponBoxTable* bullet)
+	{
+	}
+
+	/// <summary>
+	/// Cancels any follow target, then moves the view opposite to the drag, scaled by the zoom. For
+	/// example, a drag of 40 pixels at zoom 2 moves the view 20 units. The clamp must run
+	/// afterwards so the pan cannot leave the world bounds.
+	/// </summary>
+	internal unsafe static void CameraPan(Camera* camera, float deltaPanX, float deltaPany)
+	{
+		*((int*)camera + 13) = 0;
+		*((float*)camera + 10) = *((float*)camera + 10) - deltaPanX / *((float*)camera + 12);
+		*((float*)camera + 11) = *((float*)camera + 11) - deltaPany / *((float*)camera + 12);
+		CameraClamp(camera);
+	}
+
+	/// <summary>
+	/// Keeps the view centre at least half a view, measured in world units, inside the bounds. For
+	/// example, a half-width of 400 at zoom 2 needs 200 units on each side.
+	/// </summary>
+	internal unsafe static void CameraClamp(Camera* camera)
+	{
+		float num = *((float*)camera + 4) / *((float*)camera + 12);
+		float num2 = *((float*)camera + 5) / *((float*)camera + 12);
+		bool flag = *((float*)camera + 10) - *((float*)camera + 6) < num;
+		if (flag)
+		{
+			*((float*)camera + 10) = num + *((float*)camera + 6);
+		}
+		bool flag2 = *((float*)camera + 7) - *((float*)camera + 10) < num;
+		if (flag2)
+		{
+			*((float*)camera + 10) = *((float*)camera + 7) - num;
+		}
+		bool flag3 = *((float*)camera + 11) - *((float*)camera + 8) < num2;
+		if (flag3)
+		{
+			*((float*)camera + 11) = *((float*)camera + 8) + num2;
+		}
+		bool flag4 = *((float*)camera + 9) - *((float*)camera + 11) < num2;
+		if (flag4)
+		{
+			*((float*)camera + 11) = *((float*)camera + 9) - num2;
+		}
+		// When the world is narrower than the view, the earlier clamps conflict, so the centre is
+		// put at the middle instead. This check must stay after them so that it wins.
+		bool flag5 = *((float*)camera + 7) - *((float*)camera + 6) < *((float*)camera + 2) / *((float*)camera + 12);
+		if (flag5)
+		{
+			*((float*)camera + 10) = (*((float*)camera + 7) + *((float*)camera + 6)) * 0.5f;
+		}
+		bool flag6 = *((float*)camera + 9) - *((float*)camera + 8) < *((float*)camera + 3) / *((float*)camera + 12);
+		if (flag6)
+		{
+			*((float*)camera + 11) = (*((float*)camera + 9) + *((float*)camera + 8)) * 0.5f;
+		}
+	}
+
+	/// <summary>
+	/// Turns a screen point into physics units. Take the offset from the screen centre, divide it
+	/// by the zoom, add the camera centre, then divide by 100. For example, screen x 500, centre
+	/// 400, zoom 2 and camera x 300 give (50 + 300) / 100 = 3.5.
+	/// </summary>
+	internal unsafe static void CameraScreenToPhysics(Camera* camera, float xScreen, float yScreen, float* xPhysics, float* yPhysics)
+	{
+		*xPhysics = (float)((((double)xScreen - *((float*)camera + 4)) / *((float*)camera + 12) + *((float*)camera + 10)) / 100.0);
+		*yPhysics = (float)((((double)yScreen - *((float*)camera + 5)) / *((float*)camera + 12) + *((float*)camera + 11)) / 100.0);
+	}
+
+	internal unsafe static void CameraSetFollowTarget(Camera* camera, CameraFollowTargetType type)
+	{
+		*((int*)camera + 13) = (int)type;
+		// Only the BallAndFlag target precomputes the allowed range for the centre.
+		bool flag = type != CameraFollowTargetType.BallAndFlag;
+		if (!flag)
+		{
+			float num = *((float*)camera + 4) / *((float*)camera + 12);
+			float num2 = *((float*)camera + 5) / *((float*)camera + 12);
+			float num3 = *((float*)camera + 6) + num;
+			*((float*)camera + 24) = num3;
+			float num4 = *((float*)camera + 7) - num;
+			*((float*)camera + 25) = num4;
+			float num5 = *((float*)camera + 8) + num2;
+			*((float*)camera + 26) = num5;
+			float num6 = *((float*)camera + 9) - num2;
+			*((float*)camera + 27) = num6;
+			// When the allowed range inverts because the world is smaller than the view, both
+			// limits collapse to its midpoint.
+			bool flag2 = num4 < num3;
+			if (flag2)
+			{
+				float num7 = (num4 + num3) * 0.5f;
+				*((float*)camera + 25) = num7;
+				*((float*)camera + 24) = num7;
+			}
+			bool flag3 = num6 < num5;
+			if (flag3)
+			{
+				float num8 = (num6 + num5) * 0.5f;
+				*((float*)camera + 26) = num8;
+				*((float*)camera + 27) = num8;
+			}
+			*((float*)camera + 22) = (*((float*)camera + 25) - *((float*)camera + 24)) * 2f + (*((float*)camera + 27) - *((float*)camera + 26)) * 2f;
+			*((float*)camera + 23) = 0f;
+		}
+	}
+
+	/// <summary>
+	/// Walking applies only to a living character. The left flag takes priority over the right one.
+	/// The speed at float 50 is written into the body's x velocity slot, and float 19 is zeroed.
+	/// </summary>
+	internal unsafe static void CharacterApplyWalk(Character* character)
+	{
+		int num;
+		bool flag = *((float*)character + 30) > 0f;
+		if (flag)
+		{
+			num = 1;
+		}
+		else
+		{
+			num = 0;
+		}
+		bool flag2 = (byte)num != 0;
+		if (flag2)
+		{
+			bool flag3 = *((byte*)character + 128) != 0;
+			float num2;
+			b2Body* ptr;
+			if (flag3)
+			{
+				num2 = -(*((float*)character + 50));
+				ptr = (b2Body*)(*((int*)character + 19));
+				*((float*)ptr + 17) = num2;
+				*((float*)ptr + 19) = 0f;
+			}
+			else
+			{
+				bool flag4 = *((byte*)character + 129) != 0;
+				if (flag4)
+				{
+					float num3 = *((float*)character + 50);
+					b2Body* ptr2 = (b2Body*)(*((int*)character + 19));
+					*((float*)ptr2 + 17) = num3;
+					*((float*)ptr2 + 19) = 0f;
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// After storing the target, the facing flag follows its x sign. A negative x sets the flag, a
+	/// positive x clears it, and exactly 0 leaves it unchanged.
+	/// </summary>
+	internal unsafe static void CharacterSetTarget(Character* character, float targetX, float targetY)
+	{
+		*((float*)character + 34) = targetX;
+		*((float*)character + 35) = targetY;
+		fsl(character);
+		bool flag = *((float*)character + 34) > 0f && *((byte*)character + 156) != 0;
+		if (flag)
+		{
+			*((sbyte*)character + 156) = 0;
+		}
+		else
+		{
+			bool flag2 = *((float*)character + 34) < 0f && *((byte*)character + 156) == 0;
+			if (flag2)
+			{
+				*((sbyte*)character + 156) = 1;
+			}
+		}
+	}
+
+	/// <summary>
+	/// The aim length is power times 1.2 plus 0.3, so power 0 still gives length 0.3. For example,
+	/// power 0.5 gives 0.9. CharacterGetPower inverts this.
+	/// </summary>
+	internal unsafe static void CharacterTargetFromAngle(Character* character, float angle, float power, float* targetX, float* targetY)
+	{
+		float num = (float)(power * 1.2000000476837158 + 0.30000001192092896);
+		*targetX = (float)((float)Math.Cos((double)angle) * (double)num);
+		*targetY = (float)((float)Math.Sin((double)angle) * (double)num);
+	}
+
+	/// <summary>
+	/// With fixed power on, the stored value is returned and the target is ignored. Otherwise the
+	/// target length is mapped back: length 0.9 gives (0.9 - 0.3) / 1.2 = 0.5. A length below 0.3
+	/// gives a negative power, and nothing clamps it here.
+	/// </summary>
+	internal unsafe static float CharacterGetPower(Character* character, float targetX, float targetY)
+	{
+		bool flag = *((byte*)character + 296) != 0;
+		float result;
+		if (flag)
+		{
+			result = *((float*)character + 75);
+		}
+		else
+		{
+			float num = (float)Math.Sqrt((double)(targetY * targetY + targetX * targetX));
+			result = (float)(((double)num - 0.30000001192092896) / 1.2000000476837158);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Reports NoResult only when a handle was active, and clears it, so a second release returns
+	/// NoHandle.
+	/// </summary>
+	internal unsafe static HandleResultType CharacterHandleRelease(Character* character, float x, float y)
+	{
+		bool flag = *((byte*)character + 144) != 0;
+		HandleResultType result;
+		if (flag)
+		{
+			*((sbyte*)character + 144) = 0;
+			result = HandleResultType.NoResult;
+		}
+		else
+		{
+			result = HandleResultType.NoHandle;
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Dead characters gain nothing and get no sound. Life is capped at the maximum at float 29 but
+	/// not floored, so a negative amount can take life to 0 or below. The raw amount, not the
+	/// capped gain, is passed on to fxm.
+	/// </summary>
+	internal unsafe static void CharacterAddLife(Character* character, float life)
+	{
+		int num;
+		bool flag = *((float*)character + 30) > 0f;
+		if (flag)
+		{
+			num = 1;
+		}
+		else
+		{
+			num = 0;
+		}
+		bool flag2 = (byte)num != 0;
+		if (flag2)
+		{
+			float num2 = life + *((float*)character + 30);
+			*((float*)character + 30) = num2;
+			bool flag3 = num2 > *((float*)character + 29);
+			if (flag3)
+			{
+				*((float*)character + 30) = *((float*)character + 29);
+			}
+			fxm(*((int*)character + 72), life);
+			ghv(ghs(), SoundType.Get);
+		}
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool CharacterIsAlive(Character* character)
+	{
+		int result;
+		bool flag = *((float*)character + 30) > 0f;
+		if (flag)
+		{
+			result = 1;
+		}
+		else
+		{
+			result = 0;
+		}
+		return (byte)result != 0;
+	}
+
+	/// <summary>
+	/// Returns false only when ints 40 and 41 are equal and int 53 is negative. Every other case
+	/// can act.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool CharacterCanAct(Character* character)
+	{
+		int result;
+		bool flag = *((int*)character + 41) == *((int*)character + 40);
+		if (flag)
+		{
+			bool flag2 = *((int*)character + 53) >= 0;
+			if (!flag2)
+			{
+				result = 0;
+				return (byte)result != 0;
+			}
+		}
+		result = 1;
+		return (byte)result != 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool CharacterCanShoot(Character* character, [MarshalAs(UnmanagedType.U1)] bool bForRenderTargetLine)
+	{
+		int result;
+		bool flag = *((int*)character + 41) > 0 && fsz(character, bForRenderTargetLine);
+		if (flag)
+		{
+			result = 1;
+		}
+		else
+		{
+			result = 0;
+		}
+		return (byte)result != 0;
+	}
+
+	/// <summary>
+	/// Turning fixed power on or off always resets float 76 to 1. The fixed value becomes 1 only
+	/// when the weapon kind at int 33 is 3, otherwise 0.
+	/// </summary>
+	internal unsafe static void CharacterSetFixedPower(Character* character, [MarshalAs(UnmanagedType.U1)] bool flag)
+	{
+		*((bool*)character + 296) = flag;
+		*((float*)character + 76) = 1f;
+		float num;
+		bool flag2 = *((int*)character + 33) == 3;
+		if (flag2)
+		{
+			num = 1f;
+		}
+		else
+		{
+			num = 0f;
+		}
+		*((float*)character + 75) = num;
+	}
+
+	/// <summary>
+	/// Weapon types without a case leave the current animation unchanged.
+	/// </summary>
+	internal unsafe static void RendererEquipWeapon(CharacterRenderer* renderer, Character* character, WeaponType weaponType)
+	{
+		CharacterRenderState* ptr = ftv(renderer, character);
+		switch (weaponType)
+		{
+		case WeaponType.Gun:
+			ftw(renderer, ptr, CharacterAnimType.EquipGun, false);
+			break;
+		case WeaponType.Stick:
+			ftw(renderer, ptr, CharacterAnimType.EquipStick, false);
+			break;
+		case WeaponType.BouncingBomb:
+			ftw(renderer, ptr, CharacterAnimType.EquipBomb, false);
+			break;
+		case WeaponType.PricklyBall:
+			ftw(renderer, ptr, CharacterAnimType.EquipPricklyball, false);
+			break;
+		case WeaponType.Exchange:
+			ftw(renderer, ptr, CharacterAnimType.EquipExchange, false);
+			break;
+		case WeaponType.Nail:
+			ftw(renderer, ptr, CharacterAnimType.EquipNail, false);
+			break;
+		case WeaponType.Cannon:
+			ftw(renderer, ptr, CharacterAnimType.EquipCannon, false);
+			break;
+		case WeaponType.Grenade:
+			ftw(renderer, ptr, CharacterAnimType.EquipGrenade, false);
+			break;
+		case WeaponType.Treasure:
+			ftw(renderer, ptr, CharacterAnimType.EquipTreasure, false);
+			break;
+		case WeaponType.BloodSucker:
+			ftw(renderer, ptr, CharacterAnimType.EquipBloodSucker, false);
+			break;
+		case WeaponType.Food:
+			ftw(renderer, ptr, CharacterAnimType.EquipFood, false);
+			break;
+		case WeaponType.Hadouken:
+			ftw(renderer, ptr, CharacterAnimType.EquipHadouken, false);
+			break;
+		case WeaponType.Shoryuken:
+			ftw(renderer, ptr, CharacterAnimType.EquipShoryuken, false);
+			break;
+		case WeaponType.BrickCreator:
+			ftw(renderer, ptr, CharacterAnimType.EquipBrickCreator, false);
+			break;
+		}
+	}
+
+	internal unsafe static void RendererUpdateDevilWalk(CharacterRenderer* renderer, Character* character)
+	{
+		CharacterRenderState* ptr = ftv(renderer, character);
+		int num;
+		// The devil walk is chosen when fsw holds and int 52 is negative. Its sound plays on every
+		// such call, while the animation restarts only if it is not already current.
+		bool flag = fsw(character) && *((int*)character + 52) < 0;
+		if (flag)
+		{
+			num = 0;
+		}
+		else
+		{
+			num = 1;
+		}
+		bool flag2 = (byte)num == 0;
+		if (flag2)
+		{
+			ghv(ghs(), SoundType.BrickDestroy);
+			bool flag3 = *(int*)(*((int*)ptr + 2) * 28 + (nint)aza) != (int)CharacterAnimType.WalkDevil;
+			if (flag3)
+			{
+				ftw(renderer, ptr, CharacterAnimType.WalkDevil, false);
+			}
+		}
+		else
+		{
+			bool flag4 = !fsw(character);
+			if (flag4)
+			{
+				ftw(renderer, ptr, CharacterAnimType.WalkAngleToDevil, false);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Does not interrupt the three walk transition animations, so they can finish before the
+	/// character stands.
+	/// </summary>
+	internal unsafe static void RendererStand(CharacterRenderer* renderer, Character* character)
+	{
+		CharacterRenderState* ptr = ftv(renderer, character);
+		CharacterAnimType characterAnimType = (CharacterAnimType)(*(int*)(*((int*)ptr + 2) * 28 + (nint)aza));
+		switch (characterAnimType)
+		{
+		case CharacterAnimType.WalkDevilToAngle:
+		case CharacterAnimType.WalkAngleToDevil:
+		case CharacterAnimType.WalkDevilAngleToNormal:
+			break;
+		default:
+			ftw(renderer, ptr, CharacterAnimType.Stand, false);
+			break;
+		}
+	}
+
+	/// <summary>
+	/// For kinds 0 and 3, fun picks one of nine shot frames. A result outside 0 to 8 plays nothing,
+	/// but the flags below are still set.
+	/// </summary>
+	internal unsafe static void RendererAttack(CharacterRenderer* renderer, Character* character)
+	{
+		CharacterRenderState* ptr = ftv(renderer, character);
+		switch (*((int*)character + 33))
+		{
+		case 0:
+		{
+			int num = fun(renderer, character, 9);
+			switch (num)
+			{
+			case 0:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun8Again, false);
+				break;
+			case 1:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun8, false);
+				break;
+			case 2:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun7, false);
+				break;
+			case 3:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun6, false);
+				break;
+			case 4:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun5, false);
+				break;
+			case 5:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun4, false);
+				break;
+			case 6:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun3, false);
+				break;
+			case 7:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun2, false);
+				break;
+			case 8:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun1, false);
+				break;
+			}
+			*(sbyte*)((nint)azx + 12) = 1;
+			*(sbyte*)((nint)azx + 84) = 1;
+			*(int*)((nint)azx + 72) = 0;
+			break;
+		}
+		case 1:
+			ftw(renderer, ptr, CharacterAnimType.AttackStick, false);
+			break;
+		case 2:
+			ftw(renderer, ptr, CharacterAnimType.AttackHandSign, false);
+			break;
+		case 3:
+		{
+			int num = fun(renderer, character, 9);
+			switch (num)
+			{
+			case 0:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun8A, false);
+				break;
+			case 1:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun8a, false);
+				break;
+			case 2:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun7a, false);
+				break;
+			case 3:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun6a, false);
+				break;
+			case 4:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun5a, false);
+				break;
+			case 5:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun4a, false);
+				break;
+			case 6:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun3a, false);
+				break;
+			case 7:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun2a, false);
+				break;
+			case 8:
+				ftw(renderer, ptr, CharacterAnimType.AttackShotGun1a, false);
+				break;
+			}
+			*(sbyte*)((nint)aze + 12) = 1;
+			*(sbyte*)((nint)aze + 84) = 1;
+			*(int*)((nint)aze + 72) = 0;
+			break;
+		}
+		case 4:
+			ftw(renderer, ptr, CharacterAnimType.AttackShotGunA, false);
+			break;
+		case 5:
+			ftw(renderer, ptr, CharacterAnimType.AttackShotGun2A, false);
+			break;
+		case 6:
+			ftw(renderer, ptr, CharacterAnimType.AttackCannon, false);
+			break;
+		case 7:
+			ftw(renderer, ptr, CharacterAnimType.AttackBomb, false);
+			break;
+		case 8:
+			ftw(renderer, ptr, CharacterAnimType.AttackShotGun3A, false);
+			break;
+		case 9:
+			ftw(renderer, ptr, CharacterAnimType.AttackCannonA, false);
+			break;
+		case 10:
+			ftw(renderer, ptr, CharacterAnimType.AttackBombA, false);
+			break;
+		case 11:
+			ftw(renderer, ptr, CharacterAnimType.AttackSlashSword, false);
+			break;
+		case 12:
+			ftw(renderer, ptr, CharacterAnimType.AttackShotGunCross, false);
+			break;
+		case 13:
+			ftw(renderer, ptr, CharacterAnimType.AttackSnakeHand, false);
+			break;
+		}
+	}
+
+	/// <summary>
+	/// The unsigned subtraction makes the second test cover EquipStick through EquipStick + 13
+	/// inclusive. Values below EquipStick wrap around to large numbers and fail the test.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool RendererIsEquipAnim(CharacterRenderer* renderer, CharacterRenderState* renderState)
+	{
+		CharacterAnimType characterAnimType = (CharacterAnimType)(*(int*)(*((int*)renderState + 2) * 28 + (nint)aza));
+		int result = ((characterAnimType > CharacterAnimType.WalkAngleToAcrobat && characterAnimType < CharacterAnimType.DevilStand) || (uint)(characterAnimType - CharacterAnimType.EquipStick) <= 13u) ? 1 : 0;
+		return (byte)result != 0;
+	}
+
+	/// <summary>
+	/// Same unsigned range trick, covering StandBundle through StandBundle + 13 inclusive.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool RendererIsStandAnim(CharacterRenderer* renderer, CharacterRenderState* renderState)
+	{
+		CharacterAnimType characterAnimType = (CharacterAnimType)(*(int*)(*((int*)renderState + 2) * 28 + (nint)aza));
+		int result = ((characterAnimType >= CharacterAnimType.Stand && characterAnimType < CharacterAnimType.WalkAngleToAcrobat) || (uint)(characterAnimType - CharacterAnimType.StandBundle) <= 13u) ? 1 : 0;
+		return (byte)result != 0;
+	}
+}

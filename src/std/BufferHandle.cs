@@ -1,0 +1,28 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+namespace std;
+
+/// <summary>
+/// Opaque 28-byte native value whose copy and destroy steps are both handed to Module1 helpers.
+/// </summary>
+[NativeCppClass]
+[MiscellaneousBits(64)]
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+[UnsafeValueType]
+[DebugInfoInPDB]
+internal struct BufferHandle
+{
+	[SpecialName]
+	public unsafe static void CopyFrom(BufferHandle* destination, BufferHandle* source)
+	{
+		Module1.jck(destination, source);
+	}
+
+	[SpecialName]
+	public unsafe static void Destroy(BufferHandle* handle)
+	{
+		Module1.jcl(handle);
+	}
+}

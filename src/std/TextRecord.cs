@@ -1,0 +1,18 @@
+using System.Runtime.CompilerServices;
+using Microsoft.VisualC;
+
+namespace std;
+
+[NativeCppClass]
+[MiscellaneousBits(64)]
+[DebugInfoInPDB]
+internal struct TextRecord
+{
+	/// <summary>
+	/// Copying is a no-op: destination is left exactly as it was.
+	/// </summary>
+	[SpecialName]
+	public unsafe static void CopyValue(TextRecord* destination, TextRecord* source)
+	{
+	}
+}
