@@ -453,7 +453,7 @@ internal partial class Module1
 
     #region Helper method jc::rm::ResourceManager::GetQuad(std::basic_string<char,std::char_traits<char>,std::allocator<char> >*)
 
-    internal static unsafe JQuad* fxb(GameResourceManager* resourceManager, std.ah* quadName)
+    internal static unsafe JQuad* fxb(GameResourceManager* resourceManager, std.BufferHandle* quadName)
     {
         // duw is created lazily on first use and shared by fxb and fxc, and the resourceManager
         // argument is not used. The 0x1A4 bytes are freed only if construction throws before the
@@ -489,7 +489,7 @@ internal partial class Module1
     #region Helper method jc::rm::ResourceManager::GetQuad(
     //     std::basic_string<char,std::char_traits<char>,std::allocator<char> >*,float,float,float,float)
 
-    internal static unsafe JQuad* fxc(GameResourceManager* resourceManager, std.ah* quadName, float x, float y, float width, float height)
+    internal static unsafe JQuad* fxc(GameResourceManager* resourceManager, std.BufferHandle* quadName, float x, float y, float width, float height)
     {
         if (duw == null)
         {
@@ -520,7 +520,7 @@ internal partial class Module1
     #region Helper method std::allocator<vl::HurtValueItem>::destroy(HurtValueItem*)
     internal static unsafe void fxn(HurtValueItem* item)
     {
-        jcl((std.ah*)item);
+        jcl((std.BufferHandle*)item);
     }
     #endregion
     #region Helper method std::allocator<std::_Tree<std::_Tmap_traits<BattleItemUserEffectEntry,
@@ -548,7 +548,7 @@ internal partial class Module1
         {
             do
             {
-                jcl((std.ah*)item);
+                jcl((std.BufferHandle*)item);
                 // Items are 32 bytes. Only the string part is released through jcl, and the
                 // storage stays allocated.
                 item = (HurtValueItem*)((int)item + 32);
@@ -578,7 +578,7 @@ internal partial class Module1
             {
                 do
                 {
-                    jcl((std.ah*)item);
+                    jcl((std.BufferHandle*)item);
                     item = (HurtValueItem*)((int)item + 32);
                 }
                 while (item != last);
@@ -624,7 +624,7 @@ internal partial class Module1
             {
                 // jcv copies the string part of each item, and the int at offset 28 is copied on
                 // its own.
-                jcv((std.ah*)((int)destOffset + (int)source), (std.ah*)source);
+                jcv((std.BufferHandle*)((int)destOffset + (int)source), (std.BufferHandle*)source);
                 *(int*)((int)destOffset + 28 + (int)source) = *(int*)((int)source + 28);
                 source = (HurtValueItem*)((int)source + 32);
             }
@@ -655,7 +655,7 @@ internal partial class Module1
             do
             {
                 source = (HurtValueItem*)((int)source - 32);
-                jcv((std.ah*)((int)destOffset + (int)source), (std.ah*)source);
+                jcv((std.BufferHandle*)((int)destOffset + (int)source), (std.BufferHandle*)source);
                 *(int*)((int)destOffset + 28 + (int)source) = *(int*)((int)source + 28);
             }
             while (source != _First);
@@ -927,7 +927,7 @@ internal partial class Module1
 
     internal static unsafe std.ew.const_iterator* gbe(std.ew.const_iterator* iterator)
     {
-        gbg(iterator);
+        fkj(iterator);
         return iterator;
     }
     #endregion

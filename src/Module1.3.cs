@@ -239,11 +239,11 @@ internal static unsafe void gjn(std.jn* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe std.ah* gjo(std.jo._Node* _Pnode)
+internal static unsafe std.BufferHandle* gjo(std.jo._Node* _Pnode)
 {
-return (std.ah*)&_Pnode->_Myval;
+return (std.BufferHandle*)&_Pnode->_Myval;
 }
-internal static unsafe bool gjr(std.jk* a, std.ah* _Left, std.ah* _Right)
+internal static unsafe bool gjr(std.jk* a, std.BufferHandle* _Left, std.BufferHandle* _Right)
 {
 return jcy(_Left,_Right);
 }
@@ -286,9 +286,9 @@ internal static unsafe std.jo._Node** gkb(std.jj* a)
 {
 return (std.jo._Node**)&a->_Myhead->_Right;
 }
-internal static unsafe std.ah* gkc(std.jm* _Val)
+internal static unsafe std.BufferHandle* gkc(std.jm* _Val)
 {
-return (std.ah*)_Val;
+return (std.BufferHandle*)_Val;
 }
 internal static unsafe void gkd(std.jq* a, std.jo._Node* _Ptr, uint __unnamed001)
 {
@@ -326,7 +326,7 @@ do
 gkn(a,_Rootnode->_Right);
 _Pnode = _Pnode->_Left;
 // The left child was read into _Pnode before this node is destroyed and deleted.
-jcl((std.ah*)&_Rootnode->_Myval);
+jcl((std.BufferHandle*)&_Rootnode->_Myval);
 delete((void*)_Rootnode);
 _Rootnode = _Pnode;
 } while ((byte)(_Pnode->mIsNil) == 0);
@@ -334,7 +334,7 @@ _Rootnode = _Pnode;
 }
 internal static unsafe void gkq(std.jq* a, std.jo._Node* _Ptr)
 {
-jcl((std.ah*)&_Ptr->_Myval);
+jcl((std.BufferHandle*)&_Ptr->_Myval);
 }
 internal static unsafe void gkx(global::DialogBase* a)
 {
@@ -350,69 +350,69 @@ delete((void*)a->_Mylast);
 }
 internal static unsafe void glg(std.jt* a)
 {
-std.ah* _Pnode;
-std.ah* _Last;
+std.BufferHandle* _Pnode;
+std.BufferHandle* _Last;
 uint _Ptr;
 // Destroys each 28-byte element and frees the block. The three pointers are reset even when
 // nothing was allocated, which leaves the vector empty.
 _Ptr = a->_Myfirst;
 if(0U!=_Ptr)
 {
-_Last = (std.ah*)a->_Mylast;
-_Pnode = (std.ah*)_Ptr;
+_Last = (std.BufferHandle*)a->_Mylast;
+_Pnode = (std.BufferHandle*)_Ptr;
 if ((int)_Pnode!=(int)_Last)
 {
 do
 {
 jcl(_Pnode);
-_Pnode = (std.ah*)((int)_Pnode+28);
+_Pnode = (std.BufferHandle*)((int)_Pnode+28);
 } while ((int)_Pnode!=(int)_Last);
 }delete((void*)a->_Myfirst);
 }a->_Myfirst = 0;
 a->_Mylast = 0;
 a->_Myend = 0;
 }
-internal static unsafe void gli(std.jv* a, std.ah* _Ptr, uint __unnamed001)
+internal static unsafe void gli(std.jv* a, std.BufferHandle* _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe void glk(std.jt* a, std.ah* _First, std.ah* _Last)
+internal static unsafe void glk(std.jt* a, std.BufferHandle* _First, std.BufferHandle* _Last)
 {
-std.ah* _Pnode;
+std.BufferHandle* _Pnode;
 _Pnode = _First;
 if ((int)_First!=(int)_Last)
 {
 do
 {
 jcl(_Pnode);
-_Pnode = (std.ah*)((int)_Pnode+28);
+_Pnode = (std.BufferHandle*)((int)_Pnode+28);
 } while ((int)_Pnode!=(int)_Last);
 }
 }
-internal static unsafe std.ah* glq(std.ah* _First, std.ah* _Last, std.ah* _Dest)
+internal static unsafe std.BufferHandle* glq(std.BufferHandle* _First, std.BufferHandle* _Last, std.BufferHandle* _Dest)
 {
-std.ah* _Result;
-std.ah* _Fnext;
-std.ah* _Fprev;
+std.BufferHandle* _Result;
+std.BufferHandle* _Fnext;
+std.BufferHandle* _Fprev;
 // Elements are 28 bytes. Copying starts from the last element and moves backward, so the
 // destination may overlap the tail of the source. The return value is _Dest minus count*28.
-_Result = (std.ah*)((int)_Dest-((uint)((int)((int)_Last-(int)_First))/28*28));
+_Result = (std.BufferHandle*)((int)_Dest-((uint)((int)((int)_Last-(int)_First))/28*28));
 _Fnext = _Last;
 if ((int)_First!=(int)_Last)
 {
 // Holds the distance from the source to the destination, so _Fprev+_Fnext addresses the matching
 // destination slot.
-_Fprev = (std.ah*)((int)_Dest-(int)_Last);
+_Fprev = (std.BufferHandle*)((int)_Dest-(int)_Last);
 do
 {
-_Fnext = (std.ah*)((int)_Fnext-28);
-jdc((std.ah*)((int)_Fprev+(int)_Fnext),_Fnext);
+_Fnext = (std.BufferHandle*)((int)_Fnext-28);
+jdc((std.BufferHandle*)((int)_Fprev+(int)_Fnext),_Fnext);
 } while ((int)_Fnext!=(int)_First);
 }return _Result;
 }
-internal static unsafe void gls(std.jv* a, std.ah* _Ptr, std.ah* _Val)
+internal static unsafe void gls(std.jv* a, std.BufferHandle* _Ptr, std.BufferHandle* _Val)
 {
-std.ah* _Cleanup;
+std.BufferHandle* _Cleanup;
  void*  _Second;
 _Second = _Ptr;
 _Cleanup = _Ptr;
@@ -440,7 +440,7 @@ glz(a);
 gmc(a);
 gmw(a,global::EditMode.kEM_SELECT);
 gma(a);
-gmb(a,jcm((std.ah*)&a->mEditGridPoints));
+gmb(a,jcm((std.BufferHandle*)&a->mEditGridPoints));
 gnn(a);
 return true;
 }
@@ -451,17 +451,17 @@ return false;
 internal static unsafe void gmf(global::Editor* a)
 {
 global::JRenderer* renderer;
-renderer = ijw();
+renderer = GetRenderer();
 // The 480x320 background quad is filled with the tint while the transform is reset. White is
 // restored before the world is scaled by the camera ratio and translated.
-ijz(renderer);
+ResetScreenProjection(renderer);
 ikg(renderer);
 glColor4f(0.7921569F,0.8392157F,1.1184211F,1.0F);
 ika(renderer,0,0,480,320);
 ikg(renderer);
 glColor4f(1.0F,1.0F,1.0F,1.0F);
 ikg(renderer);
-ijy(renderer,a->mCameraRatio);
+ApplyScreenScale(renderer,a->mCameraRatio);
 glTranslatef((float)((double)a->mCamera.mRoundedScreenWidth-(double)a->mCamera.mOffsetWidth),-(float)((double)a->mCamera.mRoundedScreenHeight-(double)a->mCamera.mOffsetHeight),0.0F);
 gmg(a,renderer);
 gmh(a,renderer);
@@ -472,7 +472,7 @@ gnv(a,renderer);
 }
 gmj(a,renderer);
 // The transform is reset before gmk, so the overlay is drawn without the camera scale or offset.
-ijz(renderer);
+ResetScreenProjection(renderer);
 gmk(a,renderer);
 if (a->mSelecting)
 {
@@ -591,7 +591,7 @@ case 0:
 {
 // The pan uses the delta since the last move, and the start point is then reset, so each move
 // applies only its own increment.
-fqz(camera,(float)((double)x-(double)a->mInitMoveX),(float)((double)y-(double)a->mInitMoveY));
+CameraPan(camera,(float)((double)x-(double)a->mInitMoveX),(float)((double)y-(double)a->mInitMoveY));
 a->mInitMoveX = x;
 a->mInitMoveY = y;
 return;
@@ -686,7 +686,7 @@ if ((double)newRatio>1.0)
 newRatio = (float)(1.0);
 }
 camera->mRatio = (float)(newRatio);
-frc(camera);
+CameraClamp(camera);
 }
 internal static unsafe void gmu(global::Editor* a)
 {
@@ -701,7 +701,7 @@ if ((double)newRatio<0.40999999642372131)
 newRatio = (float)(0.40999999642372131);
 }
 camera->mRatio = (float)(newRatio);
-frc(camera);
+CameraClamp(camera);
 }
 internal static unsafe void gnf(global::Editor* a, float pX, float pY)
 {
@@ -1058,7 +1058,7 @@ _Result = (global::BaseButton**)((int)_Result+4);
 } while (0U<_Oldcount);
 }return (global::BaseButton**)((int)((uint)(_Count*4))+(int)_Ptr);
 }
-internal static unsafe void gov(std.ki* a, global::ih* _First, global::ih* _Last)
+internal static unsafe void gov(std.ki* a, global::RefCountedHandle* _First, global::RefCountedHandle* _Last)
 {
 gqc(_First,_Last,(std.kn*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
 }
@@ -1072,7 +1072,7 @@ _Ptr = a->_Myfirst;
 if(0U!=_Ptr)
 {
 _Last = a->_Mylast;
-gqc((global::ih*)_Ptr,(global::ih*)_Last,(std.kn*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
+gqc((global::RefCountedHandle*)_Ptr,(global::RefCountedHandle*)_Last,(std.kn*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
 delete((void*)a->_Myfirst);
 }a->_Myfirst = 0U;
 a->_Mylast = 0U;
@@ -1097,7 +1097,7 @@ internal static unsafe void gpd(std.kl* a, global::BaseButton** _Ptr, uint __unn
 {
 delete((void*)_Ptr);
 }
-internal static unsafe void gph(std.kn* a, global::ih* _Ptr, uint __unnamed001)
+internal static unsafe void gph(std.kn* a, global::RefCountedHandle* _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }

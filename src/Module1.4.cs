@@ -31,9 +31,9 @@ internal unsafe partial class Module1
     /// This copy-constructs a reference in place and raises the referenced object's count at offset
     /// 4. A null reference is copied without touching any count.
     /// </summary>
-    internal static unsafe void gqf(std.kn* allocator, ih* _Ptr, ih* _Val) {
+    internal static unsafe void gqf(std.kn* allocator, RefCountedHandle* _Ptr, RefCountedHandle* _Val) {
         void* place = (void*)_Ptr;
-        ih* target = _Ptr;
+        RefCountedHandle* target = _Ptr;
         bool constructed = false;
         try {
             if (_Ptr != null) {
@@ -57,16 +57,16 @@ internal unsafe partial class Module1
     /// This copy-assigns 28-byte strings into a destination and returns the end of that
     /// destination. For example, 84 bytes of source make the result _Dest plus 84.
     /// </summary>
-    internal static unsafe std.ah* grw(std.ah* _First, std.ah* _Last, std.ah* _Dest) {
-        std.ah* destEnd = (std.ah*)(((int)_Last - (int)_First) / 28 * 28 + (int)_Dest);
-        std.ah* source = _First;
+    internal static unsafe std.BufferHandle* grw(std.BufferHandle* _First, std.BufferHandle* _Last, std.BufferHandle* _Dest) {
+        std.BufferHandle* destEnd = (std.BufferHandle*)(((int)_Last - (int)_First) / 28 * 28 + (int)_Dest);
+        std.BufferHandle* source = _First;
         if (_First != _Last)
         {
             int offset = (int)_Dest - (int)_First;
             do
             {
-                jcv((std.ah*)(offset + (int)source), source);
-                source = (std.ah*)((int)source + 28);
+                jcv((std.BufferHandle*)(offset + (int)source), source);
+                source = (std.BufferHandle*)((int)source + 28);
             }
             while (source != _Last);
         }
@@ -186,7 +186,7 @@ internal unsafe partial class Module1
             return;
         }
         std.jt* names = (std.jt*)((int)menu + 100);
-        std.ah* selectedName = (std.ah*)((int)menu + 124);
+        std.BufferHandle* selectedName = (std.BufferHandle*)((int)menu + 124);
         int itemIndex = 0;
         int offset = firstIndex * 28;
         do
@@ -196,7 +196,7 @@ internal unsafe partial class Module1
             {
                 _invalid_parameter_noinfo();
             }
-            std.ah* name = (std.ah*)(*(int*)((int)names + 12) + offset);
+            std.BufferHandle* name = (std.BufferHandle*)(*(int*)((int)names + 12) + offset);
             if (jdd(name, selectedName))
             {
                 *highlightItemIndex = itemIndex;
@@ -346,7 +346,7 @@ internal unsafe partial class Module1
             {
                 _invalid_parameter_noinfo();
             }
-            jcv((std.ah*)((int)menu + 124), (std.ah*)(selected * 28 + *(int*)((int)menu + 100 + 12)));
+            jcv((std.BufferHandle*)((int)menu + 124), (std.BufferHandle*)(selected * 28 + *(int*)((int)menu + 100 + 12)));
         }
         else
         {
@@ -354,17 +354,17 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void gtk(GameStateMenuMain* menu, int index, std.ah* playgroundName) {
+    internal static unsafe void gtk(GameStateMenuMain* menu, int index, std.BufferHandle* playgroundName) {
         *(int*)((int)menu + 96) = index;
-        jcv((std.ah*)((int)menu + 124), playgroundName);
+        jcv((std.BufferHandle*)((int)menu + 124), playgroundName);
     }
 
-    internal static unsafe void gtn(GameStateMenuMain* menu, std.ah* playgroundFileName) {
-        jcv(playgroundFileName, (std.ah*)((int)menu + 124));
+    internal static unsafe void gtn(GameStateMenuMain* menu, std.BufferHandle* playgroundFileName) {
+        jcv(playgroundFileName, (std.BufferHandle*)((int)menu + 124));
     }
 
     internal static unsafe void gto(GameStateMenuMain* menu, sbyte* str) {
-        std.ah* ptr = (std.ah*)((int)menu + 124);
+        std.BufferHandle* ptr = (std.BufferHandle*)((int)menu + 124);
         // Input is appended only while the playground name is shorter than 20 characters, so the
         // stored name never grows past 20 plus the length of the last append.
         if (jcx(ptr) < 20U)
@@ -378,12 +378,12 @@ internal unsafe partial class Module1
         return *(byte*)((int)menu + 180) != 0;
     }
 
-    internal static unsafe void gtv(GameStateMenuMain* menu, std.ah* roomName) {
-        jcv(roomName, (std.ah*)((int)menu + 152));
+    internal static unsafe void gtv(GameStateMenuMain* menu, std.BufferHandle* roomName) {
+        jcv(roomName, (std.BufferHandle*)((int)menu + 152));
     }
 
     internal static unsafe void gtw(GameStateMenuMain* menu, sbyte* str) {
-        std.ah* ptr = (std.ah*)((int)menu + 152);
+        std.BufferHandle* ptr = (std.BufferHandle*)((int)menu + 152);
         // The room name takes appends only below 30 characters. gty accepts a room name of 1 to 30
         // characters, so an empty name is rejected.
         if (jcx(ptr) < 30U)
@@ -394,7 +394,7 @@ internal unsafe partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool gty(GameStateMenuMain* menu) {
-        std.ah* obj = (std.ah*)((int)menu + 152);
+        std.BufferHandle* obj = (std.BufferHandle*)((int)menu + 152);
         return jcx(obj) > 0U && jcx(obj) <= 30U;
     }
 
@@ -404,21 +404,21 @@ internal unsafe partial class Module1
     }
 
     internal static unsafe void gua(GameStateMenuMain* menu, sbyte* remoteUserName, sbyte* remoteCountryCode) {
-        jcv((std.ah*)((int)menu + 232), remoteUserName);
-        jcv((std.ah*)((int)menu + 260), remoteCountryCode);
+        jcv((std.BufferHandle*)((int)menu + 232), remoteUserName);
+        jcv((std.BufferHandle*)((int)menu + 260), remoteCountryCode);
     }
 
-    internal static unsafe void gub(GameStateMenuMain* menu, std.ah* remoteUserName, std.ah* countryCode) {
-        jcv(remoteUserName, (std.ah*)((int)menu + 232));
-        jcv(countryCode, (std.ah*)((int)menu + 260));
+    internal static unsafe void gub(GameStateMenuMain* menu, std.BufferHandle* remoteUserName, std.BufferHandle* countryCode) {
+        jcv(remoteUserName, (std.BufferHandle*)((int)menu + 232));
+        jcv(countryCode, (std.BufferHandle*)((int)menu + 260));
     }
 
-    internal static unsafe void gue(GameStateMenuMain* menu, std.ah* roomPassword) {
-        jcv(roomPassword, (std.ah*)((int)menu + 184));
+    internal static unsafe void gue(GameStateMenuMain* menu, std.BufferHandle* roomPassword) {
+        jcv(roomPassword, (std.BufferHandle*)((int)menu + 184));
     }
 
     internal static unsafe void guf(GameStateMenuMain* menu, sbyte* str) {
-        std.ah* ptr = (std.ah*)((int)menu + 184);
+        std.BufferHandle* ptr = (std.BufferHandle*)((int)menu + 184);
         // The password takes appends only below 3 characters. guh accepts either no password or
         // exactly 3 characters, so a partial password of 1 or 2 characters is invalid.
         if (jcx(ptr) < 3U)
@@ -429,7 +429,7 @@ internal unsafe partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool guh(GameStateMenuMain* menu) {
-        std.ah* obj = (std.ah*)((int)menu + 184);
+        std.BufferHandle* obj = (std.BufferHandle*)((int)menu + 184);
         return jcx(obj) == 0U || jcx(obj) == 3U;
     }
 
@@ -525,12 +525,12 @@ internal unsafe partial class Module1
         return *(int*)((int)menu + 296);
     }
 
-    internal static unsafe std.ah* gvu(std.jt* list, uint _Pos) {
+    internal static unsafe std.BufferHandle* gvu(std.jt* list, uint _Pos) {
         if (_Pos >= (uint)((*(int*)((int)list + 16) - *(int*)((int)list + 12)) / 28))
         {
             _invalid_parameter_noinfo();
         }
-        return (std.ah*)((int)(_Pos * 28) + *(int*)((int)list + 12));
+        return (std.BufferHandle*)((int)(_Pos * 28) + *(int*)((int)list + 12));
     }
 
     internal static unsafe void gvw(std.lj* holder) {
@@ -874,7 +874,7 @@ internal unsafe partial class Module1
     /// end. The -1 reset at offset 0 goes with each switch of that state.
     /// </summary>
     internal static unsafe void hbc(MenuMoreGames* view) {
-        JRenderer* jrendererInstance = ijw();
+        JRenderer* jrendererInstance = GetRenderer();
         if (*(sbyte*)((int)jrendererInstance + 4) != 0)
         {
             *(int*)jrendererInstance = -1;
@@ -882,7 +882,7 @@ internal unsafe partial class Module1
         }
         if (*(int*)((int)view + 40) != 0)
         {
-            JRenderer* jrendererInstance2 = ijw();
+            JRenderer* jrendererInstance2 = GetRenderer();
             if (*(sbyte*)((int)jrendererInstance2 + 4) != 0)
             {
                 *(int*)jrendererInstance2 = -1;
@@ -993,7 +993,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void hcb(MenuPlayerName* view) {
         hgg((ViewBase*)view);
-        ipr(cwv, 239f, 53f, 2, jcm((std.ah*)((int)view + 36)));
+        ipr(cwv, 239f, 53f, 2, jcm((std.BufferHandle*)((int)view + 36)));
     }
 
     internal static unsafe void hci(MenuScrollView* view) {
@@ -1038,7 +1038,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void hdi(MenuWinView* view) {
         hgg((ViewBase*)view);
-        JRenderer* jrendererInstance = ijw();
+        JRenderer* jrendererInstance = GetRenderer();
         uint texture;
         if ((texture = *(uint*)((int)view + 40)) != 0)
         {
@@ -1059,8 +1059,8 @@ internal unsafe partial class Module1
         delete(*(int*)holder);
     }
 
-    internal static unsafe std.ah* heg(std.md._Node* _Pnode) {
-        return (std.ah*)((int)_Pnode + 12);
+    internal static unsafe std.BufferHandle* heg(std.md._Node* _Pnode) {
+        return (std.BufferHandle*)((int)_Pnode + 12);
     }
 
     internal static unsafe std.md._Node** hej(std.ly* tree) {
@@ -1114,8 +1114,8 @@ internal unsafe partial class Module1
         return (std.md._Node**)((int)_Pnode + 8);
     }
 
-    internal static unsafe std.ah* hev(std.mb* _Val) {
-        return (std.ah*)_Val;
+    internal static unsafe std.BufferHandle* hev(std.mb* _Val) {
+        return (std.BufferHandle*)_Val;
     }
 
     internal static unsafe void hew(std.mf* allocator, std.md._Node* _Ptr, uint __unnamed001) {

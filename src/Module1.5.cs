@@ -653,12 +653,12 @@ internal partial class Module1
   {
     // The device id is the field at offset 16. StreamIn reads the same field, so the two methods
     // must stay in step for the message to round-trip.
-    hsz((BinaryStream*)bostream, (std.ah*)((byte*)action + 16));
+    hsz((BinaryStream*)bostream, (std.BufferHandle*)((byte*)action + 16));
   }
 
   internal static unsafe void ActionWIFIDeviceIdAckStreamIn(ActionWIFIDeviceIdACK* action, BinaryInputStream* bistream)
   {
-    hta((BinaryStream*)bistream, (std.ah*)((byte*)action + 16));
+    hta((BinaryStream*)bistream, (std.BufferHandle*)((byte*)action + 16));
   }
 
   internal static unsafe void ActionResendOpponentScoreStart(ActionResendOpponentScore* action)

@@ -35,10 +35,10 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void BattleServerManager_CreateRoom(BattleServerManager* manager, sbyte* roomName, sbyte* roomPassword, sbyte* userName, sbyte* countryCode)
 	{
-		jcv((std.ah*)((nint)manager + 60), roomName);
-		jcv((std.ah*)((nint)manager + 88), roomPassword);
-		jcv((std.ah*)((nint)manager + 116), userName);
-		jcv((std.ah*)((nint)manager + 144), countryCode);
+		jcv((std.BufferHandle*)((nint)manager + 60), roomName);
+		jcv((std.BufferHandle*)((nint)manager + 88), roomPassword);
+		jcv((std.BufferHandle*)((nint)manager + 116), userName);
+		jcv((std.BufferHandle*)((nint)manager + 144), countryCode);
 		*(sbyte*)((nint)manager + 48) = 1;
 		hsk(manager, 1101, roomName, roomPassword, userName, countryCode);
 		*(sbyte*)((nint)manager + 248) = 1;
@@ -380,7 +380,7 @@ internal unsafe partial class Module1
 		if (dialogType != -1 && *(byte*)((nint)statePart + 848) == 0)
 		{
 			*(sbyte*)((nint)statePart + 848) = 1;
-			hzy((GameStatePrototype*)((nint)statePart - 36), jcm((std.ah*)((nint)statePart + 852)), (DialogType)dialogType);
+			hzy((GameStatePrototype*)((nint)statePart - 36), jcm((std.BufferHandle*)((nint)statePart + 852)), (DialogType)dialogType);
 		}
 		*(sbyte*)((nint)statePart + 848) = 1;
 	}
@@ -489,9 +489,9 @@ internal unsafe partial class Module1
 		htx((GameManager*)(nint)(*(int*)((nint)state + 20)));
 	}
 
-	internal static std.ah* GameStatePrototype_GetSessionName(GameStatePrototype* state)
+	internal static std.BufferHandle* GameStatePrototype_GetSessionName(GameStatePrototype* state)
 	{
-		return (std.ah*)(nint)(*(int*)((nint)state + 20) + 48);
+		return (std.BufferHandle*)(nint)(*(int*)((nint)state + 20) + 48);
 	}
 
 	internal static void GameStatePrototype_CollectCharacterSyncInfo(GameStatePrototype* statePart, std.cv* characterSyncInfoArray, int* currentIndex)
@@ -532,7 +532,7 @@ internal unsafe partial class Module1
 		{
 			Camera* camera = (Camera*)((nint)state + 172);
 			*(float*)((nint)camera + 48) = scrollValue;
-			frc(camera);
+			CameraClamp(camera);
 			return HandleResultType.Handled;
 		}
 		return HandleResultType.NotHandled;

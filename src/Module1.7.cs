@@ -991,7 +991,7 @@ partial class Module1
 
 	internal unsafe static void DestroyNodeValue(std.px* _this)
 	{
-		Module1.jcl((BufferHandle*)_this);
+		Module1.jcl((std.BufferHandle*)_this);
 	}
 
 	internal unsafe static void ReleaseQaStorage(std.qa* _this)
@@ -1026,9 +1026,9 @@ partial class Module1
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static BufferHandle* GetNodeValue(std.qd._Node* _Pnode)
+	internal unsafe static std.BufferHandle* GetNodeValue(std.qd._Node* _Pnode)
 	{
-		return((BufferHandle*)((byte*)_Pnode + 12));
+		return((std.BufferHandle*)((byte*)_Pnode + 12));
 	}
 
 	/// <summary>
@@ -1047,7 +1047,7 @@ partial class Module1
 				// destroyed before the node memory is freed.
 				ptr = (std.qd._Node*)(*(int*)ptr);
 				std.px* ptr2 = (std.px*)((byte*)_Rootnode + 12);
-				Module1.jcl((BufferHandle*)ptr2);
+				Module1.jcl((std.BufferHandle*)ptr2);
 				delete(_Rootnode);
 				_Rootnode = ptr;
 			}
@@ -1107,9 +1107,9 @@ partial class Module1
 		return((std.qd._Node**)((byte*)_Pnode + 8));
 	}
 
-	internal unsafe static BufferHandle* GetNodeValueAddress(std.px* _Val)
+	internal unsafe static std.BufferHandle* GetNodeValueAddress(std.px* _Val)
 	{
-		return((BufferHandle*)_Val);
+		return((std.BufferHandle*)_Val);
 	}
 
 	internal unsafe static void FreeMapNodes(std.qf* _this, std.qd._Node* _Ptr, uint __unnamed001)
@@ -1120,7 +1120,7 @@ partial class Module1
 	internal unsafe static void DestroyNodeValueAt(std.qf* _this, std.qd._Node* _Ptr)
 	{
 		std.px* ptr = (std.px*)((byte*)_Ptr + 12);
-		Module1.jcl((BufferHandle*)ptr);
+		Module1.jcl((std.BufferHandle*)ptr);
 	}
 
 	internal unsafe static void FreeSpritePointers(std.qb* _this, JSprite** _Ptr, uint __unnamed001)

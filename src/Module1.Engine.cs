@@ -1,0 +1,28 @@
+using System;
+
+internal unsafe partial class Module1
+{
+	internal static JFileSystem* drn;
+
+	internal static JRenderer* drv;
+
+	internal static JRenderer* duc;
+
+	internal static JParticleSystem* dtq;
+
+	internal static JResourceManager* duw;
+
+	internal static float dty;
+
+	internal static float dtz;
+
+	internal static float dts;
+
+	internal static float dtu;
+
+	internal static float dtv;
+
+	internal static float dud;
+
+	internal static JTTFont* cwv;
+}
