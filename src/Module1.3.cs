@@ -99,11 +99,11 @@ iki(renderer,quad,a->mX,a->mY,0.0F,1.0F,1.0F);
 internal static unsafe HandleResultType ghe(global::RadioButton* a, global::JTouch* touch)
 {
 // Any result other than EAT from the base button is reported as NONE.
-if (ffq((global::BaseButton*)a,touch)!=HandleResultType.HANDLE_EAT)
+if (ffq((global::BaseButton*)a,touch)!=HandleResultType.Handled)
 {
-return HandleResultType.HANDLE_NONE;
+return HandleResultType.NotHandled;
 }
-return HandleResultType.HANDLE_EAT;
+return HandleResultType.Handled;
 }
 internal static unsafe void ghi(global::ScrollBar* a, global::JRenderer* renderer)
 {
@@ -141,24 +141,24 @@ internal static unsafe HandleResultType ghj(global::ScrollBar* a, global::JTouch
 {
 // A scroll only starts when the base button claims the touch. The later move and up handlers then
 // always update and consume it.
-if (ffq((global::BaseButton*)a,touch)==HandleResultType.HANDLE_EAT)
+if (ffq((global::BaseButton*)a,touch)==HandleResultType.Handled)
 {
 ghn(a,touch->mX,touch->mY);
-return HandleResultType.HANDLE_EAT;
+return HandleResultType.Handled;
 }
 else {
-return HandleResultType.HANDLE_NONE;
+return HandleResultType.NotHandled;
 }
 }
 internal static unsafe HandleResultType ghk(global::ScrollBar* a, global::JTouch* touch)
 {
 ghn(a,touch->mX,touch->mY);
-return HandleResultType.HANDLE_EAT;
+return HandleResultType.Handled;
 }
 internal static unsafe HandleResultType ghl(global::ScrollBar* a, global::JTouch* touch)
 {
 ghn(a,touch->mX,touch->mY);
-return HandleResultType.HANDLE_EAT;
+return HandleResultType.Handled;
 }
 internal static unsafe float gho(global::ScrollBar* a, float posi)
 {

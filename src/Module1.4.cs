@@ -686,7 +686,7 @@ internal unsafe partial class Module1
                 gyy(view);
             }
             gyw(view, false);
-            return HandleResultType.HandleResult_Fail;
+            return HandleResultType.Handled;
         }
         if (command == ButtonCommand.ButtonCommand_MenuRight)
         {
@@ -697,7 +697,7 @@ internal unsafe partial class Module1
                 gyy(view);
             }
             gyw(view, false);
-            return HandleResultType.HandleResult_Fail;
+            return HandleResultType.Handled;
         }
         if (command == ButtonCommand.ButtonCommand_MenuOK)
         {
@@ -708,7 +708,7 @@ internal unsafe partial class Module1
             }
             return (HandleResultType)result;
         }
-        return HandleResultType.HandleResult_NotHandled;
+        return HandleResultType.NotHandled;
     }
 
     /// <summary>
@@ -854,7 +854,7 @@ internal unsafe partial class Module1
                 *(int*)((int)view + 36) = page - 1;
                 hah(view);
             }
-            return HandleResultType.HandleResult_Fail;
+            return HandleResultType.Handled;
         }
         if (command == ButtonCommand.ButtonCommand_MenuRight)
         {
@@ -864,9 +864,9 @@ internal unsafe partial class Module1
                 *(int*)((int)view + 36) = page + 1;
                 hah(view);
             }
-            return HandleResultType.HandleResult_Fail;
+            return HandleResultType.Handled;
         }
-        return HandleResultType.HandleResult_NotHandled;
+        return HandleResultType.NotHandled;
     }
 
     /// <summary>
@@ -929,13 +929,13 @@ internal unsafe partial class Module1
         {
             *(int*)((int)view + 36) = 0;
             *(int*)((int)view + 48) = 2;
-            return HandleResultType.HandleResult_Fail;
+            return HandleResultType.Handled;
         }
         if (command == ButtonCommand.ButtonCommand_MoreGamesLiteMore)
         {
             *(int*)((int)view + 36) = 1;
             *(int*)((int)view + 48) = 2;
-            return HandleResultType.HandleResult_Fail;
+            return HandleResultType.Handled;
         }
         if (command == ButtonCommand.ButtonCommand_MoreGamesFullGetNow)
         {
@@ -947,7 +947,7 @@ internal unsafe partial class Module1
             {
                 GetFullVersioniFighter();
             }
-            return HandleResultType.HandleResult_Fail;
+            return HandleResultType.Handled;
         }
         if (command == ButtonCommand.ButtonCommand_MoreGamesLiteGetNow)
         {
@@ -959,9 +959,9 @@ internal unsafe partial class Module1
             {
                 GetLiteVersioniFighter();
             }
-            return HandleResultType.HandleResult_Fail;
+            return HandleResultType.Handled;
         }
-        return HandleResultType.HandleResult_NotHandled;
+        return HandleResultType.NotHandled;
     }
 
     internal static unsafe void hbm(MenuOption* view, float dt) {
@@ -1025,7 +1025,7 @@ internal unsafe partial class Module1
     }
 
     internal static unsafe HandleResultType hda(MenuWIFIClient* view, sbyte* command) {
-        return HandleResultType.HandleResult_NotHandled;
+        return HandleResultType.NotHandled;
     }
 
     internal static unsafe void hdg(MenuWinView* view) {

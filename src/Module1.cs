@@ -861,11 +861,11 @@ internal partial class Module1
 		if (flag)
 		{
 			*((sbyte*)character + 144) = 0;
-			result = HandleResultType.NoResult;
+			result = HandleResultType.Handled;
 		}
 		else
 		{
-			result = HandleResultType.NoHandle;
+			result = HandleResultType.NotHandled;
 		}
 		return result;
 	}

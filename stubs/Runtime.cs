@@ -1,25 +1,46 @@
 using System;
+using System.Runtime.InteropServices;
 
+/// <summary>
+/// Stands in for the MSVC C runtime that the game was linked with: operator new and delete on
+/// the process heap, memmove_s, realloc, the invalid-parameter handler, timeGetTime, and the
+/// C library's fread and fclose, which are handed on to the machine's own libc.
+/// </summary>
 internal unsafe partial class Module1
 {
+	/// <summary>
+	/// Thrown where the MSVC runtime would end the program through _invalid_parameter_noinfo.
+	/// </summary>
+	internal sealed class InvalidParameterException : Exception
+	{
+	}
+
 	internal static void* @new(uint size)
 	{
-		throw new NotImplementedException();
+		IntPtr block = Marshal.AllocHGlobal((int)(size == 0 ? 1 : size));
+		for (uint i = 0; i < size; i++)
+		{
+			((byte*)block)[i] = 0;
+		}
+		return (void*)block;
 	}
 
 	internal static void delete(void* ptr)
 	{
-		throw new NotImplementedException();
+		if (ptr != null)
+		{
+			Marshal.FreeHGlobal((IntPtr)ptr);
+		}
 	}
 
 	internal static void delete(int ptr)
 	{
-		throw new NotImplementedException();
+		delete((void*)ptr);
 	}
 
 	internal static void delete(uint ptr)
 	{
-		throw new NotImplementedException();
+		delete((void*)ptr);
 	}
 
 	internal static void delete(void* ptr, void* place)
@@ -28,31 +49,35 @@ internal unsafe partial class Module1
 
 	internal static void memmove_s(void* dest, uint destSize, void* src, uint count)
 	{
-		throw new NotImplementedException();
+		if (count > destSize)
+		{
+			_invalid_parameter_noinfo();
+		}
+		Buffer.MemoryCopy(src, dest, destSize, count);
 	}
 
 	internal static void* realloc(void* memblock, uint size)
 	{
-		throw new NotImplementedException();
+		if (memblock == null)
+		{
+			return (void*)Marshal.AllocHGlobal((int)size);
+		}
+		return (void*)Marshal.ReAllocHGlobal((IntPtr)memblock, (IntPtr)(int)size);
 	}
 
 	internal static void _invalid_parameter_noinfo()
 	{
-		throw new NotImplementedException();
+		throw new InvalidParameterException();
 	}
 
-	internal static uint fread(void* buffer, uint size, uint count, uint stream)
-	{
-		throw new NotImplementedException();
-	}
+	[DllImport("libc", EntryPoint = "fread")]
+	internal static extern uint fread(void* buffer, uint size, uint count, uint stream);
 
-	internal static void fclose(uint arg0)
-	{
-		throw new NotImplementedException();
-	}
+	[DllImport("libc", EntryPoint = "fclose")]
+	internal static extern int fclose(uint stream);
 
 	internal static uint timeGetTime()
 	{
-		throw new NotImplementedException();
+		return (uint)Environment.TickCount;
 	}
 }

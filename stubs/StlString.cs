@@ -1,54 +1,112 @@
 using System;
+using System.Runtime.InteropServices;
 
+/// <summary>
+/// Stands in for the MSVC STL std::string held in the 28-byte std.BufferHandle. The first commit
+/// never reads inside a string, so the stand-in keeps its own layout there: +0 a heap block with
+/// the characters and a closing 0 (null while empty), +4 the length. All-zero memory is an empty
+/// string.
+/// </summary>
 internal unsafe partial class Module1
 {
+	private static readonly sbyte* EmptyString = (sbyte*)@new(1);
+
+	private static void StringSet(std.BufferHandle* _this, sbyte* text, uint length)
+	{
+		sbyte* data = (sbyte*)@new(length + 1);
+		Buffer.MemoryCopy(text, data, length, length);
+		data[length] = 0;
+		delete(*(void**)_this);
+		*(sbyte**)_this = data;
+		*((uint*)_this + 1) = length;
+	}
+
 	internal static void jcv(std.BufferHandle* _this, std.BufferHandle* right)
 	{
-		throw new NotImplementedException();
+		if (_this != right)
+		{
+			StringSet(_this, jcm(right), jcx(right));
+		}
 	}
 
 	internal static void jcv(std.BufferHandle* _this, sbyte* text)
 	{
-		throw new NotImplementedException();
+		uint length = 0;
+		while (text[length] != 0)
+		{
+			length++;
+		}
+		StringSet(_this, text, length);
 	}
 
-	internal static void jck(std.BufferHandle* arg0, std.BufferHandle* arg1)
+	internal static void jck(std.BufferHandle* _this, std.BufferHandle* right)
 	{
-		throw new NotImplementedException();
+		*(int*)_this = 0;
+		*((uint*)_this + 1) = 0;
+		jcv(_this, right);
 	}
 
-	internal static void jcl(std.BufferHandle* arg0)
+	internal static void jcl(std.BufferHandle* _this)
 	{
-		throw new NotImplementedException();
+		delete(*(void**)_this);
+		*(int*)_this = 0;
+		*((uint*)_this + 1) = 0;
 	}
 
 	internal static sbyte* jcm(std.BufferHandle* _this)
 	{
-		throw new NotImplementedException();
+		sbyte* data = *(sbyte**)_this;
+		return data != null ? data : EmptyString;
 	}
 
-	internal static void jcw(std.BufferHandle* arg0, sbyte* arg1)
+	internal static void jcw(std.BufferHandle* _this, sbyte* text)
 	{
-		throw new NotImplementedException();
+		uint length = 0;
+		while (text[length] != 0)
+		{
+			length++;
+		}
+		uint oldLength = jcx(_this);
+		sbyte* data = (sbyte*)@new(oldLength + length + 1);
+		Buffer.MemoryCopy(jcm(_this), data, oldLength, oldLength);
+		Buffer.MemoryCopy(text, data + oldLength, length, length);
+		StringSet(_this, data, oldLength + length);
+		delete(data);
 	}
 
 	internal static uint jcx(std.BufferHandle* _this)
 	{
-		throw new NotImplementedException();
+		return *((uint*)_this + 1);
 	}
 
-	internal static bool jcy(std.BufferHandle* arg0, std.BufferHandle* arg1)
+	private static int StringCompare(std.BufferHandle* left, std.BufferHandle* right)
 	{
-		throw new NotImplementedException();
+		uint leftLength = jcx(left);
+		uint rightLength = jcx(right);
+		byte* a = (byte*)jcm(left);
+		byte* b = (byte*)jcm(right);
+		for (uint i = 0; i < leftLength && i < rightLength; i++)
+		{
+			if (a[i] != b[i])
+			{
+				return a[i] - b[i];
+			}
+		}
+		return leftLength.CompareTo(rightLength);
 	}
 
-	internal static void jdc(std.BufferHandle* arg0, std.BufferHandle* arg1)
+	internal static bool jcy(std.BufferHandle* left, std.BufferHandle* right)
 	{
-		throw new NotImplementedException();
+		return StringCompare(left, right) < 0;
 	}
 
-	internal static bool jdd(std.BufferHandle* arg0, std.BufferHandle* arg1)
+	internal static void jdc(std.BufferHandle* _this, std.BufferHandle* right)
 	{
-		throw new NotImplementedException();
+		jcv(_this, right);
+	}
+
+	internal static bool jdd(std.BufferHandle* left, std.BufferHandle* right)
+	{
+		return StringCompare(left, right) == 0;
 	}
 }
