@@ -162,14 +162,45 @@ internal unsafe partial class Module1
 		throw new NotImplementedException();
 	}
 
-	internal static void hsz(BinaryStream* arg0, std.BufferHandle* arg1)
+	/// <summary>
+	/// Writes a string as its length (4 bytes) then its characters, at the end of the written data.
+	/// A buffer that cannot grow sets the failed byte and writes nothing.
+	/// </summary>
+	internal static void hsz(BinaryStream* stream, std.BufferHandle* text)
 	{
-		throw new NotImplementedException();
+		uint length = jcx(text);
+		uint end = (uint)*(int*)((nint)stream + 16);
+		if (!BinaryStream_Reserve(stream, end + 4 + length))
+		{
+			*(sbyte*)((nint)stream + 4) = 1;
+			return;
+		}
+		byte* buffer = (byte*)(*(int*)((nint)stream + 8));
+		*(uint*)(buffer + end) = length;
+		Buffer.MemoryCopy(jcm(text), buffer + end + 4, length, length);
+		*(int*)((nint)stream + 16) = (int)(end + 4 + length);
 	}
 
-	internal static void hta(BinaryStream* arg0, std.BufferHandle* arg1)
+	/// <summary>
+	/// Reads back what hsz wrote, from the read position. Reading past the written data sets the
+	/// failed byte and leaves the string as it was.
+	/// </summary>
+	internal static void hta(BinaryStream* stream, std.BufferHandle* text)
 	{
-		throw new NotImplementedException();
+		uint position = (uint)*(int*)((nint)stream + 20);
+		uint end = (uint)*(int*)((nint)stream + 16);
+		byte* buffer = (byte*)(*(int*)((nint)stream + 8));
+		if (position + 4 > end || *(uint*)(buffer + position) > end - position - 4)
+		{
+			*(sbyte*)((nint)stream + 4) = 1;
+			return;
+		}
+		uint length = *(uint*)(buffer + position);
+		sbyte* data = (sbyte*)@new(length + 1);
+		Buffer.MemoryCopy(buffer + position + 4, data, length, length);
+		jcv(text, data);
+		delete(data);
+		*(int*)((nint)stream + 20) = (int)(position + 4 + length);
 	}
 
 	internal static BrickType hog(AIBrickHelper* helper, int col, int row)

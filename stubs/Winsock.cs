@@ -9,11 +9,11 @@ internal unsafe partial class Module1
 
 	internal static ushort ntohs(ushort netshort)
 	{
-		throw new NotImplementedException();
+		return (ushort)((netshort >> 8) | (netshort << 8));
 	}
 
 	internal static uint ntohl(uint netlong)
 	{
-		throw new NotImplementedException();
+		return (netlong >> 24) | ((netlong >> 8) & 0xFF00) | ((netlong << 8) & 0xFF0000) | (netlong << 24);
 	}
 }
