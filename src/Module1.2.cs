@@ -1337,7 +1337,7 @@ internal partial class Module1
 
     internal static unsafe TiXmlNode* fyj(TiXmlNode* node)
     {
-        // The first child link is at offset 24 and the last child link is at offset 40.
+        // The first child link is at offset 24 and the last child link is at offset 28.
         return (TiXmlNode*)*(int*)((int)node + 24);
     }
     #endregion
@@ -1346,7 +1346,7 @@ internal partial class Module1
 
     internal static unsafe TiXmlNode* gdp(TiXmlNode* node)
     {
-        return (TiXmlNode*)*(int*)((int)node + 40);
+        return (TiXmlNode*)*(int*)((int)node + 28);
     }
     #endregion
 

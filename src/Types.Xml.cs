@@ -33,7 +33,7 @@ internal unsafe struct TiXmlElement
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 44)]
 internal unsafe struct TiXmlNode
 {
 }
@@ -63,7 +63,7 @@ internal unsafe struct HWND__
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 20)]
 internal unsafe struct SWButton
 {
 }

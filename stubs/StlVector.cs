@@ -1,34 +1,98 @@
 using System;
 
+/// <summary>
+/// Stands in for the MSVC 2008 STL std::vector members the game calls out of line: clear, the
+/// length error, allocate, push_back of a std::string and the destroy-range of reference handles.
+/// Vectors are 24 bytes: +0 aux proxy, +8 allocator, +12 first, +16 last, +20 end.
+/// </summary>
 internal unsafe partial class Module1
 {
-	internal static void idn(std.oa* arg0)
+	/// <summary>
+	/// Thrown where std::vector throws std::length_error ("vector&lt;T&gt; too long").
+	/// </summary>
+	internal sealed class LengthErrorException : Exception
 	{
-		throw new NotImplementedException();
+	}
+
+	/// <summary>
+	/// vector&lt;BulletBase*&gt;::clear: the elements are pointers, so the end moves back to the start
+	/// and the buffer is kept.
+	/// </summary>
+	internal static void idn(std.oa* vector)
+	{
+		*(int*)((byte*)vector + 16) = *(int*)((byte*)vector + 12);
 	}
 
 	internal static void ies()
 	{
-		throw new NotImplementedException();
+		throw new LengthErrorException();
 	}
 
-	internal static BulletBase** iet(std.oe* arg0, uint arg1)
+	internal static BulletBase** iet(std.oe* allocator, uint count)
 	{
-		throw new NotImplementedException();
+		return (BulletBase**)@new(count * 4);
 	}
 
-	internal static void gld(std.jt* arg0, std.BufferHandle* arg1)
+	/// <summary>
+	/// vector&lt;string&gt;::push_back. A full buffer grows by half (at least one slot); the new
+	/// element is copied first, then the old elements are copied over and destroyed.
+	/// </summary>
+	internal static void gld(std.jt* vector, std.BufferHandle* value)
 	{
-		throw new NotImplementedException();
+		uint size = (vector->_Mylast - vector->_Myfirst) / 28;
+		if (vector->_Mylast == vector->_Myend)
+		{
+			uint capacity = (vector->_Myend - vector->_Myfirst) / 28;
+			capacity += capacity / 2;
+			if (capacity < size + 1)
+			{
+				capacity = size + 1;
+			}
+			byte* buffer = (byte*)@new(capacity * 28);
+			jck((std.BufferHandle*)(buffer + size * 28), value);
+			for (uint i = 0; i < size; i++)
+			{
+				std.BufferHandle* old = (std.BufferHandle*)(vector->_Myfirst + i * 28);
+				jck((std.BufferHandle*)(buffer + i * 28), old);
+				jcl(old);
+			}
+			delete(vector->_Myfirst);
+			vector->_Myfirst = (uint)buffer;
+			vector->_Mylast = (uint)buffer + size * 28;
+			vector->_Myend = (uint)buffer + capacity * 28;
+		}
+		else
+		{
+			jck((std.BufferHandle*)vector->_Mylast, value);
+		}
+		vector->_Mylast += 28;
 	}
 
-	internal static void grv(std.jt* arg0)
+	/// <summary>
+	/// vector&lt;string&gt;::clear: destroys every string and keeps the buffer.
+	/// </summary>
+	internal static void grv(std.jt* vector)
 	{
-		throw new NotImplementedException();
+		for (uint item = vector->_Myfirst; item != vector->_Mylast; item += 28)
+		{
+			jcl((std.BufferHandle*)item);
+		}
+		vector->_Mylast = vector->_Myfirst;
 	}
 
+	/// <summary>
+	/// Destroys each handle in [_First, _Last): its RCObject loses one count at +4 and is freed when
+	/// the count reaches zero. Null handles are skipped.
+	/// </summary>
 	internal static void gqc(RefCountedHandle* _First, RefCountedHandle* _Last, std.kn* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
-		throw new NotImplementedException();
+		for (; _First != _Last; _First++)
+		{
+			int* target = *(int**)_First;
+			if (target != null && --target[1] == 0)
+			{
+				delete(target);
+			}
+		}
 	}
 }
