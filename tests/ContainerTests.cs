@@ -99,7 +99,10 @@ public unsafe class ContainerTests
 		var n = new byte*[6];
 		var map = Map(45, n);
 		for (int i = 1; i < 6; i++)
+		{
+			*(int*)(n[i] + 12) = 0;
 			Str(n[i] + 12, "key" + i);
+		}
 		Module1.DestroyTree((std.pr*)map, (std.qd._Node*)n[0]);
 		Module1.DestroyTree((std.pr*)map, (std.qd._Node*)n[4]);
 		*(byte**)(n[2] + 8) = n[0];
