@@ -1,80 +1,186 @@
 using System;
+using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
+	private static SoundManager* soundManager;
+
+	/// <summary>
+	/// The sound manager is made on first use: no music pending (-1), both volumes full.
+	/// </summary>
 	internal static SoundManager* ghs()
 	{
-		throw new NotImplementedException();
+		if (soundManager == null)
+		{
+			soundManager = (SoundManager*)@new(20);
+			*(int*)((nint)soundManager + 4) = -1;
+			*(float*)((nint)soundManager + 12) = 1f;
+			*(float*)((nint)soundManager + 16) = 1f;
+		}
+		return soundManager;
 	}
 
+	/// <summary>
+	/// Each sound type has its own sample, which the device plays at the sample volume.
+	/// </summary>
 	internal static void ghv(SoundManager* manager, SoundType soundType)
 	{
-		throw new NotImplementedException();
+		AudioDevice.PlaySample((int)soundType);
 	}
 
-	internal static void ghw(SoundManager* manager, MusicType musicType, bool loop)
+	internal static void ghw(SoundManager* manager, MusicType musicType, [MarshalAs(UnmanagedType.U1)] bool loop)
 	{
-		throw new NotImplementedException();
+		AudioDevice.PlayMusic((int)musicType, loop);
 	}
 
+	/// <summary>
+	/// Float 3 is the music volume and float 4 the sample volume; each setter hands the value on
+	/// to the device.
+	/// </summary>
 	internal static float ghz(SoundManager* manager)
 	{
-		throw new NotImplementedException();
+		return *(float*)((nint)manager + 12);
 	}
 
 	internal static void gia(SoundManager* manager, float volume)
 	{
-		throw new NotImplementedException();
+		*(float*)((nint)manager + 12) = volume;
+		AudioDevice.SetMusicVolume(volume);
 	}
 
 	internal static float gib(SoundManager* manager)
 	{
-		throw new NotImplementedException();
+		return *(float*)((nint)manager + 16);
 	}
 
 	internal static void gic(SoundManager* manager, float volume)
 	{
-		throw new NotImplementedException();
+		*(float*)((nint)manager + 16) = volume;
+		AudioDevice.SetSampleVolume(volume);
 	}
 
-	internal static void foe(BulletPricklyBall* arg0)
+	/// <summary>
+	/// The prickly ball's own step: the body is already kept awake by PricklyBallUpdate, and
+	/// nothing else of the ball changes on an update.
+	/// </summary>
+	internal static void foe(BulletPricklyBall* bullet)
 	{
-		throw new NotImplementedException();
 	}
 
-	internal static void fsl(Character* arg0)
+	/// <summary>
+	/// Keeps the target within the aim lengths of power 0 to 1 (0.3 to 1.5), scaling it along its
+	/// own direction. A zero target has no direction and is left as it is.
+	/// </summary>
+	internal static void fsl(Character* character)
 	{
-		throw new NotImplementedException();
+		float x = *(float*)((nint)character + 136);
+		float y = *(float*)((nint)character + 140);
+		float length = (float)Math.Sqrt((double)(x * x + y * y));
+		float limit;
+		if (length > 1.5f)
+		{
+			limit = 1.5f;
+		}
+		else if (length < 0.3f && length > 0f)
+		{
+			limit = 0.3f;
+		}
+		else
+		{
+			return;
+		}
+		*(float*)((nint)character + 136) = x * limit / length;
+		*(float*)((nint)character + 140) = y * limit / length;
 	}
 
-	internal static void fxm(int arg0, float arg1)
+	/// <summary>
+	/// The floating life numbers are drawn by the renderer, which is not in this fragment; the
+	/// notice needs nothing from the game's own state.
+	/// </summary>
+	internal static void fxm(int owner, float lifeDelta)
 	{
-		throw new NotImplementedException();
 	}
 
-	internal static bool fsz(Character* arg0, bool arg1)
+	/// <summary>
+	/// Only a living character shoots. Drawing the target line needs no more; a real shot also
+	/// needs the character free to act.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool fsz(Character* character, [MarshalAs(UnmanagedType.U1)] bool bForRenderTargetLine)
 	{
-		throw new NotImplementedException();
+		return CharacterIsAlive(character) && (bForRenderTargetLine || CharacterCanAct(character));
 	}
 
-	internal static bool fsw(Character* arg0)
+	/// <summary>
+	/// The byte at 216 is set while the character is in its devil form.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool fsw(Character* character)
 	{
-		throw new NotImplementedException();
+		return *(byte*)((nint)character + 216) != 0;
 	}
 
+	/// <summary>
+	/// The renderer keeps one state a character in a list from its int 0: +0 the character, +4 the
+	/// next state. A character seen for the first time gets a new state, which starts on record 0
+	/// of aza (Stand).
+	/// </summary>
 	internal static CharacterRenderState* ftv(CharacterRenderer* renderer, Character* character)
 	{
-		throw new NotImplementedException();
+		CharacterRenderState* state = *(CharacterRenderState**)renderer;
+		while (state != null && *(Character**)state != character)
+		{
+			state = *(CharacterRenderState**)((nint)state + 4);
+		}
+		if (state == null)
+		{
+			state = (CharacterRenderState*)@new(20);
+			*(Character**)state = character;
+			*(CharacterRenderState**)((nint)state + 4) = *(CharacterRenderState**)renderer;
+			*(CharacterRenderState**)renderer = state;
+		}
+		return state;
 	}
 
-	internal static void ftw(CharacterRenderer* arg0, CharacterRenderState* arg1, CharacterAnimType arg2, bool arg3)
+	/// <summary>
+	/// Starts the animation again from frame 0 (int 3), even when it is already the current one.
+	/// </summary>
+	internal static void ftw(CharacterRenderer* renderer, CharacterRenderState* state, CharacterAnimType animType, [MarshalAs(UnmanagedType.U1)] bool loop)
 	{
-		throw new NotImplementedException();
+		for (int index = 0; index < azaCount; index++)
+		{
+			if (*(int*)((nint)aza + index * 28) == (int)animType)
+			{
+				*(int*)((nint)state + 8) = index;
+				*(int*)((nint)state + 12) = 0;
+				*(bool*)((nint)state + 16) = loop;
+				return;
+			}
+		}
 	}
 
-	internal static byte* aza;
+	private static readonly int azaCount = Enum.GetValues(typeof(CharacterAnimType)).Length;
 
-	internal static byte* azx;
+	/// <summary>
+	/// One 28-byte record a CharacterAnimType, in value order; int 0 of each is the type.
+	/// </summary>
+	internal static byte* aza = BuildAnimationTable();
 
-	internal static byte* aze;
+	/// <summary>
+	/// The two shot effects of RendererAttack: sbyte 12 active, int 72 frame, sbyte 84 playing.
+	/// </summary>
+	internal static byte* azx = (byte*)@new(88);
+
+	internal static byte* aze = (byte*)@new(88);
+
+	private static byte* BuildAnimationTable()
+	{
+		Array types = Enum.GetValues(typeof(CharacterAnimType));
+		byte* table = (byte*)@new((uint)(types.Length * 28));
+		for (int index = 0; index < types.Length; index++)
+		{
+			*(int*)((nint)table + index * 28) = (int)types.GetValue(index);
+		}
+		return table;
+	}
 }

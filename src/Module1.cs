@@ -851,8 +851,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Reports NoResult only when a handle was active, and clears it, so a second release returns
-	/// NoHandle.
+	/// Reports Handled only when a handle was active, and clears it, so a second release returns
+	/// NotHandled.
 	/// </summary>
 	internal unsafe static HandleResultType CharacterHandleRelease(Character* character, float x, float y)
 	{

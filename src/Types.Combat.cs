@@ -2,8 +2,11 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
+/// <summary>
+/// Every Bullet* starts with it: int 16, int 19 b2Body*, floats 21/22, int 25 kind (0 to 18), int 26, floats 27/28, int 31 countdown, byte 132 done, byte 140 silent, int 59 flying, int 67 hit, bytes 336/337 the last flying and hit states, floats 86/87 position, bytes 352 and 354.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 356)]
 internal unsafe struct BulletBase
 {
 }
@@ -98,38 +101,56 @@ internal unsafe struct BulletWeaponBoxTable
 {
 }
 
+/// <summary>
+/// Read by float index: 105, 106, 111, 112.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 452)]
 internal unsafe struct Parameter
 {
 }
 
+/// <summary>
+/// Box2D body: short 0 flags (8 asleep), floats 17/18 linear velocity, 19 angular velocity, 20/21 force, 22 torque, 37 sleep time.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 152)]
 internal unsafe struct b2Body
 {
 }
 
+/// <summary>
+/// Int 19 b2Body*, float 29 max life, 30 life, bytes 128/129 walk left/right, int 33 weapon kind, floats 34/35 target, byte 144 handle, byte 156 facing left, ints 40/41, float 50 walk speed, ints 52/53, byte 216 devil form, byte 217, int 72 owner, byte 296 fixed power, floats 75 fixed power value and 76.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 308)]
 internal unsafe struct Character
 {
 }
 
+/// <summary>
+/// +0 Character*, +4 next state, +8 index of the animation record in aza, +12 frame, +16 loop flag.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 20)]
 internal unsafe struct CharacterRenderState
 {
 }
 
+/// <summary>
+/// +0 the first of its CharacterRenderState list.
+/// </summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 internal unsafe struct CharacterRenderer
 {
 }
 
+/// <summary>
+/// +4 int pending music (-1 none), +10 sbyte loop flag of the pending music, +12 float music volume, +16 float sample volume.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 20)]
 internal unsafe struct SoundManager
 {
 }
@@ -163,8 +184,11 @@ internal unsafe struct Camera
 	internal float mBoundsTop;
 }
 
+/// <summary>
+/// A std::string (28 bytes) and an int at 28.
+/// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 4)]
+[StructLayout(LayoutKind.Sequential, Size = 32)]
 internal unsafe struct HurtValueItem
 {
 }
