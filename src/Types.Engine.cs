@@ -23,16 +23,16 @@ internal unsafe struct JParticleData
 {
 }
 
-/// <summary>+0, +4 JResourceManager*, +8/+12 position, byte +16 running, +20 emitter count, +24 JParticleEmitter*[5], byte +44.</summary>
+/// <summary>+0 JParticleSystem*, +4 JResourceManager*, +8/+12 position, byte +16 running, +20 emitter count, +24 JParticleEmitter*[5], byte +44.</summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 48)]
 internal unsafe struct JParticleEffect
 {
 }
 
-/// <summary>+4 JQuad*, +16 quantity curve (JParticleData), ten JParticleData from +108, int 269 repeat times, float 272 emit timer, int 273 repeats left, int 274 live particles, byte +1085 active, byte +1112 enabled; the stand-in keeps its emitted particles in a vector at +1088 (JGE's own layout is not rebuilt).</summary>
+/// <summary>+4 JQuad*, +16 quantity curve (JParticleData), ten JParticleData from +108, int 269 repeat times, float 272 emit timer, int 273 repeats left, int 274 live particles, byte +1085 active, byte +1112 enabled, vector&lt;JParticle*&gt; at +1116 (the particles ihp emits); +0 is its JParticleEffect.</summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential, Size = 1116)]
+[StructLayout(LayoutKind.Sequential, Size = 1140)]
 internal unsafe struct JParticleEmitter
 {
 }

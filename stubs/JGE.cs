@@ -5,7 +5,9 @@ using System.Collections.Generic;
 /// Stands in for the JGE engine the game was built on. The renderer draws nothing: RenderQuad
 /// (iki), FillRect (ika), RenderTexture (ikj) and the font's DrawString (ipr) are kept in
 /// <see cref="Jge.Draws"/> with the GL colour they were drawn in, and flushes (ikg) are counted.
-/// JQuad::SetTextureRect (ijs) does its work on the quad, since the game's quads rest on it.
+/// JQuad::SetTextureRect (ijs) and JParticleEmitter::EmitParticles (ihp) do their work on the
+/// layouts the game reads. The particle system (ijc) is a zeroed block. The resource manager (ikm,
+/// ikx, iky) loads no files: it hands out quads over blank textures, one per name it is given.
 /// </summary>
 internal unsafe partial class Module1
 {
@@ -30,25 +32,83 @@ internal unsafe partial class Module1
 		internal static List<Draw> Draws = new List<Draw>();
 		internal static int Flushes;
 
+		/// <summary>The quads the resource manager stand-in handed out, by manager and name.</summary>
+		internal static Dictionary<(nint, string), nint> Quads = new Dictionary<(nint, string), nint>();
+
+		internal static int TextureIds;
+
 		internal static void Reset()
 		{
 			Draws = new List<Draw>();
 			Flushes = 0;
 		}
+
+		/// <summary>A 1x1 texture with no pixels, standing in for an image no file backs.</summary>
+		internal static JTexture* BlankTexture()
+		{
+			int* texture = (int*)@new(20u);
+			texture[0] = texture[1] = texture[2] = texture[3] = 1;
+			texture[4] = ++TextureIds;
+			return (JTexture*)texture;
+		}
 	}
-	internal static void ihk(JParticleEmitter* arg0)
+	internal static void ihk(JParticleEmitter* emitter)
 	{
-		throw new NotImplementedException();
+		// ~JParticleEmitter: frees the particles ihp emitted and the vector that held them.
+		int* particles = (int*)((byte*)emitter + 1116);
+		for (int* p = (int*)particles[3]; p < (int*)particles[4]; p++)
+		{
+			delete(*p);
+		}
+		delete(particles[3]);
+		particles[3] = particles[4] = particles[5] = 0;
 	}
 
-	internal static void ihp(JParticleEmitter* arg0, int arg1)
+	internal static void ihp(JParticleEmitter* emitter, int count)
 	{
-		throw new NotImplementedException();
+		// JParticleEmitter::EmitParticles: each particle takes the emitter's quad, its effect's
+		// position (emitter +0 is the effect) and a restarted copy of the emitter's ten curves, is
+		// pushed onto the vector<JParticle*> at +1116 and counted in int 274.
+		int* particles = (int*)((byte*)emitter + 1116);
+		JParticleEffect* effect = *(JParticleEffect**)emitter;
+		for (int i = 0; i < count; i++)
+		{
+			JParticle* particle = (JParticle*)@new(960u);
+			*((int*)particle + 3) = *((int*)emitter + 1);
+			if (effect != null)
+			{
+				*((float*)particle + 1) = *((float*)effect + 2);
+				*((float*)particle + 2) = *((float*)effect + 3);
+			}
+			*((float*)particle + 8) = 1f;
+			for (int k = 0; k < 10; k++)
+			{
+				JParticleData* data = (JParticleData*)((byte*)particle + 40 + 92 * k);
+				Buffer.MemoryCopy((byte*)emitter + 108 + 92 * k, data, 92, 92);
+				ResetParticleCurve(data);
+			}
+			if (particles[4] == particles[5])
+			{
+				int used = particles[4] - particles[3], capacity = used == 0 ? 16 : used * 2;
+				byte* block = (byte*)@new((uint)capacity);
+				if (used > 0)
+				{
+					memmove_s(block, (uint)capacity, (void*)particles[3], (uint)used);
+				}
+				delete(particles[3]);
+				particles[3] = (int)block;
+				particles[4] = (int)block + used;
+				particles[5] = (int)block + capacity;
+			}
+			*(int*)particles[4] = (int)particle;
+			particles[4] += 4;
+			*((int*)emitter + 274) += 1;
+		}
 	}
 
-	internal static JParticleSystem* ijc(JParticleSystem* arg0)
+	internal static JParticleSystem* ijc(JParticleSystem* system)
 	{
-		throw new NotImplementedException();
+		return system;
 	}
 
 	internal static void ijs(JQuad* quad, float x, float y, float width, float height)
@@ -106,18 +166,39 @@ internal unsafe partial class Module1
 		Jge.Draws.Add(new Jge.Draw { Call = "DrawString", Renderer = (nint)font, X = x, Y = y, Align = align, Text = new string(text), Color = (float[])Gl.Color.Clone() });
 	}
 
-	internal static JResourceManager* ikm(JResourceManager* arg0)
+	internal static JResourceManager* ikm(JResourceManager* manager)
 	{
-		throw new NotImplementedException();
+		foreach (var key in new List<(nint, string)>(Jge.Quads.Keys))
+		{
+			if (key.Item1 == (nint)manager)
+			{
+				Jge.Quads.Remove(key);
+			}
+		}
+		return manager;
 	}
 
 	internal static JQuad* ikx(JResourceManager* manager, std.BufferHandle* name)
 	{
-		throw new NotImplementedException();
+		// A name the manager has not seen gets a quad over the whole of a blank texture.
+		var key = ((nint)manager, new string(jcm(name)));
+		if (!Jge.Quads.TryGetValue(key, out nint quad))
+		{
+			quad = (nint)InitQuad((JQuad*)@new(72u), Jge.BlankTexture());
+			Jge.Quads[key] = quad;
+		}
+		return (JQuad*)quad;
 	}
 
 	internal static JQuad* iky(JResourceManager* manager, std.BufferHandle* textureName, float x, float y, float width, float height)
 	{
-		throw new NotImplementedException();
+		// One quad per texture name and rectangle; the texture is a blank one.
+		var key = ((nint)manager, $"{new string(jcm(textureName))}|{x}|{y}|{width}|{height}");
+		if (!Jge.Quads.TryGetValue(key, out nint quad))
+		{
+			quad = (nint)InitQuadRegion((JQuad*)@new(72u), Jge.BlankTexture(), x, y, width, height);
+			Jge.Quads[key] = quad;
+		}
+		return (JQuad*)quad;
 	}
 }

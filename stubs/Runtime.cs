@@ -53,7 +53,23 @@ internal unsafe partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		Buffer.MemoryCopy(src, dest, destSize, count);
+		// Copied byte by byte in the direction that keeps overlapping ranges intact (Mono's
+		// Buffer.MemoryCopy copies forward only).
+		byte* d = (byte*)dest, s = (byte*)src;
+		if (d > s)
+		{
+			for (uint i = count; i > 0; i--)
+			{
+				d[i - 1] = s[i - 1];
+			}
+		}
+		else
+		{
+			for (uint i = 0; i < count; i++)
+			{
+				d[i] = s[i];
+			}
+		}
 	}
 
 	internal static void* realloc(void* memblock, uint size)
