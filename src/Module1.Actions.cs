@@ -278,10 +278,6 @@ internal unsafe partial class Module1
 		int sides = *(int*)((nint)generator + 20);
 		int ownSide = *(int*)((nint)generator + 24);
 		int firstSide = *(int*)(sides + 12);
-		if ((uint)ownSide >= (uint)((*(int*)(sides + 16) - firstSide) / 24))
-		{
-			return;
-		}
 		int own = firstSide + ownSide * 24;
 		if (*(int*)(own + 12) == *(int*)(own + 16))
 		{
