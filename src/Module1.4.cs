@@ -294,9 +294,9 @@ internal unsafe partial class Module1
                 break;
             }
         }
-        std.jt* playgrounds = (std.jt*)((int)menu + 108);
+        std.jt* playgrounds = (std.jt*)((int)menu + 100);
         gqt(playgrounds, playgroundMask);
-        int* lastIndex = (int*)((int)menu + 100);
+        int* lastIndex = (int*)((int)menu + 92);
         *lastIndex = (*(int*)((int)playgrounds + 16) - *(int*)((int)playgrounds + 12)) / 28 - 1;
         int level = *(int*)((int)menu + 220);
         // Only numbered levels on the client side adjust the last index further, and they do it
@@ -322,7 +322,7 @@ internal unsafe partial class Module1
         {
             *(int*)((int)menu + 96) = 0;
         }
-        int maxIndex = *(int*)((int)menu + 100);
+        int maxIndex = *(int*)((int)menu + 92);
         if (maxIndex < *(int*)((int)menu + 96))
         {
             *(int*)((int)menu + 96) = maxIndex;

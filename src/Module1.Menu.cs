@@ -1,95 +1,255 @@
 using System;
+using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
+	/// <summary>
+	/// Base view Init. Counts the refreshable items (type 3) of the item table at offset 8 into
+	/// offset 32, so the update (hgf) walks the table only when it has some.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool hgb(ViewBase* view)
 	{
-		throw new NotImplementedException();
+		int refreshable = 0;
+		uint items;
+		if ((items = *(uint*)((int)view + 8)) != 0)
+		{
+			for (ViewItem* item = (ViewItem*)items; *(int*)item != -1; item = (ViewItem*)((int)item + 28))
+			{
+				if (*(int*)item == 3)
+				{
+					refreshable++;
+				}
+			}
+		}
+		*(int*)((int)view + 32) = refreshable;
+		return true;
 	}
 
-	internal static void hgc(ViewBase* arg0)
+	/// <summary>
+	/// Base view Release: the item table is the view's static data, so only the refresh count is
+	/// dropped and later updates leave the items alone.
+	/// </summary>
+	internal static void hgc(ViewBase* view)
 	{
-		throw new NotImplementedException();
+		*(int*)((int)view + 32) = 0;
 	}
 
-	internal static void hgg(ViewBase* arg0)
+	/// <summary>
+	/// Base view Render: every item with a quad (offset 24) is drawn at its position (offsets 12, 16).
+	/// </summary>
+	internal static void hgg(ViewBase* view)
 	{
-		throw new NotImplementedException();
+		JRenderer* renderer = GetRenderer();
+		uint items;
+		if ((items = *(uint*)((int)view + 8)) != 0)
+		{
+			for (ViewItem* item = (ViewItem*)items; *(int*)item != -1; item = (ViewItem*)((int)item + 28))
+			{
+				int quad = *(int*)((int)item + 24);
+				if (quad != 0)
+				{
+					iki(renderer, quad, *(float*)((int)item + 12), *(float*)((int)item + 16), 0f, 1f, 1f);
+				}
+			}
+		}
 	}
 
-	internal static ViewBase* gst(GameStateMenuMain* arg0)
+	/// <summary>
+	/// The view on screen is held at offset 52 (null while none).
+	/// </summary>
+	internal static ViewBase* gst(GameStateMenuMain* menu)
 	{
-		throw new NotImplementedException();
+		return *(ViewBase**)((int)menu + 52);
 	}
 
-	internal static void ibp(GameStatePrototype* arg0)
+	/// <summary>
+	/// The menu's per-frame hook handed to a prototype view: the prototype's idle hook.
+	/// </summary>
+	internal static void ibp(GameStatePrototype* state)
 	{
-		throw new NotImplementedException();
+		GameStatePrototype_OnIdle(state);
 	}
 
-	internal static bool gve(GameStateMenuMain* arg0)
+	/// <summary>
+	/// The byte at offset 288 is set when this device joins a game rather than hosts it.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool gve(GameStateMenuMain* menu)
 	{
-		throw new NotImplementedException();
+		return *(byte*)((int)menu + 288) != 0;
 	}
 
-	internal static void gqt(std.jt* arg0, int arg1)
+	/// <summary>
+	/// The shipped playgrounds, three a category: entry i is in category bit i / 3 (bits 3..8 are
+	/// the numbered levels 1..6, bit 9 the host's extra set).
+	/// </summary>
+	private static readonly string[] PlaygroundNames =
 	{
-		throw new NotImplementedException();
+		"a-1", "a-2", "a-3",
+		"b-1", "b-2", "b-3",
+		"c-1", "c-2", "c-3",
+		"1-1", "1-2", "1-3",
+		"2-1", "2-2", "2-3",
+		"3-1", "3-2", "3-3",
+		"4-1", "4-2", "4-3",
+		"5-1", "5-2", "5-3",
+		"6-1", "6-2", "6-3",
+		"x-1", "x-2", "x-3",
+	};
+
+	/// <summary>
+	/// Refills the list with the names of the shipped playgrounds whose category bit is in mask.
+	/// </summary>
+	internal static void gqt(std.jt* list, int mask)
+	{
+		grv(list);
+		for (int index = 0; index < PlaygroundNames.Length; index++)
+		{
+			if ((mask & (1 << (index / 3))) != 0)
+			{
+				std.BufferHandle name = default;
+				IntPtr text = Marshal.StringToHGlobalAnsi(PlaygroundNames[index]);
+				jcv(&name, (sbyte*)text);
+				Marshal.FreeHGlobal(text);
+				gld(list, &name);
+				jcl(&name);
+			}
+		}
 	}
 
-	internal static void gut(GameStateMenuMain* arg0, int* arg1)
+	/// <summary>
+	/// A joining device may pick among the numbered level's playgrounds only up to the index opened
+	/// so far (offset 224).
+	/// </summary>
+	internal static void gut(GameStateMenuMain* menu, int* lastIndex)
 	{
-		throw new NotImplementedException();
+		int opened = *(int*)((int)menu + 224);
+		if (*lastIndex > opened)
+		{
+			*lastIndex = opened;
+		}
 	}
 
-	internal static int guw(GameStateMenuMain* arg0, int arg1)
+	/// <summary>
+	/// Levels are numbered by their index, so a given index resolves to itself.
+	/// </summary>
+	internal static int guw(GameStateMenuMain* menu, int levelIndex)
 	{
-		throw new NotImplementedException();
+		return levelIndex;
 	}
 
-	internal static void gyy(MenuChoosePlaygroundByThumbnail* arg0)
+	/// <summary>
+	/// Sets the count of thumbnails on the current page (offset 104) from the total (100), the page
+	/// size (108) and the page (112).
+	/// </summary>
+	internal static void gyy(MenuChoosePlaygroundByThumbnail* view)
 	{
-		throw new NotImplementedException();
+		int count = *(int*)((int)view + 100) - *(int*)((int)view + 108) * *(int*)((int)view + 112);
+		if (count > *(int*)((int)view + 108))
+		{
+			count = *(int*)((int)view + 108);
+		}
+		*(int*)((int)view + 104) = count < 0 ? 0 : count;
 	}
 
-	internal static void gyw(MenuChoosePlaygroundByThumbnail* arg0, bool arg1)
+	/// <summary>
+	/// Selects the first thumbnail of the current page, or clears the selection (-1) when select is
+	/// false or the page is empty.
+	/// </summary>
+	internal static void gyw(MenuChoosePlaygroundByThumbnail* view, [MarshalAs(UnmanagedType.U1)] bool select)
 	{
-		throw new NotImplementedException();
+		int selected = -1;
+		if (select && *(int*)((int)view + 104) > 0)
+		{
+			selected = *(int*)((int)view + 108) * *(int*)((int)view + 112);
+		}
+		*(int*)((int)view + 116) = selected;
 	}
 
-	internal static void hcs(MenuScrollView* arg0, float arg1)
+	/// <summary>
+	/// The text offset (36) scrolls up by the speed at offset 40 (units a second) and starts over
+	/// from 0 once it has passed the end offset (44).
+	/// </summary>
+	internal static void hcs(MenuScrollView* view, float dt)
 	{
-		throw new NotImplementedException();
+		hgf((ViewBase*)view, dt);
+		float offset = *(float*)((int)view + 36) - *(float*)((int)view + 40) * dt;
+		if (offset < *(float*)((int)view + 44))
+		{
+			offset = 0f;
+		}
+		*(float*)((int)view + 36) = offset;
 	}
 
-	internal static void hah(MenuHelpView* arg0)
+	/// <summary>
+	/// The help pages lie side by side on one sheet: the quad at offset 40 is moved to the page's
+	/// cell, one quad width per page.
+	/// </summary>
+	internal static void hah(MenuHelpView* view)
 	{
-		throw new NotImplementedException();
+		int quad = *(int*)((int)view + 40);
+		if (quad != 0)
+		{
+			float width = *(float*)(quad + 44);
+			ijs(quad, *(int*)((int)view + 36) * width, *(float*)(quad + 40), width, *(float*)(quad + 48));
+		}
 	}
+
+	/// <summary>
+	/// The value table the views show: +0 int* values, +4 count, +8 non-zero while it is being
+	/// refreshed (views then keep their shown values).
+	/// </summary>
+	private static int valueTable;
 
 	internal static int fww()
 	{
-		throw new NotImplementedException();
+		if (valueTable == 0)
+		{
+			valueTable = (int)@new(12u);
+		}
+		return valueTable;
 	}
 
 	internal static int fxe(int manager, int key, int defaultValue)
 	{
-		throw new NotImplementedException();
+		if (key >= 0 && key < *(int*)(manager + 4))
+		{
+			return *(int*)(*(int*)manager + key * 4);
+		}
+		return defaultValue;
 	}
 
+	/// <summary>
+	/// Touch-down on a button: a visible, enabled button eats a touch inside its rectangle
+	/// (left/top edges in, right/bottom edges out).
+	/// </summary>
 	internal static HandleResultType ffq(BaseButton* button, JTouch* touch)
 	{
-		throw new NotImplementedException();
+		if (button->isVisible && button->mEnabled && touch->mX >= button->mX && touch->mX < button->mX + button->mWidth && touch->mY >= button->mY && touch->mY < button->mY + button->mHeight)
+		{
+			return HandleResultType.Handled;
+		}
+		return HandleResultType.NotHandled;
 	}
 
-	internal static void ghn(ScrollBar* arg0, float arg1, float arg2)
+	/// <summary>
+	/// The touch centres the thumb: its offset along the bar, less half the thumb, is mapped to a
+	/// value by gho.
+	/// </summary>
+	internal static void ghn(ScrollBar* bar, float x, float y)
 	{
-		throw new NotImplementedException();
+		float along = bar->mMode == ScrollMode.SM_VERTICAL ? y - bar->mY : x - bar->mX;
+		bar->mValue = gho(bar, along - bar->mThumbHeight * 0.5f);
 	}
 
-	internal static float cfc;
+	/// <summary>
+	/// Thumbnail half width and half height; the column and row centres below are set from them
+	/// by gyf..gyk, as the game's static initialisers did.
+	/// </summary>
+	internal static float cfc = 50f;
 
-	internal static float cew;
+	internal static float cew = 33f;
 
 	internal static float cfg;
 
@@ -102,4 +262,17 @@ internal unsafe partial class Module1
 	internal static float cey;
 
 	internal static float cfd;
+
+	internal static readonly bool thumbnailLayoutSet = SetThumbnailLayout();
+
+	private static bool SetThumbnailLayout()
+	{
+		gyf();
+		gyg();
+		gyh();
+		gyi();
+		gyj();
+		gyk();
+		return true;
+	}
 }

@@ -1,24 +1,29 @@
-using System;
-
+/// <summary>
+/// Stands in for the device's app store, which the "more games" view asks to open a product page.
+/// Nothing is opened and nothing is bought (every product stays unpaid); the last page asked for
+/// is kept in StorePageRequested so a caller can see the request.
+/// </summary>
 internal unsafe partial class Module1
 {
+	internal static string StorePageRequested;
+
 	internal static void GetFullVersionChocChocPop()
 	{
-		throw new NotImplementedException();
+		StorePageRequested = nameof(GetFullVersionChocChocPop);
 	}
 
 	internal static void GetFullVersioniFighter()
 	{
-		throw new NotImplementedException();
+		StorePageRequested = nameof(GetFullVersioniFighter);
 	}
 
 	internal static void GetLiteVersionChocChocPop()
 	{
-		throw new NotImplementedException();
+		StorePageRequested = nameof(GetLiteVersionChocChocPop);
 	}
 
 	internal static void GetLiteVersioniFighter()
 	{
-		throw new NotImplementedException();
+		StorePageRequested = nameof(GetLiteVersioniFighter);
 	}
 }
