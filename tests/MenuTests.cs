@@ -12,8 +12,9 @@ public unsafe class MenuTests
 	static int I(byte* p, int o) => *(int*)(p + o);
 	static void I(byte* p, int o, int v) => *(int*)(p + o) = v;
 	static void F(byte* p, int o, float v) => *(float*)(p + o) = v;
-	static void S(byte* h, string s) => Module1.jcv((std.BufferHandle*)h, A(s));
-	static string S(byte* h) => Marshal.PtrToStringAnsi((IntPtr)Module1.jcm((std.BufferHandle*)h));
+	static std.BufferHandle* B(byte* p) => (std.BufferHandle*)p;
+	static void S(byte* h, string s) => Module1.jcv(B(h), A(s));
+	static string S(byte* h) => Marshal.PtrToStringAnsi((IntPtr)Module1.jcm(B(h)));
 	static sbyte* A(string s) => (sbyte*)Marshal.StringToHGlobalAnsi(s);
 	static int Len(void* v) => (I((byte*)v, 16) - I((byte*)v, 12)) / 28;
 	static JTouch* T(float x, float y) { var t = (JTouch*)N(8); t->mX = x; t->mY = y; return t; }
@@ -126,7 +127,7 @@ public unsafe class MenuTests
 		var m = N(300); var M = (GameStateMenuMain*)m; var s = N(28);
 		S(m + 124, new string('p', 19));
 		Module1.gto(M, A("ab")); Module1.gto(M, A("ab"));
-		Module1.gtn(M, (std.BufferHandle*)s);
+		Module1.gtn(M, B(s));
 		Assert.Equal(new string('p', 19) + "ab", S(s));
 	}
 
@@ -142,10 +143,10 @@ public unsafe class MenuTests
 		S(m + 152, new string('r', room)); S(m + 184, new string('k', pwd));
 		Assert.Equal(new[] { roomOk, pwdOk }, new[] { Module1.gty(M), Module1.guh(M) });
 		Module1.gtw(M, A("zz")); Module1.guf(M, A("zz"));
-		Assert.Equal(new[] { room < 30 ? room + 2 : room, pwd < 3 ? pwd + 2 : pwd }, new[] { (int)Module1.jcx((std.BufferHandle*)(m + 152)), (int)Module1.jcx((std.BufferHandle*)(m + 184)) });
+		Assert.Equal(new[] { room < 30 ? room + 2u : (uint)room, pwd < 3 ? pwd + 2u : (uint)pwd }, new[] { Module1.jcx(B(m + 152)), Module1.jcx(B(m + 184)) });
 		Module1.gua(M, A("ann"), A("fr"));
 		var a = N(28); var b = N(28);
-		Module1.gub(M, (std.BufferHandle*)a, (std.BufferHandle*)b);
+		Module1.gub(M, B(a), B(b));
 		Assert.Equal("ann fr", S(a) + " " + S(b));
 	}
 
@@ -219,8 +220,9 @@ public unsafe class MenuTests
 		Module1.hcb((MenuPlayerName*)v);
 		I(v, 40, 0); Module1.hdi((MenuWinView*)v);
 		*(byte**)(v + 36) = q; Module1.hbo((MenuOption*)v, Module1.GetRenderer(), 1, 2, 25);
+		*(byte**)(v + 44) = q; I(v, 48, 2); Module1.hbc((MenuMoreGames*)v);
 		var d = Module1.Jge.Draws;
-		Assert.Equal("RenderQuad DrawString RenderQuad RenderQuad", string.Join(" ", d.Select(x => x.Call)));
+		Assert.Equal("RenderQuad DrawString RenderQuad RenderQuad FillRect RenderQuad", string.Join(" ", d.Select(x => x.Call)));
 		Assert.Equal(new[] { 5f, 6f, 239f, 53f, 50f, 200f }, new[] { d[0].X, d[0].Y, d[1].X, d[1].Y, d[3].Width, *(float*)(q + 44) });
 		Assert.Equal("Bob", d[1].Text);
 	}
