@@ -4,7 +4,7 @@ using Microsoft.VisualC;
 
 /// <summary>
 /// +48 int, +52 ViewBase* view on screen, +80/+84 server/client port (-1 default), +88 first visible,
-/// +92 last index, +96 selected (-1 none), +100 std::vector<std::string> names, +124 playground name,
+/// +92 last index, +96 selected (-1 none), +100 vector of std::string names, +124 playground name,
 /// +152 room name, +180 byte, +184 password, +212 GameType, +216/+217 bytes, +220 level, +224 last opened
 /// index, +228 byte, +232 remote user, +260 country, +288 joining (client) byte, +289 byte, +292/+296 counts.
 /// </summary>
@@ -42,7 +42,7 @@ internal unsafe struct MenuBattleServerRoomPassword
 }
 
 /// <summary>
-/// Derives ViewBase at 0; +64 thumbnail, +76 std::vector<std::string> names, +100 total, +104 count on
+/// Derives ViewBase at 0; +64 thumbnail, +76 vector of std::string names, +100 total, +104 count on
 /// the page, +108 page size, +112 page, +116 selected (-1 none).
 /// </summary>
 [NativeCppClass]
