@@ -143,7 +143,7 @@ public unsafe class MenuTests
 		S(m + 152, new string('r', room)); S(m + 184, new string('k', pwd));
 		Assert.Equal(new[] { roomOk, pwdOk }, new[] { Module1.gty(M), Module1.guh(M) });
 		Module1.gtw(M, A("zz")); Module1.guf(M, A("zz"));
-		Assert.Equal(new[] { room < 30 ? room + 2u : (uint)room, pwd < 3 ? pwd + 2u : (uint)pwd }, new[] { Module1.jcx(B(m + 152)), Module1.jcx(B(m + 184)) });
+		Assert.Equal(new[] { (uint)(room < 30 ? room + 2 : room), (uint)(pwd < 3 ? pwd + 2 : pwd) }, new[] { Module1.jcx(B(m + 152)), Module1.jcx(B(m + 184)) });
 		Module1.gua(M, A("ann"), A("fr"));
 		var a = N(28); var b = N(28);
 		Module1.gub(M, B(a), B(b));
