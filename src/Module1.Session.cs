@@ -1,139 +1,356 @@
-using System;
+using System.Runtime.InteropServices;
 
+/// <summary>
+/// The session's own helpers beside Module1.6 (GameStatePrototype_*) and Module1.2 (Player::).
+/// State layout they add: +412 the level's bricks, a vector of Brick* (std.ny) kept sorted by
+/// _CompareDummyBrick_; +920 the shown dialog's type and +924 its text (std::string).
+/// The objects held as ints at +16 and +52 keep their playing effects (44-byte records) in a vector
+/// at their +4, the one at +48 its bullets (std.oa) at its +4, the one at +44 (ActionManager) its
+/// actions at +8.
+/// </summary>
 internal unsafe partial class Module1
 {
-	internal static GameManager* htn(GameManager* arg0, BaseGameState* arg1, int arg2)
+	/// <summary>
+	/// GameManager: +0 owning state, +4 the state's context int, +16 started, +20 notice pending,
+	/// +48 session name, +76 NetworkManager*, +84 owned block.
+	/// </summary>
+	internal static GameManager* htn(GameManager* manager, BaseGameState* state, int context)
 	{
-		throw new NotImplementedException();
+		*(int*)manager = (int)(nint)state;
+		*(int*)((nint)manager + 4) = context;
+		*(int*)((nint)manager + 16) = 0;
+		*(int*)((nint)manager + 20) = 0;
+		*(int*)((nint)manager + 48) = 0;
+		*(int*)((nint)manager + 52) = 0;
+		*(int*)((nint)manager + 76) = 0;
+		*(int*)((nint)manager + 84) = 0;
+		return manager;
 	}
 
-	internal static ActionGeneratorAI* hok(ActionGeneratorAI* arg0, BaseGameState* arg1)
+	/// <summary>
+	/// Starts disabled with nothing to plan for: no brick helper yet, own id -1, count 0.
+	/// </summary>
+	internal static ActionGeneratorAI* hok(ActionGeneratorAI* generator, BaseGameState* state)
 	{
-		throw new NotImplementedException();
+		*(int*)((nint)generator + 4) = (int)(nint)state;
+		*(int*)((nint)generator + 16) = 0;
+		*(int*)((nint)generator + 20) = *(int*)((nint)state + 16);
+		*(int*)((nint)generator + 24) = -1;
+		*(sbyte*)((nint)generator + 28) = 0;
+		*(int*)((nint)generator + 32) = 0;
+		return generator;
 	}
 
-	internal static void hud(GameManager* arg0)
+	internal static void hud(GameManager* manager)
 	{
-		throw new NotImplementedException();
+		*(int*)((nint)manager + 20) = 0;
+		jcl((std.BufferHandle*)((nint)manager + 48));
 	}
 
-	internal static void ift(NetworkManager* arg0)
+	/// <summary>
+	/// Queues a disconnect to the peer and sends it at once, as SendNetworkPacket sends, then
+	/// forgets the host and the peer.
+	/// </summary>
+	internal static void ift(NetworkManager* network)
 	{
-		throw new NotImplementedException();
+		if (*(int*)((nint)network + 4) != 0 && *(int*)((nint)network + 8) != 0)
+		{
+			enet_peer_disconnect((_ENetPeer*)(nint)(*(int*)((nint)network + 8)), 0u);
+			_ENetHost* host = (_ENetHost*)(nint)(*(int*)((nint)network + 4));
+			*(int*)((nint)host + 40) = (int)(timeGetTime() - eue);
+			jbi(host, 0, 0);
+		}
+		*(int*)((nint)network + 4) = 0;
+		*(int*)((nint)network + 8) = 0;
 	}
 
-	internal static void hvb(GameStatePrototype* arg0)
+	internal static void hvb(GameStatePrototype* state)
 	{
-		throw new NotImplementedException();
+		std.ny* bricks = (std.ny*)((nint)state + 412);
+		for (int first = *(int*)((nint)bricks + 12); first != *(int*)((nint)bricks + 16); first += 4)
+		{
+			delete(*(int*)(nint)first);
+		}
+		*(int*)((nint)bricks + 16) = *(int*)((nint)bricks + 12);
 	}
 
-	internal static void huy(GameStatePrototype* arg0)
+	internal static void huy(GameStatePrototype* state)
 	{
-		throw new NotImplementedException();
+		for (int index = 0; index < *(int*)((nint)state + 384); index++)
+		{
+			Player* player = (Player*)(nint)(*(int*)((nint)state + 320 + index * 4));
+			for (int characterIndex = 0; characterIndex < *(int*)((nint)player + 104); characterIndex++)
+			{
+				delete(*(int*)((nint)player + 40 + characterIndex * 4));
+			}
+			delete((void*)player);
+			*(int*)((nint)state + 320 + index * 4) = 0;
+		}
+		*(int*)((nint)state + 384) = 0;
+		*(int*)((nint)state + 388) = -1;
 	}
 
-	internal static void hva(GameStatePrototype* arg0)
+	internal static void hva(GameStatePrototype* state)
 	{
-		throw new NotImplementedException();
+		std.oa* bullets = (std.oa*)(nint)(*(int*)((nint)state + 48) + 4);
+		for (int first = *(int*)((nint)bullets + 12); first != *(int*)((nint)bullets + 16); first += 4)
+		{
+			delete(*(int*)(nint)first);
+		}
+		*(int*)((nint)bullets + 16) = *(int*)((nint)bullets + 12);
 	}
 
-	internal static void hri(int arg0)
+	/// <summary>
+	/// Drops every queued action of the ActionManager (vector of ActionBase* at +8).
+	/// </summary>
+	internal static void hri(int actionManager)
 	{
-		throw new NotImplementedException();
+		int actions = actionManager + 8;
+		for (int first = *(int*)(nint)(actions + 12); first != *(int*)(nint)(actions + 16); first += 4)
+		{
+			delete(*(int*)(nint)first);
+		}
+		*(int*)(nint)(actions + 16) = *(int*)(nint)(actions + 12);
 	}
 
-	internal static void huh(GameManager* arg0, sbyte* arg1)
+	/// <summary>
+	/// The session runs under the uid it is given: it becomes the session name.
+	/// </summary>
+	internal static void huh(GameManager* manager, sbyte* uid)
 	{
-		throw new NotImplementedException();
+		jcv((std.BufferHandle*)((nint)manager + 48), uid);
 	}
 
-	internal static void hui(GameManager* arg0)
+	internal static void hui(GameManager* manager)
 	{
-		throw new NotImplementedException();
+		*(int*)((nint)manager + 20) = 1;
 	}
 
-	internal static void htw(GameManager* arg0)
+	internal static void htw(GameManager* manager)
 	{
-		throw new NotImplementedException();
+		*(int*)((nint)manager + 16) = 1;
 	}
 
-	internal static void htx(GameManager* arg0)
+	internal static void htx(GameManager* manager)
 	{
-		throw new NotImplementedException();
+		*(int*)((nint)manager + 16) = 0;
 	}
 
-	internal static void frn(Character* arg0)
+	/// <summary>
+	/// A new round: full life again, then the turn state is cleared as in fsq.
+	/// </summary>
+	internal static void frn(Character* character)
 	{
-		throw new NotImplementedException();
+		*(float*)((nint)character + 120) = *(float*)((nint)character + 116);
+		fsq(character);
 	}
 
-	internal static void fsq(Character* arg0)
+	/// <summary>
+	/// A new turn: no walking either way and no aiming handle held.
+	/// </summary>
+	internal static void fsq(Character* character)
 	{
-		throw new NotImplementedException();
+		*(sbyte*)((nint)character + 128) = 0;
+		*(sbyte*)((nint)character + 129) = 0;
+		*(sbyte*)((nint)character + 144) = 0;
 	}
 
-	internal static void gbx(Player* arg0)
+	internal static void gbx(Player* player)
 	{
-		throw new NotImplementedException();
+		*(int*)((nint)player + 8) = 0;
+		*(int*)((nint)player + 108) = 0;
 	}
 
-	internal static bool gbv(Player* arg0)
+	/// <summary>
+	/// Defeated when no character of the player is alive.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool gbv(Player* player)
 	{
-		throw new NotImplementedException();
+		for (int index = 0; index < *(int*)((nint)player + 104); index++)
+		{
+			if (CharacterIsAlive((Character*)(nint)(*(int*)((nint)player + 40 + index * 4))))
+			{
+				return false;
+			}
+		}
+		return true;
 	}
 
-	internal static bool gbu(Player* arg0, int arg1)
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool gbu(Player* player, int character)
 	{
-		throw new NotImplementedException();
+		return CharacterIsAlive((Character*)(nint)character);
 	}
 
-	internal static void fsu(int arg0, int arg1)
+	/// <summary>
+	/// CharacterSyncInfo (48 bytes): +0/+4 body position, +8 life, +12 max life, +16/+20 target,
+	/// +24 attack kind, +28 facing left; the rest zero.
+	/// </summary>
+	internal static void fsu(int character, int record)
 	{
-		throw new NotImplementedException();
+		int body = *(int*)(nint)(character + 76);
+		for (int offset = 0; offset < 48; offset += 4)
+		{
+			*(int*)(nint)(record + offset) = 0;
+		}
+		*(float*)(nint)record = *(float*)(nint)(body + 8);
+		*(float*)(nint)(record + 4) = *(float*)(nint)(body + 12);
+		*(float*)(nint)(record + 8) = *(float*)(nint)(character + 120);
+		*(float*)(nint)(record + 12) = *(float*)(nint)(character + 116);
+		*(float*)(nint)(record + 16) = *(float*)(nint)(character + 136);
+		*(float*)(nint)(record + 20) = *(float*)(nint)(character + 140);
+		*(int*)(nint)(record + 24) = *(int*)(nint)(character + 132);
+		*(int*)(nint)(record + 28) = *(byte*)(nint)(character + 156);
 	}
 
-	internal static bool fsy(Character* arg0, float arg1, float arg2, float arg3, float arg4)
+	/// <summary>
+	/// The body position (b2Body +8/+12, physics units) lies in the rectangle, edges included.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool fsy(Character* character, float x, float y, float width, float height)
 	{
-		throw new NotImplementedException();
+		int body = *(int*)((nint)character + 76);
+		float bodyX = *(float*)(nint)(body + 8);
+		float bodyY = *(float*)(nint)(body + 12);
+		return bodyX >= x && bodyX <= x + width && bodyY >= y && bodyY <= y + height;
 	}
 
 	internal static void hzy(GameStatePrototype* state, sbyte* text, DialogType dialogType)
 	{
-		throw new NotImplementedException();
+		*(int*)((nint)state + 920) = (int)dialogType;
+		jcv((std.BufferHandle*)((nint)state + 924), text);
 	}
 
-	internal static void fra(Camera* arg0, float arg1)
+	internal static void fra(Camera* camera, float zoom)
 	{
-		throw new NotImplementedException();
+		*(float*)((nint)camera + 48) = zoom;
+		CameraClamp(camera);
 	}
 
-	internal static bool fuo(int arg0)
+	/// <summary>
+	/// True when every bullet in flight is done.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool fuo(int bulletHolder)
 	{
-		throw new NotImplementedException();
+		std.oa* bullets = (std.oa*)(nint)(bulletHolder + 4);
+		for (int first = *(int*)((nint)bullets + 12); first != *(int*)((nint)bullets + 16); first += 4)
+		{
+			if (*(byte*)(nint)(*(int*)(nint)first + 132) == 0)
+			{
+				return false;
+			}
+		}
+		return true;
 	}
 
-	internal static HandleResultType ibv(GameStatePrototype* arg0, float arg1, float arg2)
+	/// <summary>
+	/// The weapon panel is folded (+836): only its first cell, the tab, takes a touch, and opens it.
+	/// </summary>
+	internal static HandleResultType ibv(GameStatePrototype* state, float x, float y)
 	{
-		throw new NotImplementedException();
+		if (x >= 0f && x < 64f && y >= 0f && y < 64f)
+		{
+			*(sbyte*)((nint)state + 836) = 0;
+			return HandleResultType.Handled;
+		}
+		return HandleResultType.NotHandled;
 	}
 
-	internal static void fgm(float arg0, float arg1, int* arg2, int* arg3)
+	/// <summary>
+	/// Physics position to brick cell: 100 / 32 cells a unit, rounded half away from zero, as
+	/// CheckBrick does.
+	/// </summary>
+	internal static void fgm(float x, float y, int* col, int* row)
 	{
-		throw new NotImplementedException();
+		float column = (float)(x * 100.0 * 0.03125);
+		float line = (float)(y * 100.0 * 0.03125);
+		*col = (int)(column + (x > 0f ? 0.5f : -0.5f));
+		*row = (int)(line + (y > 0f ? 0.5f : -0.5f));
 	}
 
-	internal static Brick* hwu(GameStatePrototype* arg0, int arg1, int arg2)
+	/// <summary>
+	/// Binary search of the sorted brick vector with a dummy brick holding the cell. The map's rows
+	/// run from -20 to 20; other cells simply find nothing.
+	/// </summary>
+	internal static Brick* hwu(GameStatePrototype* state, int col, int row)
 	{
-		throw new NotImplementedException();
+		std.ny* bricks = (std.ny*)((nint)state + 412);
+		byte* dummy = stackalloc byte[116];
+		*(int*)(dummy + 100) = col;
+		*(int*)(dummy + 104) = row;
+		uint low = 0;
+		uint high = (uint)((*(int*)((nint)bricks + 16) - *(int*)((nint)bricks + 12)) >> 2);
+		while (low < high)
+		{
+			uint middle = (low + high) / 2;
+			if (_CompareDummyBrick_(*BrickVector_At(bricks, middle), (Brick*)dummy))
+			{
+				low = middle + 1;
+			}
+			else
+			{
+				high = middle;
+			}
+		}
+		if (low < (uint)((*(int*)((nint)bricks + 16) - *(int*)((nint)bricks + 12)) >> 2))
+		{
+			Brick* brick = *BrickVector_At(bricks, low);
+			if (!_CompareDummyBrick_((Brick*)dummy, brick))
+			{
+				return brick;
+			}
+		}
+		return null;
 	}
 
-	internal static bool iai(GameStatePrototype* arg0, BulletType arg1)
+	/// <summary>
+	/// A weapon can be used while the current player has ammunition for its bullet type: the 14
+	/// player ints at +116 count it for bullet types 20 to 33.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool iai(GameStatePrototype* state, BulletType bulletType)
 	{
-		throw new NotImplementedException();
+		Player* player = GameStatePrototype_GetCurrentPlayer(state);
+		int index = (int)bulletType - 20;
+		if (player == null || index < 0 || index >= 14)
+		{
+			return false;
+		}
+		return *(int*)((nint)player + 116 + index * 4) > 0;
 	}
 
-	internal static void fwc(int arg0, EffectAnimType arg1, float arg2, float arg3)
+	/// <summary>
+	/// Appends a playing effect (44 bytes: +0 type, +4/+8 position, the rest zero) to the owner's
+	/// vector at +4, doubling its storage when full.
+	/// </summary>
+	internal static void fwc(int owner, EffectAnimType effectAnimType, float x, float y)
 	{
-		throw new NotImplementedException();
+		int effects = owner + 4;
+		int first = *(int*)(nint)(effects + 12);
+		int last = *(int*)(nint)(effects + 16);
+		if (last == *(int*)(nint)(effects + 20))
+		{
+			uint count = (uint)((last - first) / 44);
+			uint capacity = count == 0 ? 4u : count * 2;
+			int buffer = (int)(nint)@new(capacity * 44);
+			if (count > 0)
+			{
+				memmove_s((void*)(nint)buffer, capacity * 44, (void*)(nint)first, count * 44);
+				delete(first);
+			}
+			*(int*)(nint)(effects + 12) = buffer;
+			*(int*)(nint)(effects + 20) = buffer + (int)(capacity * 44);
+			last = buffer + (int)(count * 44);
+		}
+		for (int offset = 0; offset < 44; offset += 4)
+		{
+			*(int*)(nint)(last + offset) = 0;
+		}
+		*(int*)(nint)last = (int)effectAnimType;
+		*(float*)(nint)(last + 4) = x;
+		*(float*)(nint)(last + 8) = y;
+		*(int*)(nint)(effects + 16) = last + 44;
 	}
 }
