@@ -175,19 +175,19 @@ public unsafe class SessionTests
 	public void SyncRecordsGoOutAndComeIn()
 	{
 		byte* s = State(), chars = New(24), players = New(24);
-		int index = 0;
+		int* index = (int*)New(4);
 		Vec(chars, 4, 48);
-		Module1.GameStatePrototype_CollectCharacterSyncInfo(Part(s), (std.cv*)chars, &index);
-		Assert.Equal(4, index);
+		Module1.GameStatePrototype_CollectCharacterSyncInfo(Part(s), (std.cv*)chars, index);
+		Assert.Equal(4, *index);
 		Assert.Equal(3f, *F(At(chars, 12), 3 * 48));
 		Assert.Equal(10f, *F(At(chars, 12), 3 * 48 + 8));
-		index = 1;
-		Assert.Throws<Module1.InvalidParameterException>(() => Module1.GameStatePrototype_CollectCharacterSyncInfo(Part(s), (std.cv*)chars, &index));
+		*index = 1;
+		Assert.Throws<Module1.InvalidParameterException>(() => Module1.GameStatePrototype_CollectCharacterSyncInfo(Part(s), (std.cv*)chars, index));
 		Vec(players, 2, 60);
 		for (int i = 0; i < 30; i++) *I(At(players, 12), i * 4) = i;
-		index = 0;
-		Module1.GameStatePrototype_CollectPlayerSyncInfo(Part(s), (std.cw*)players, &index);
-		Assert.Equal(2, index);
+		*index = 0;
+		Module1.GameStatePrototype_CollectPlayerSyncInfo(Part(s), (std.cw*)players, index);
+		Assert.Equal(2, *index);
 		for (int i = 0; i < 15; i++) Assert.Equal(15 + i, *I((byte*)P(s, 1), 112 + i * 4));
 	}
 
@@ -250,31 +250,31 @@ public unsafe class SessionTests
 	}
 
 	[Theory]
-	[InlineData(10, 10, 0, WeaponType.Gun, HandleResultType.Handled)]
-	[InlineData(130, 70, 0, WeaponType.Hadouken, HandleResultType.Handled)]
-	[InlineData(70, 300, 0, WeaponType.BloodSucker, HandleResultType.Handled)]
-	[InlineData(130, 260, 0, WeaponType.None, HandleResultType.Handled)]
-	[InlineData(300, 10, 0, WeaponType.None, HandleResultType.Handled)]
-	[InlineData(10, 10, 1, WeaponType.Food, HandleResultType.Handled)]
-	[InlineData(100, 100, 1, WeaponType.Food, HandleResultType.NotHandled)]
-	public void TouchPicksTheWeaponSlot(float x, float y, byte folded, WeaponType weapon, HandleResultType result)
+	[InlineData(10, 10, 0, 0, true)]
+	[InlineData(130, 70, 0, 11, true)]
+	[InlineData(70, 300, 0, 9, true)]
+	[InlineData(130, 260, 0, -1, true)]
+	[InlineData(300, 10, 0, -1, true)]
+	[InlineData(10, 10, 1, 10, true)]
+	[InlineData(100, 100, 1, 10, false)]
+	public void TouchPicksTheWeaponSlot(float x, float y, byte folded, int weapon, bool handled)
 	{
 		byte* s = State();
-		*I(s, 832) = (int)WeaponType.Food; s[836] = folded;
-		Assert.Equal(result, Module1.GameStatePrototype_HandleWeaponTouch(St(s), x, y));
-		Assert.Equal(weapon, (WeaponType)(*I(s, 832)));
-		Assert.Equal(folded == 1 && result == HandleResultType.NotHandled ? 1 : 0, s[836]);
+		*I(s, 832) = 10; s[836] = folded;
+		Assert.Equal(handled ? -1 : 0, (int)Module1.GameStatePrototype_HandleWeaponTouch(St(s), x, y));
+		Assert.Equal(weapon, *I(s, 832));
+		Assert.Equal(handled ? 0 : 1, (int)s[836]);
 	}
 
 	[Theory]
-	[InlineData(WeaponType.Gun, true)]
-	[InlineData(WeaponType.Stick, false)]
-	[InlineData(WeaponType.None, false)]
-	public void WeaponNeedsAmmunitionOfItsBullet(WeaponType weapon, bool usable)
+	[InlineData(0, true)]
+	[InlineData(1, false)]
+	[InlineData(-1, false)]
+	public void WeaponNeedsAmmunitionOfItsBullet(int weapon, bool usable)
 	{
 		byte* s = State();
 		*I((byte*)P(s, 0), 116 + 2 * 4) = 3;
-		Assert.Equal(usable, Module1.GameStatePrototype_CanUseWeapon(Part(s), weapon));
+		Assert.Equal(usable, Module1.GameStatePrototype_CanUseWeapon(Part(s), (WeaponType)weapon));
 	}
 
 	[Theory]
