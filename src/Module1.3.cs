@@ -456,7 +456,7 @@ renderer = GetRenderer();
 // restored before the world is scaled by the camera ratio and translated.
 ResetScreenProjection(renderer);
 ikg(renderer);
-glColor4f(0.7921569F,0.8392157F,1.1184211F,1.0F);
+glColor4f(0.7921569F,0.8392157F,0.89411765F,1.0F);
 ika(renderer,0,0,480,320);
 ikg(renderer);
 glColor4f(1.0F,1.0F,1.0F,1.0F);

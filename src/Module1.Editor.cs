@@ -2,118 +2,497 @@ using System;
 
 internal unsafe partial class Module1
 {
-	internal static void glz(Editor* arg0)
+	// The Editor's three vectors: BrickInfo records (24 bytes) at 212, CharacterInfo records (40 bytes)
+	// at 236 and BaseButton* at 260; each has +12 first, +16 last, +20 end. A grid cell is 32 world
+	// units; touch handlers pass world/100, snapped like gnf (columns -50..50, rows -20..20).
+
+	/// <summary>
+	/// Camera set-up: a 480x320 screen centred at (240, 160) over the whole grid (half a cell past the
+	/// outer cells), centre (0, 0), zoom 1, no follow target.
+	/// </summary>
+	internal static void glz(Editor* editor)
 	{
-		throw new NotImplementedException();
+		float* camera = (float*)((nint)editor + 40);
+		camera[2] = 480f;
+		camera[3] = 320f;
+		camera[4] = 240f;
+		camera[5] = 160f;
+		camera[6] = -1616f;
+		camera[7] = 1616f;
+		camera[8] = -656f;
+		camera[9] = 656f;
+		camera[10] = 0f;
+		camera[11] = 0f;
+		camera[12] = 1f;
+		*(int*)(camera + 13) = 0;
 	}
 
-	internal static void gmc(Editor* arg0)
+	/// <summary>
+	/// One 32x32 button per edit mode (0..13) along the bottom of the screen; button i stands for mode i.
+	/// </summary>
+	internal static void gmc(Editor* editor)
 	{
-		throw new NotImplementedException();
+		for (int mode = 0; mode < 14; mode++)
+		{
+			BaseButton* button = (BaseButton*)@new(32u);
+			*(float*)((nint)button + 4) = (float)(16 + mode * 32);
+			*(float*)((nint)button + 8) = 288f;
+			*(float*)((nint)button + 12) = 32f;
+			*(float*)((nint)button + 16) = 32f;
+			*(bool*)((nint)button + 24) = true;
+			BaseButton_SetEnabled(button, true);
+			EditorAppend(editor, 260, 4u, &button);
+		}
 	}
 
-	internal static void gma(Editor* arg0)
+	/// <summary>
+	/// Empties the level: no bricks, no characters.
+	/// </summary>
+	internal static void gma(Editor* editor)
 	{
-		throw new NotImplementedException();
+		*(int*)((nint)editor + 228) = *(int*)((nint)editor + 224);
+		*(int*)((nint)editor + 252) = *(int*)((nint)editor + 248);
 	}
 
-	internal static void gnn(Editor* arg0)
+	/// <summary>
+	/// Clears the gesture state: no drag, no selection rectangle, no press, no button.
+	/// </summary>
+	internal static void gnn(Editor* editor)
 	{
-		throw new NotImplementedException();
+		editor->mDragging = false;
+		editor->mSelecting = false;
+		editor->mIsMove = false;
+		editor->mIsScale = false;
+		editor->mSelectedButton = null;
 	}
 
-	internal static void gmw(Editor* arg0, EditMode arg1)
+	/// <summary>
+	/// Sets the edit mode. The selected brick and character belong to the old mode's gesture, so they
+	/// are dropped.
+	/// </summary>
+	internal static void gmw(Editor* editor, EditMode mode)
 	{
-		throw new NotImplementedException();
+		editor->mSelectedMode = (int)mode;
+		editor->mMinBrickInfo = null;
+		editor->mMinCharInfo = null;
+		editor->mDragging = false;
 	}
 
-	internal static void gmb(Editor* arg0, sbyte* arg1)
+	/// <summary>
+	/// Reads the grid points text: integers (an optional '-' then digits) separated by anything else,
+	/// taken three at a time as column, row and brick type. An incomplete last group is ignored.
+	/// </summary>
+	internal static void gmb(Editor* editor, sbyte* text)
 	{
-		throw new NotImplementedException();
+		int* values = stackalloc int[3];
+		int count = 0;
+		sbyte* p = text;
+		while (*p != 0)
+		{
+			if (*p >= 48 && *p <= 57 || *p == 45 && p[1] >= 48 && p[1] <= 57)
+			{
+				int sign = 1;
+				if (*p == 45)
+				{
+					sign = -1;
+					p++;
+				}
+				int value = 0;
+				while (*p >= 48 && *p <= 57)
+				{
+					value = value * 10 + (*p - 48);
+					p++;
+				}
+				values[count++] = sign * value;
+				if (count == 3)
+				{
+					EditorPutBrick(editor, values[0], values[1], (BrickType)values[2]);
+					count = 0;
+				}
+			}
+			else
+			{
+				p++;
+			}
+		}
 	}
 
-	internal static void gmg(Editor* arg0, JRenderer* arg1)
+	/// <summary>
+	/// The editable area under the bricks.
+	/// </summary>
+	internal static void gmg(Editor* editor, JRenderer* renderer)
 	{
-		throw new NotImplementedException();
+		EditorColor(renderer, 1f, 1f, 1f, 0.5f);
+		ika(renderer, -1616f, -656f, 3232f, 1312f);
+		EditorColor(renderer, 1f, 1f, 1f, 1f);
 	}
 
-	internal static void gmh(Editor* arg0, JRenderer* arg1)
+	/// <summary>
+	/// Bricks as filled cells: rails blue, checkpoints yellow, the rest brown.
+	/// </summary>
+	internal static void gmh(Editor* editor, JRenderer* renderer)
 	{
-		throw new NotImplementedException();
+		for (int brick = *(int*)((nint)editor + 224); brick != *(int*)((nint)editor + 228); brick += 24)
+		{
+			int type = *(int*)(brick + 8);
+			if (type >= 20)
+			{
+				EditorColor(renderer, 0.2f, 0.4f, 0.9f, 1f);
+			}
+			else if (type == 18)
+			{
+				EditorColor(renderer, 0.9f, 0.8f, 0.1f, 1f);
+			}
+			else
+			{
+				EditorColor(renderer, 0.6f, 0.4f, 0.2f, 1f);
+			}
+			ika(renderer, (float)(*(int*)brick * 32 - 16), (float)(*(int*)(brick + 4) * 32 - 16), 32f, 32f);
+		}
+		EditorColor(renderer, 1f, 1f, 1f, 1f);
 	}
 
-	internal static void gnu(Editor* arg0, JRenderer* arg1)
+	/// <summary>
+	/// Characters as 24x24 squares in their cells: removable red, explosive orange.
+	/// </summary>
+	internal static void gnu(Editor* editor, JRenderer* renderer)
 	{
-		throw new NotImplementedException();
+		for (int character = *(int*)((nint)editor + 248); character != *(int*)((nint)editor + 252); character += 40)
+		{
+			if (*(int*)(character + 8) == 1)
+			{
+				EditorColor(renderer, 1f, 0.5f, 0f, 1f);
+			}
+			else
+			{
+				EditorColor(renderer, 0.9f, 0.1f, 0.1f, 1f);
+			}
+			ika(renderer, (float)(*(int*)character * 32 - 12), (float)(*(int*)(character + 4) * 32 - 12), 24f, 24f);
+		}
+		EditorColor(renderer, 1f, 1f, 1f, 1f);
 	}
 
-	internal static void gnv(Editor* arg0, JRenderer* arg1)
+	/// <summary>
+	/// Drag preview: the cells of the dragged brick and character, highlighted.
+	/// </summary>
+	internal static void gnv(Editor* editor, JRenderer* renderer)
 	{
-		throw new NotImplementedException();
+		EditorColor(renderer, 1f, 1f, 0f, 0.5f);
+		if (editor->mMinBrickInfo != null)
+		{
+			ika(renderer, (float)(editor->mMinBrickInfo->mCol * 32 - 16), (float)(editor->mMinBrickInfo->mRow * 32 - 16), 32f, 32f);
+		}
+		if (editor->mMinCharInfo != null)
+		{
+			ika(renderer, (float)(editor->mMinCharInfo->mCol * 32 - 16), (float)(editor->mMinCharInfo->mRow * 32 - 16), 32f, 32f);
+		}
+		EditorColor(renderer, 1f, 1f, 1f, 1f);
 	}
 
-	internal static void gmj(Editor* arg0, JRenderer* arg1)
+	/// <summary>
+	/// Each checkpoint's free column (gnw), shaded.
+	/// </summary>
+	internal static void gmj(Editor* editor, JRenderer* renderer)
 	{
-		throw new NotImplementedException();
+		EditorColor(renderer, 0.9f, 0.8f, 0.1f, 0.3f);
+		for (int brick = *(int*)((nint)editor + 224); brick != *(int*)((nint)editor + 228); brick += 24)
+		{
+			if (*(int*)(brick + 8) == 18)
+			{
+				int minRow = *(int*)(brick + 4);
+				int maxRow = minRow;
+				gnw(editor, (BrickInfo*)brick, &minRow, &maxRow);
+				ika(renderer, (float)(*(int*)brick * 32 - 16), (float)(minRow * 32 - 16), 32f, (float)((maxRow - minRow + 1) * 32));
+			}
+		}
+		EditorColor(renderer, 1f, 1f, 1f, 1f);
 	}
 
-	internal static void gmk(Editor* arg0, JRenderer* arg1)
+	/// <summary>
+	/// Overlay in screen space: the visible mode buttons, the current mode's one white.
+	/// </summary>
+	internal static void gmk(Editor* editor, JRenderer* renderer)
 	{
-		throw new NotImplementedException();
+		int first = *(int*)((nint)editor + 272);
+		for (int slot = first; slot != *(int*)((nint)editor + 276); slot += 4)
+		{
+			BaseButton* button = *(BaseButton**)slot;
+			if (!button->isVisible)
+			{
+				continue;
+			}
+			if ((slot - first) / 4 == editor->mSelectedMode)
+			{
+				EditorColor(renderer, 1f, 1f, 1f, 1f);
+			}
+			else
+			{
+				EditorColor(renderer, 0.5f, 0.5f, 0.5f, 0.8f);
+			}
+			ika(renderer, button->mX, button->mY, button->mWidth, button->mHeight);
+		}
+		EditorColor(renderer, 1f, 1f, 1f, 1f);
 	}
 
-	internal static void gnr(Editor* arg0, JRenderer* arg1)
+	/// <summary>
+	/// The selection rectangle between its two corners, in screen space.
+	/// </summary>
+	internal static void gnr(Editor* editor, JRenderer* renderer)
 	{
-		throw new NotImplementedException();
+		float left = Math.Min(editor->mSelectX0, editor->mSelectX1);
+		float top = Math.Min(editor->mSelectY0, editor->mSelectY1);
+		EditorColor(renderer, 0.2f, 0.4f, 1f, 0.3f);
+		ika(renderer, left, top, Math.Max(editor->mSelectX0, editor->mSelectX1) - left, Math.Max(editor->mSelectY0, editor->mSelectY1) - top);
+		EditorColor(renderer, 1f, 1f, 1f, 1f);
 	}
 
-	internal static BaseButton* gml(Editor* arg0, float arg1, float arg2)
+	/// <summary>
+	/// The visible, enabled button whose rectangle holds the screen point, or null.
+	/// </summary>
+	internal static BaseButton* gml(Editor* editor, float x, float y)
 	{
-		throw new NotImplementedException();
+		for (int slot = *(int*)((nint)editor + 272); slot != *(int*)((nint)editor + 276); slot += 4)
+		{
+			BaseButton* button = *(BaseButton**)slot;
+			if (button->isVisible && button->mEnabled && x >= button->mX && x < button->mX + button->mWidth && y >= button->mY && y < button->mY + button->mHeight)
+			{
+				return button;
+			}
+		}
+		return null;
 	}
 
-	internal static void gnq(Editor* arg0, float arg1, float arg2)
+	/// <summary>
+	/// A press while selecting: the rectangle spans the previous press and this one.
+	/// </summary>
+	internal static void gnq(Editor* editor, float x, float y)
 	{
-		throw new NotImplementedException();
+		editor->mSelectX0 = editor->mSelectX1;
+		editor->mSelectY0 = editor->mSelectY1;
+		editor->mSelectX1 = x;
+		editor->mSelectY1 = y;
 	}
 
-	internal static void gmz(Editor* arg0, float arg1, float arg2, int arg3)
+	/// <summary>
+	/// Erases the brick at the point's cell. The records behind it move down, so the selected brick is
+	/// dropped. Every caller passes 0 for the last argument.
+	/// </summary>
+	internal static void gmz(Editor* editor, float x, float y, int unused)
 	{
-		throw new NotImplementedException();
+		BrickInfo* brick = gmy(editor, EditorSnap(x, 50), EditorSnap(y, 20), 0);
+		if (brick != null)
+		{
+			brick = gpz(*(BrickInfo**)((nint)editor + 224), *(BrickInfo**)((nint)editor + 228), brick);
+			EditorRemove(editor, 212, 24u, brick);
+			editor->mMinBrickInfo = null;
+		}
 	}
 
-	internal static void gna(Editor* arg0, float arg1, float arg2, int arg3)
+	/// <summary>
+	/// Erases the character at the point's cell, as gmz does for bricks.
+	/// </summary>
+	internal static void gna(Editor* editor, float x, float y, int unused)
 	{
-		throw new NotImplementedException();
+		CharacterInfo* character = gnb(editor, EditorSnap(x, 50), EditorSnap(y, 20), 0);
+		if (character != null)
+		{
+			character = gqa(*(CharacterInfo**)((nint)editor + 248), *(CharacterInfo**)((nint)editor + 252), character);
+			EditorRemove(editor, 236, 40u, character);
+			editor->mMinCharInfo = null;
+		}
 	}
 
-	internal static void gmx(Editor* arg0, float arg1, float arg2, BrickType arg3)
+	/// <summary>
+	/// Places a brick of the type at the point's cell (EditorPutBrick).
+	/// </summary>
+	internal static void gmx(Editor* editor, float x, float y, BrickType type)
 	{
-		throw new NotImplementedException();
+		EditorPutBrick(editor, EditorSnap(x, 50), EditorSnap(y, 20), type);
 	}
 
-	internal static void gnc(Editor* arg0, float arg1, float arg2, CharacterType arg3)
+	/// <summary>
+	/// Places a character of the type at the point's cell; one already there takes the type instead.
+	/// A new one starts at rail index 0.
+	/// </summary>
+	internal static void gnc(Editor* editor, float x, float y, CharacterType type)
 	{
-		throw new NotImplementedException();
+		int col = EditorSnap(x, 50);
+		int row = EditorSnap(y, 20);
+		CharacterInfo* character = gnb(editor, col, row, 0);
+		if (character != null)
+		{
+			character->mCharacterType = (int)type;
+			return;
+		}
+		int* record = stackalloc int[10];
+		record[0] = col;
+		record[1] = row;
+		record[2] = (int)type;
+		EditorAppend(editor, 236, 40u, record);
+		editor->mMinCharInfo = null;
 	}
 
-	internal static void gng(Editor* arg0, float arg1, float arg2)
+	/// <summary>
+	/// Moves the selected brick and character to the point's cell when no other brick (or character)
+	/// is there. The drag preview is on while something is selected.
+	/// </summary>
+	internal static void gng(Editor* editor, float x, float y)
 	{
-		throw new NotImplementedException();
+		int col = EditorSnap(x, 50);
+		int row = EditorSnap(y, 20);
+		BrickInfo* brick = editor->mMinBrickInfo;
+		if (brick != null && gmy(editor, col, row, 0) == null)
+		{
+			brick->mCol = col;
+			brick->mRow = row;
+		}
+		CharacterInfo* character = editor->mMinCharInfo;
+		if (character != null && gnb(editor, col, row, 0) == null)
+		{
+			character->mCol = col;
+			character->mRow = row;
+		}
+		editor->mDragging = brick != null || character != null;
 	}
 
-	internal static BrickInfo* gmy(Editor* arg0, int arg1, int arg2, int arg3)
+	/// <summary>
+	/// The brick at a cell, or null. Every caller passes 0 for the last argument.
+	/// </summary>
+	internal static BrickInfo* gmy(Editor* editor, int col, int row, int unused)
 	{
-		throw new NotImplementedException();
+		for (int brick = *(int*)((nint)editor + 224); brick != *(int*)((nint)editor + 228); brick += 24)
+		{
+			if (*(int*)brick == col && *(int*)(brick + 4) == row)
+			{
+				return (BrickInfo*)brick;
+			}
+		}
+		return null;
 	}
 
-	internal static CharacterInfo* gnb(Editor* arg0, int arg1, int arg2, int arg3)
+	/// <summary>
+	/// The character at a cell, or null. Every caller passes 0 for the last argument.
+	/// </summary>
+	internal static CharacterInfo* gnb(Editor* editor, int col, int row, int unused)
 	{
-		throw new NotImplementedException();
+		for (int character = *(int*)((nint)editor + 248); character != *(int*)((nint)editor + 252); character += 40)
+		{
+			if (*(int*)character == col && *(int*)(character + 4) == row)
+			{
+				return (CharacterInfo*)character;
+			}
+		}
+		return null;
 	}
 
+	/// <summary>
+	/// The number of rail bricks (codes 20..33).
+	/// </summary>
 	internal static int gns(Editor* editor)
 	{
-		throw new NotImplementedException();
+		int count = 0;
+		for (int brick = *(int*)((nint)editor + 224); brick != *(int*)((nint)editor + 228); brick += 24)
+		{
+			if (*(int*)(brick + 8) >= 20)
+			{
+				count++;
+			}
+		}
+		return count;
+	}
+
+	/// <summary>
+	/// Snaps a world/100 coordinate to a cell as gnf does: 100/32 scale, half away from zero, clamped to
+	/// [-limit, limit].
+	/// </summary>
+	internal static int EditorSnap(float p, int limit)
+	{
+		float scaled = (float)((double)p * 100.0 * 0.03125);
+		int cell = (int)(double)(float)((double)scaled + (p > 0f ? 0.5 : -0.5));
+		return cell < -limit ? -limit : (cell > limit ? limit : cell);
+	}
+
+	/// <summary>
+	/// Puts a brick of the type in the cell; one already there takes the type instead. A checkpoint is
+	/// numbered after the checkpoints already placed. A new record may move the vector, so the selected
+	/// brick is dropped.
+	/// </summary>
+	internal static void EditorPutBrick(Editor* editor, int col, int row, BrickType type)
+	{
+		int checkPointIndex = 0;
+		if (type == BrickType.BT_CHECKPOINT)
+		{
+			for (int other = *(int*)((nint)editor + 224); other != *(int*)((nint)editor + 228); other += 24)
+			{
+				if (*(int*)(other + 8) == 18)
+				{
+					checkPointIndex++;
+				}
+			}
+		}
+		BrickInfo* brick = gmy(editor, col, row, 0);
+		if (brick != null)
+		{
+			if (brick->mBrickType != (int)type)
+			{
+				brick->mBrickType = (int)type;
+				brick->mCheckPointIndex = checkPointIndex;
+			}
+			return;
+		}
+		int* record = stackalloc int[6];
+		record[0] = col;
+		record[1] = row;
+		record[2] = (int)type;
+		record[3] = checkPointIndex;
+		EditorAppend(editor, 212, 24u, record);
+		editor->mMinBrickInfo = null;
+	}
+
+	/// <summary>
+	/// Flushes what was drawn in the old colour, then sets the new one.
+	/// </summary>
+	internal static void EditorColor(JRenderer* renderer, float red, float green, float blue, float alpha)
+	{
+		ikg(renderer);
+		glColor4f(red, green, blue, alpha);
+	}
+
+	/// <summary>
+	/// push_back of a size-byte record on the vector at the offset; a full vector doubles (from 4).
+	/// </summary>
+	internal static void EditorAppend(Editor* editor, int vector, uint size, void* value)
+	{
+		int* fields = (int*)((nint)editor + vector);
+		if (fields[4] == fields[5])
+		{
+			uint used = (uint)(fields[4] - fields[3]);
+			uint capacity = used == 0u ? 4u * size : used * 2u;
+			void* block = @new(capacity);
+			if (used != 0u)
+			{
+				memmove_s(block, capacity, (void*)fields[3], used);
+			}
+			delete(fields[3]);
+			fields[3] = (int)block;
+			fields[4] = (int)block + (int)used;
+			fields[5] = (int)block + (int)capacity;
+		}
+		memmove_s((void*)fields[4], size, value, size);
+		fields[4] += (int)size;
+	}
+
+	/// <summary>
+	/// erase of the size-byte record at the position: the records behind it move down one place.
+	/// </summary>
+	internal static void EditorRemove(Editor* editor, int vector, uint size, void* position)
+	{
+		int* fields = (int*)((nint)editor + vector);
+		uint tail = (uint)(fields[4] - (int)position) - size;
+		if (tail != 0u)
+		{
+			memmove_s(position, tail, (void*)((int)position + (int)size), tail);
+		}
+		fields[4] -= (int)size;
 	}
 }

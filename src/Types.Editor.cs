@@ -3,15 +3,18 @@ using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
 /// <summary>
-/// Derives ViewBase at 0.
+/// Derives ViewBase at 0. mCameraRatio is the camera's own zoom (mCamera + 48), so the render scale
+/// follows gmt/gmu and matches the touch-to-grid conversion. Three vectors (24 bytes each: +12 first,
+/// +16 last, +20 end) follow the grid points text: BrickInfo records at 212, CharacterInfo records at
+/// 236, BaseButton* (one per edit mode) at 260; then the selection rectangle's two corners (screen).
 /// </summary>
 [NativeCppClass]
-[StructLayout(LayoutKind.Explicit, Size = 212)]
+[StructLayout(LayoutKind.Explicit, Size = 300)]
 internal unsafe struct Editor
 {
 	[FieldOffset(40)]
 	internal Camera mCamera;
-	[FieldOffset(152)]
+	[FieldOffset(88)]
 	internal float mCameraRatio;
 	[FieldOffset(156)]
 	internal bool mDragging;
@@ -35,6 +38,14 @@ internal unsafe struct Editor
 	internal CharacterInfo* mMinCharInfo;
 	[FieldOffset(184)]
 	internal std.BufferHandle mEditGridPoints;
+	[FieldOffset(284)]
+	internal float mSelectX0;
+	[FieldOffset(288)]
+	internal float mSelectY0;
+	[FieldOffset(292)]
+	internal float mSelectX1;
+	[FieldOffset(296)]
+	internal float mSelectY1;
 }
 
 [NativeCppClass]
@@ -84,15 +95,20 @@ internal enum CharacterType
 	CHARACTER_EXPLOSIVE,
 }
 
+/// <summary>
+/// Codes 0, 1, 2 and 4 turn through four orientations (gni), 3, 5, 18 and 19 have one, and the rail
+/// is the first of fourteen pieces 20..33. A solid brick (3) ends a checkpoint's column (gnw), so the
+/// checkpoint itself is another code.
+/// </summary>
 internal enum BrickType
 {
-	BT_NORMAL,
+	BT_SPIKE,
 	BT_HALF,
 	BT_SLOPE,
-	BT_CHECKPOINT,
+	BT_NORMAL,
 	BT_CORNER,
 	BT_START,
-	BT_SPIKE = 18,
+	BT_CHECKPOINT = 18,
 	BT_RELOAD,
 	BT_RAIL = 20,
 	None = -1,
