@@ -413,8 +413,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Puts a brick of the type in the cell; one already there takes the type instead. A checkpoint is
-	/// numbered after the checkpoints already placed. A new record may move the vector, so the selected
+	/// Puts a brick of the type in the cell; one already there takes the type instead. A checkpoint takes
+	/// the index after the highest one placed. A new record may move the vector, so the selected
 	/// brick is dropped.
 	/// </summary>
 	internal static void EditorPutBrick(Editor* editor, int col, int row, BrickType type)
@@ -424,9 +424,9 @@ internal unsafe partial class Module1
 		{
 			for (int other = *(int*)((nint)editor + 224); other != *(int*)((nint)editor + 228); other += 24)
 			{
-				if (*(int*)(other + 8) == 18)
+				if (*(int*)(other + 8) == 18 && *(int*)(other + 12) >= checkPointIndex)
 				{
-					checkPointIndex++;
+					checkPointIndex = *(int*)(other + 12) + 1;
 				}
 			}
 		}

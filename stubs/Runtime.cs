@@ -53,6 +53,15 @@ internal unsafe partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
+		// Mono's Buffer.MemoryCopy copies forward, which smears an overlapping range that moves up.
+		if (dest > src && (byte*)dest < (byte*)src + count)
+		{
+			for (uint i = count; i > 0; i--)
+			{
+				((byte*)dest)[i - 1] = ((byte*)src)[i - 1];
+			}
+			return;
+		}
 		Buffer.MemoryCopy(src, dest, destSize, count);
 	}
 
