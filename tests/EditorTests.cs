@@ -225,4 +225,35 @@ public unsafe class EditorTests
 		Assert.True(Module1._CompareBrickInfoByCheckPointIndex_(b, b + 1));
 		Assert.False(Module1._CompareBrickInfoByCheckPointIndex_(b + 1, b + 1));
 	}
+
+	[Fact]
+	public void RenderDrawsTintWorldAndOverlayThroughTheRenderer()
+	{
+		var e = New(4);
+		Press(e, 4, 2, -1);
+		Press(e, 10, 0, 0);
+		Press(e, 4, 0, -3);
+		e->mCamera.mRatio = 0.5f;
+		Module1.Jge.Reset();
+		Module1.gmf(e);
+		var d = Module1.Jge.Draws;
+		Assert.Equal(new[] { 0.7921569f, 0.8392157f, 0.89411765f, 1f }, d[0].Color);
+		Assert.Equal((0f, 0f, 480f, 320f), (d[0].X, d[0].Y, d[0].Width, d[0].Height));
+		Assert.Equal(-240f, Module1.dty);
+		Assert.Contains(d, r => r.X == 48 && r.Y == -48 && r.Width == 32);
+		Assert.Contains(d, r => r.X == -16 && r.Y == -80 && r.Height == 736);
+		Assert.Equal(new[] { 1f, 1f, 1f, 1f }, d.Single(r => r.Y == 288 && r.X == 144).Color);
+		Assert.Equal(20, d.Count);
+		e->mCamera.mRatio = 1f;
+		Press(e, 1, 2, -1);
+		Module1.gmn(e, 240 + 96, 160 - 32);
+		e->mSelecting = true;
+		Module1.gmm(e, 100, 100);
+		Module1.Jge.Reset();
+		Module1.gmf(e);
+		d = Module1.Jge.Draws;
+		Assert.Equal(22, d.Count);
+		Assert.Contains(d, r => r.X == 80 && r.Y == -48 && r.Color[3] == 0.5f);
+		Assert.Equal((0f, 0f, 100f, 100f), (d[21].X, d[21].Y, d[21].Width, d[21].Height));
+	}
 }
