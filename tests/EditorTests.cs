@@ -114,6 +114,8 @@ public unsafe class EditorTests
 		Assert.Equal(-40f, e->mCamera.mOffsetWidth);
 		Assert.Equal(20f, e->mCamera.mOffsetHeight);
 		Assert.True(e->mIsScale);
+		Module1.gms(e);
+		Assert.Equal((-40f, 20f, 0f), (e->mCamera.mBoundsLeft, e->mCamera.mBoundsTop, e->mCamera.mMoveWidth));
 		e = New(0);
 		Press(e, 11, 0, 0);
 		for (int c = 1; c < 5; c++)
