@@ -258,4 +258,19 @@ public unsafe class EditorTests
 		Assert.Contains(d, r => r.X == 80 && r.Y == -48 && r.Color[3] == 0.5f);
 		Assert.Equal((0f, 0f, 100f, 100f), (d[21].X, d[21].Y, d[21].Width, d[21].Height));
 	}
+
+	[Fact]
+	public void InitReadsTheGridTextThenRenderDraws()
+	{
+		var e = (Editor*)Module1.@new(300);
+		fixed (byte* t = System.Text.Encoding.ASCII.GetBytes("1,2,3; -4 5 18 7\0"))
+			Module1.jcv(&e->mEditGridPoints, (sbyte*)t);
+		e->mDragging = true;
+		Assert.True(Module1.gly(e));
+		Assert.Equal((1, 3, 18, 2, false), (e->mSelectedMode, Type(e, 1, 2), Type(e, -4, 5), Count(e), e->mDragging));
+		Assert.Equal(1f, e->mCameraRatio);
+		Module1.Jge.Reset();
+		Module1.gmf(e);
+		Assert.Equal(19, Module1.Jge.Draws.Count);
+	}
 }
