@@ -53,16 +53,23 @@ internal unsafe partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		// Mono's Buffer.MemoryCopy copies forward, which smears an overlapping range that moves up.
-		if (dest > src && (byte*)dest < (byte*)src + count)
+		// Copied byte by byte in the direction that keeps overlapping ranges intact (Mono's
+		// Buffer.MemoryCopy copies forward only).
+		byte* d = (byte*)dest, s = (byte*)src;
+		if (d > s)
 		{
 			for (uint i = count; i > 0; i--)
 			{
-				((byte*)dest)[i - 1] = ((byte*)src)[i - 1];
+				d[i - 1] = s[i - 1];
 			}
-			return;
 		}
-		Buffer.MemoryCopy(src, dest, destSize, count);
+		else
+		{
+			for (uint i = 0; i < count; i++)
+			{
+				d[i] = s[i];
+			}
+		}
 	}
 
 	internal static void* realloc(void* memblock, uint size)
