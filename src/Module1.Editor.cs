@@ -41,7 +41,7 @@ internal unsafe partial class Module1
 			*(float*)((nint)button + 16) = 32f;
 			*(bool*)((nint)button + 24) = true;
 			BaseButton_SetEnabled(button, true);
-			EditorAppend(editor, 260, 4u, &button);
+			VectorPushBack((byte*)editor + 260, 4u, &button);
 		}
 	}
 
@@ -328,7 +328,7 @@ internal unsafe partial class Module1
 		record[0] = col;
 		record[1] = row;
 		record[2] = (int)type;
-		EditorAppend(editor, 236, 40u, record);
+		VectorPushBack((byte*)editor + 236, 40u, record);
 		editor->mMinCharInfo = null;
 	}
 
@@ -445,7 +445,7 @@ internal unsafe partial class Module1
 		record[1] = row;
 		record[2] = (int)type;
 		record[3] = checkPointIndex;
-		EditorAppend(editor, 212, 24u, record);
+		VectorPushBack((byte*)editor + 212, 24u, record);
 		editor->mMinBrickInfo = null;
 	}
 
@@ -456,30 +456,6 @@ internal unsafe partial class Module1
 	{
 		ikg(renderer);
 		glColor4f(red, green, blue, alpha);
-	}
-
-	/// <summary>
-	/// push_back of a size-byte record on the vector at the offset; a full vector doubles (from 4).
-	/// </summary>
-	internal static void EditorAppend(Editor* editor, int vector, uint size, void* value)
-	{
-		int* fields = (int*)((nint)editor + vector);
-		if (fields[4] == fields[5])
-		{
-			uint used = (uint)(fields[4] - fields[3]);
-			uint capacity = used == 0u ? 4u * size : used * 2u;
-			void* block = @new(capacity);
-			if (used != 0u)
-			{
-				memmove_s(block, capacity, (void*)fields[3], used);
-			}
-			delete(fields[3]);
-			fields[3] = (int)block;
-			fields[4] = (int)block + (int)used;
-			fields[5] = (int)block + (int)capacity;
-		}
-		memmove_s((void*)fields[4], size, value, size);
-		fields[4] += (int)size;
 	}
 
 	/// <summary>

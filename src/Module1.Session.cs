@@ -327,30 +327,10 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void fwc(int owner, EffectAnimType effectAnimType, float x, float y)
 	{
-		int effects = owner + 4;
-		int first = *(int*)(nint)(effects + 12);
-		int last = *(int*)(nint)(effects + 16);
-		if (last == *(int*)(nint)(effects + 20))
-		{
-			uint count = (uint)((last - first) / 44);
-			uint capacity = count == 0 ? 4u : count * 2;
-			int buffer = (int)(nint)@new(capacity * 44);
-			if (count > 0)
-			{
-				memmove_s((void*)(nint)buffer, capacity * 44, (void*)(nint)first, count * 44);
-				delete(first);
-			}
-			*(int*)(nint)(effects + 12) = buffer;
-			*(int*)(nint)(effects + 20) = buffer + (int)(capacity * 44);
-			last = buffer + (int)(count * 44);
-		}
-		for (int offset = 0; offset < 44; offset += 4)
-		{
-			*(int*)(nint)(last + offset) = 0;
-		}
-		*(int*)(nint)last = (int)effectAnimType;
-		*(float*)(nint)(last + 4) = x;
-		*(float*)(nint)(last + 8) = y;
-		*(int*)(nint)(effects + 16) = last + 44;
+		int* record = stackalloc int[11];
+		record[0] = (int)effectAnimType;
+		*(float*)(record + 1) = x;
+		*(float*)(record + 2) = y;
+		VectorPushBack((void*)(nint)(owner + 4), 44u, record);
 	}
 }

@@ -37,6 +37,31 @@ internal unsafe partial class Module1
 	/// vector&lt;string&gt;::push_back. A full buffer grows by half (at least one slot); the new
 	/// element is copied first, then the old elements are copied over and destroyed.
 	/// </summary>
+	/// <summary>
+	/// push_back of a size-byte record that is copied as bytes, on the vector at the address (+12
+	/// first, +16 last, +20 end); a full vector doubles (from four records).
+	/// </summary>
+	internal static void VectorPushBack(void* vector, uint size, void* value)
+	{
+		int* fields = (int*)vector;
+		if (fields[4] == fields[5])
+		{
+			uint used = (uint)(fields[4] - fields[3]);
+			uint capacity = used == 0u ? 4u * size : used * 2u;
+			void* block = @new(capacity);
+			if (used != 0u)
+			{
+				memmove_s(block, capacity, (void*)fields[3], used);
+			}
+			delete(fields[3]);
+			fields[3] = (int)block;
+			fields[4] = (int)block + (int)used;
+			fields[5] = (int)block + (int)capacity;
+		}
+		memmove_s((void*)fields[4], size, value, size);
+		fields[4] += (int)size;
+	}
+
 	internal static void gld(std.jt* vector, std.BufferHandle* value)
 	{
 		uint size = (vector->_Mylast - vector->_Myfirst) / 28;
