@@ -678,7 +678,7 @@ internal static unsafe void gmt(global::Editor* a)
 float  newRatio;
 global::Camera* camera;
 camera = &a->mCamera;
-// Zoom in steps by 0.1 and is capped at 1.0. Zoom out in gmu has a floor of 0.41. frc runs after
+// Zoom in steps by 0.1 and is capped at 1.0. Zoom out in gmu has a floor of 0.41. CameraClamp runs after
 // every change so the camera recomputes from the new ratio.
 newRatio = (float)((float)camera->mRatio+0.10000000149011612);
 if ((double)newRatio>1.0)

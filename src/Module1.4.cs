@@ -813,6 +813,8 @@ internal unsafe partial class Module1
     }
 
     internal static unsafe void gzs(MenuCreditView* view, float dt) {
+        *(float*)((int)view + 40) = gzl(view);
+        *(float*)((int)view + 44) = gzn(view);
         hcs((MenuScrollView*)view, dt);
     }
 

@@ -29,9 +29,11 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// One 32x32 button per edit mode (0..13) along the bottom of the screen; button i stands for mode i.
+	/// The list starts empty.
 	/// </summary>
 	internal static void gmc(Editor* editor)
 	{
+		*(int*)((nint)editor + 276) = *(int*)((nint)editor + 272);
 		for (int mode = 0; mode < 14; mode++)
 		{
 			BaseButton* button = (BaseButton*)@new(32u);

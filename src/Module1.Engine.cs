@@ -20,9 +20,9 @@ internal unsafe partial class Module1
 
 	internal static float dtu;
 
-	internal static float dtv;
+	internal static float dtv = 480f;
 
-	internal static float dud;
+	internal static float dud = 320f;
 
 	internal static JTTFont* cwv;
 }

@@ -28,13 +28,15 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Starts disabled with nothing to plan for: no brick helper yet, own id -1, count 0.
+	/// Starts disabled with nothing to plan for: no brick helper or side lists yet, own id -1,
+	/// count 0. It fills the state's action queue (+44).
 	/// </summary>
 	internal static ActionGeneratorAI* hok(ActionGeneratorAI* generator, BaseGameState* state)
 	{
 		*(int*)((nint)generator + 4) = (int)(nint)state;
+		*(int*)((nint)generator + 8) = *(int*)((nint)state + 44);
 		*(int*)((nint)generator + 16) = 0;
-		*(int*)((nint)generator + 20) = *(int*)((nint)state + 16);
+		*(int*)((nint)generator + 20) = 0;
 		*(int*)((nint)generator + 24) = -1;
 		*(sbyte*)((nint)generator + 28) = 0;
 		*(int*)((nint)generator + 32) = 0;

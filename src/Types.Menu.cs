@@ -61,7 +61,8 @@ internal unsafe struct MenuClient
 }
 
 /// <summary>
-/// Derives MenuScrollView at 0.
+/// Derives MenuScrollView at 0. gzk..gzn are its overrides of hcj..hcm; its update (gzs) hands the
+/// scroll view its line height (gzl) as the speed, a line a second, and its end (gzn).
 /// </summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 48)]

@@ -4,10 +4,11 @@ using System.Collections.Generic;
 /// <summary>
 /// Stands in for the JGE engine the game was built on. The renderer draws nothing: RenderQuad
 /// (iki), FillRect (ika), RenderTexture (ikj) and the font's DrawString (ipr) are kept in
-/// <see cref="Jge.Draws"/> with the GL colour they were drawn in, and flushes (ikg) are counted.
-/// JQuad::SetTextureRect (ijs) and JParticleEmitter::EmitParticles (ihp) do their work on the
-/// layouts the game reads. The particle system (ijc) is a zeroed block. The resource manager (ikm,
-/// ikx, iky) loads no files: it hands out quads over blank textures, one per name it is given.
+/// <see cref="Jge.Draws"/> with the colour they were drawn in (a quad's own colour, else the GL
+/// colour), and flushes (ikg) are counted. JQuad::SetTextureRect (ijs) and
+/// JParticleEmitter::EmitParticles (ihp) do their work on the layouts the game reads. The particle
+/// system (ijc) is a zeroed block. The resource manager (ikm, ikx, iky) loads no files: it hands
+/// out quads over blank textures, one per name it is given.
 /// </summary>
 internal unsafe partial class Module1
 {
@@ -68,7 +69,13 @@ internal unsafe partial class Module1
 	{
 		// JParticleEmitter::EmitParticles: each particle takes the emitter's quad, its effect's
 		// position (emitter +0 is the effect) and a restarted copy of the emitter's ten curves, is
-		// pushed onto the vector<JParticle*> at +1116 and counted in int 274.
+		// pushed onto the vector<JParticle*> at +1116 and counted in int 274. An emit that finds the
+		// count at 0 starts from an empty vector. Particles draw through the renderer singleton (drv).
+		if (*((int*)emitter + 274) == 0)
+		{
+			ihk(emitter);
+		}
+		drv = GetRenderer();
 		int* particles = (int*)((byte*)emitter + 1116);
 		JParticleEffect* effect = *(JParticleEffect**)emitter;
 		for (int i = 0; i < count; i++)
@@ -133,7 +140,7 @@ internal unsafe partial class Module1
 
 	internal static void iki(JRenderer* renderer, JQuad* quad, float x, float y, float angle, float xScale, float yScale)
 	{
-		Jge.Draws.Add(new Jge.Draw { Call = "RenderQuad", Renderer = (nint)renderer, Target = (nint)quad, X = x, Y = y, Width = *((float*)quad + 11), Height = *((float*)quad + 12), Angle = angle, XScale = xScale, YScale = yScale, Color = (float[])Gl.Color.Clone() });
+		Jge.Draws.Add(new Jge.Draw { Call = "RenderQuad", Renderer = (nint)renderer, Target = (nint)quad, X = x, Y = y, Width = *((float*)quad + 11), Height = *((float*)quad + 12), Angle = angle, XScale = xScale, YScale = yScale, Color = new[] { *((float*)quad + 5), *((float*)quad + 6), *((float*)quad + 7), *((float*)quad + 8) } });
 	}
 
 	internal static void iki(JRenderer* renderer, int quad, float x, float y, float angle, float xScale, float yScale)

@@ -2,7 +2,9 @@ using System;
 
 /// <summary>
 /// Stands in for the MSVC 2008 STL std::vector members the game calls out of line: clear, the
-/// length error, allocate, push_back of a std::string and the destroy-range of reference handles.
+/// length error, allocate, push_back of a std::string and the destroy-range of reference handles;
+/// VectorPushBack is the inlined push_back of byte-copied records and pointers that the game's own
+/// code (the editor's lists, the effect list) calls.
 /// Vectors are 24 bytes: +0 aux proxy, +8 allocator, +12 first, +16 last, +20 end.
 /// </summary>
 internal unsafe partial class Module1
@@ -34,10 +36,6 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// vector&lt;string&gt;::push_back. A full buffer grows by half (at least one slot); the new
-	/// element is copied first, then the old elements are copied over and destroyed.
-	/// </summary>
-	/// <summary>
 	/// push_back of a size-byte record that is copied as bytes, on the vector at the address (+12
 	/// first, +16 last, +20 end); a full vector doubles (from four records).
 	/// </summary>
@@ -62,6 +60,10 @@ internal unsafe partial class Module1
 		fields[4] += (int)size;
 	}
 
+	/// <summary>
+	/// vector&lt;string&gt;::push_back. A full buffer grows by half (at least one slot); the new
+	/// element is copied first, then the old elements are copied over and destroyed.
+	/// </summary>
 	internal static void gld(std.jt* vector, std.BufferHandle* value)
 	{
 		uint size = (vector->_Mylast - vector->_Myfirst) / 28;

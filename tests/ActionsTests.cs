@@ -46,13 +46,11 @@ public unsafe class ActionsTests
 	static void Brick(AIBrickHelper* h, int col, int row, ushort code = 0) =>
 		((ushort*)*(int*)((byte*)h + 28))[(row + 20) * 41 + col + 20] = code;
 
-	static ActionGeneratorAI* Gen(AIBrickHelper* h, int sides = 0, int side = 0)
+	static ActionGeneratorAI* Gen(AIBrickHelper* h, int sides = 0)
 	{
 		var g = (ActionGeneratorAI*)M.@new(36);
 		g->mBrickHelper = h;
 		g->mCharacters = sides;
-		g->mSideId = side;
-		g->mActionManager = (ActionManager*)M.@new(32);
 		return g;
 	}
 
@@ -138,30 +136,65 @@ public unsafe class ActionsTests
 		Assert.Equal(right, r, 4);
 	}
 
-	[Theory]
-	[InlineData(false, 1, true)]
-	[InlineData(true, 0, true)]
-	[InlineData(true, 1, false)]
-	public void EnabledGeneratorQueuesAimAndFire(bool enabled, int pending, bool empty)
+	// The generator GameStatePrototype_CreateManagers makes, given what the game's caller sets:
+	// the bricks (a floor at row 1), the side lists, its own side 0, enabled, pending turns.
+	static ActionGeneratorAI* Made(int sides, bool enabled, int pending, out ActionManager* queue)
 	{
+		var state = (byte*)M.@new(972);
+		queue = (ActionManager*)M.@new(32);
+		*(ActionManager**)(state + 44) = queue;
+		M.GameStatePrototype_CreateManagers((GameStatePrototype*)state);
+		var g = *(ActionGeneratorAI**)(state + 60);
 		var h = Grid();
 		for (int c = -20; c <= 20; c++) Brick(h, c, 1);
-		var shooter = Char(0, 0);
-		var g = Gen(h, Sides(new[] { shooter }, new[] { Char(10, 0) }));
-		g->mEnabled = enabled;
-		g->mPendingTurns = pending;
+		g->mBrickHelper = h; g->mCharacters = sides; g->mSideId = 0; g->mEnabled = enabled; g->mPendingTurns = pending;
+		return g;
+	}
+
+	static float Score(ActionGeneratorAI* g, CharacterInfo* shooter, CharacterInfo* target, float angle, float power)
+	{
+		WeaponTestResult t = default;
+		float vx = (float)(power * Math.Cos(angle));
+		if (M.CheckIfParabolaHitsBrick(g, shooter, 0f, 0f, vx, (float)(-power * Math.Sin(angle)), 10f, 6f, 0.05f, &t.mStopX, &t.mStopY, false) == BrickType.OutOfRange)
+			return float.MinValue;
+		t.mPower = power;
+		float dx = t.mStopX - (float)(target->mCol * 32.0 / 100.0), dy = t.mStopY - (float)(target->mRow * 32.0 / 100.0);
+		t.mDistance = (float)Math.Sqrt(dx * dx + dy * dy);
+		t.mFlightTime = t.mStopX / vx;
+		return M.RateWeaponTestResult(&t);
+	}
+
+	[Theory]
+	[InlineData(false, 1)]
+	[InlineData(true, 0)]
+	public void DisabledOrSpentGeneratorQueuesNothing(bool enabled, int pending)
+	{
+		var g = Made(Sides(new[] { Char(0, 0) }, new[] { Char(10, 0) }), enabled, pending, out var queue);
 		M.ActionGeneratorAIGenerate(g, 0.016f);
-		Assert.Equal(empty, M.ActionManagerIsEmpty(g->mActionManager));
-		if (empty) return;
-		Assert.Equal(0, g->mPendingTurns);
-		var q = *(ActionBase***)((byte*)g->mActionManager + 20);
-		Assert.Equal(2, (*(int*)((byte*)g->mActionManager + 24) - (int)q) / 4);
-		Assert.Equal(ActionType.AIAdjustTargetByAngleAndPower, q[0]->mType);
-		Assert.Equal(ActionType.AIFire, q[1]->mType);
-		var aim = (ActionAIAdjustTargetByAngleAndPower*)q[0];
-		float x, y;
-		M.CheckIfParabolaHitsBrick(g, shooter, 0f, 0f, aim->mPower * (float)Math.Cos(aim->mAngle), -aim->mPower * (float)Math.Sin(aim->mAngle), 10f, 6f, 0.05f, &x, &y, false);
-		Assert.InRange(Cell(x), 9, 11);
+		Assert.True(M.ActionManagerIsEmpty(queue));
+	}
+
+	[Fact]
+	public void AITurnQueuesTheBestRatedShotAtItsTargetThenFire()
+	{
+		var shots = new System.Collections.Generic.List<(float, float)>();
+		foreach (int col in new[] { 10, -6 })
+		{
+			CharacterInfo* shooter = Char(0, 0), target = Char(col, 0);
+			var g = Made(Sides(new[] { shooter }, new[] { target }), true, 1, out var queue);
+			M.ActionGeneratorAIGenerate(g, 0.016f);
+			var q = *(ActionBase***)((byte*)queue + 20);
+			Assert.Equal((2, 0), ((*(int*)((byte*)queue + 24) - (int)q) / 4, g->mPendingTurns));
+			Assert.Equal((ActionType.AIAdjustTargetByAngleAndPower, ActionType.AIFire), (q[0]->mType, q[1]->mType));
+			var aim = (ActionAIAdjustTargetByAngleAndPower*)q[0];
+			float best = float.MinValue;
+			for (float degrees = 5f; degrees < 180f; degrees += 10f)
+				for (float power = 1f; power <= 15f; power += 1f)
+					best = Math.Max(best, Score(g, shooter, target, (float)(degrees * Math.PI / 180.0), power));
+			Assert.Equal(best, Score(g, shooter, target, aim->mAngle, aim->mPower));
+			shots.Add((aim->mAngle, aim->mPower));
+		}
+		Assert.NotEqual(shots[0], shots[1]);
 	}
 
 	[Theory]

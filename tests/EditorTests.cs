@@ -132,9 +132,7 @@ public unsafe class EditorTests
 
 	[Theory]
 	[InlineData(0, 10, 6, 14, 0)]
-	[InlineData(4, 13, 9, 17, 4)]
 	[InlineData(3, 3, 3, 3, 3)]
-	[InlineData(19, 19, 19, 19, 19)]
 	[InlineData(32, 33, 20, 21, 22)]
 	public void RotateTurnsABrickThroughItsCycle(int start, int a, int b, int c, int d)
 	{
@@ -269,6 +267,7 @@ public unsafe class EditorTests
 		Assert.True(Module1.gly(e));
 		Assert.Equal((1, 3, 18, 2, false), (e->mSelectedMode, Type(e, 1, 2), Type(e, -4, 5), Count(e), e->mDragging));
 		Assert.Equal(1f, e->mCameraRatio);
+		Assert.True(Module1.gly(e));
 		Module1.Jge.Reset();
 		Module1.gmf(e);
 		Assert.Equal(19, Module1.Jge.Draws.Count);

@@ -69,26 +69,6 @@ public unsafe class EngineTests
 		Assert.Equal(keys == 1 ? first : first + 0.5f, F(c)[0], 4);
 	}
 
-	[Fact]
-	public void ParticleQuadTakesCurveColoursAndIsDrawn()
-	{
-		var p = (JParticle*)@new(960);
-		var q = InitQuad((JQuad*)@new(72), Texture(8, 8, 8, 8, 1));
-		((int*)p)[3] = (int)q;
-		F(p)[1] = 4f; F(p)[2] = 5f; F(p)[8] = 3f;
-		float[] cur = { 0f, 2f, 0.7f, 0.5f, 0.1f, 0.2f, 0.3f };
-		for (int k = 0; k < cur.Length; k++)
-			F(p)[10 + 23 * k] = cur[k];
-		drv = (JRenderer*)@new(20);
-		UpdateParticleQuad(p);
-		Assert.Equal(new[] { 0.1f, 0.3f, 0.2f, 0.5f }, new[] { F(q)[5], F(q)[6], F(q)[7], F(q)[8] });
-		var d = Jge.Draws.Single();
-		Assert.Equal(("RenderQuad", (nint)drv, (nint)q, 4f, 5f, 0.7f, 6f, 6f), (d.Call, d.Renderer, d.Target, d.X, d.Y, d.Angle, d.XScale, d.YScale));
-		((int*)p)[3] = 0;
-		UpdateParticleQuad(p);
-		Assert.Single(Jge.Draws);
-	}
-
 	static JParticleEffect* Effect(out JParticleEmitter* em, out JQuad* q)
 	{
 		var fx = InitParticleEffect((JParticleEffect*)@new(48), null);
@@ -104,13 +84,32 @@ public unsafe class EngineTests
 	}
 
 	[Fact]
+	public void EmittedParticleIsDrawnByTheRendererInItsCurveColours()
+	{
+		drv = null;
+		StartParticleEffect(Effect(out var em, out var q));
+		var p = **(JParticle***)((byte*)em + 1128);
+		float[] cur = { 0f, 2f, 0.7f, 0.5f, 0.1f, 0.2f, 0.3f };
+		for (int k = 0; k < cur.Length; k++)
+			F(p)[10 + 23 * k] = cur[k];
+		UpdateParticleQuad(p);
+		var d = Jge.Draws.Single();
+		Assert.Equal(("RenderQuad", (nint)GetRenderer(), (nint)q, 12f, 34f, 0.7f, 2f, 2f), (d.Call, d.Renderer, d.Target, d.X, d.Y, d.Angle, d.XScale, d.YScale));
+		Assert.Equal(new[] { 0.1f, 0.3f, 0.2f, 0.5f }, d.Color);
+		((int*)p)[3] = 0;
+		UpdateParticleQuad(p);
+		Assert.Single(Jge.Draws);
+	}
+
+	[Fact]
 	public void StartedEffectIsDoneOnlyWhenItsEmittersFinish()
 	{
 		var fx = Effect(out var em, out var q);
 		Assert.True(AreAllEmittersFinished(InitParticleEffect((JParticleEffect*)@new(48), null)));
 		StartParticleEffect(fx);
-		Assert.Equal(1, ((byte*)fx)[16]);
-		Assert.Equal(3, ((int*)em)[274]);
+		StartParticleEffect(fx);
+		int* v = (int*)((byte*)em + 1116);
+		Assert.Equal((1, 3, 3), (((byte*)fx)[16], ((int*)em)[274], (v[4] - v[3]) / 4));
 		Assert.False(AreAllEmittersFinished(fx));
 		((byte*)em)[1085] = 0;
 		Assert.False(AreAllEmittersFinished(fx));

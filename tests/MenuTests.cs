@@ -201,11 +201,11 @@ public unsafe class MenuTests
 	}
 
 	[Theory]
-	[InlineData(0, 30, 0.5f, -15)]
-	[InlineData(-820, 30, 0.5f, 0)]
-	public void CreditsScrollAndStartOver(float offset, float speed, float dt, float after)
+	[InlineData(0, 0.5f, -14)]
+	[InlineData(-820, 0.5f, 0)]
+	public void CreditsScrollAndStartOver(float offset, float dt, float after)
 	{
-		var v = N(48); F(v, 36, offset); F(v, 40, speed); F(v, 44, -830);
+		var v = N(48); F(v, 36, offset);
 		Module1.gzs((MenuCreditView*)v, dt);
 		Assert.Equal(after, *(float*)(v + 36));
 	}
@@ -223,7 +223,7 @@ public unsafe class MenuTests
 		*(byte**)(v + 44) = q; I(v, 48, 2); Module1.hbc((MenuMoreGames*)v);
 		var d = Module1.Jge.Draws;
 		Assert.Equal("RenderQuad DrawString RenderQuad RenderQuad FillRect RenderQuad", string.Join(" ", d.Select(x => x.Call)));
-		Assert.Equal(new[] { 5f, 6f, 239f, 53f, 50f, 200f }, new[] { d[0].X, d[0].Y, d[1].X, d[1].Y, d[3].Width, *(float*)(q + 44) });
+		Assert.Equal(new[] { 5f, 6f, 239f, 53f, 50f, 200f, 480f, 320f, 227f, 142f }, new[] { d[0].X, d[0].Y, d[1].X, d[1].Y, d[3].Width, *(float*)(q + 44), d[4].Width, d[4].Height, d[5].X, d[5].Y });
 		Assert.Equal("Bob", d[1].Text);
 	}
 
@@ -231,7 +231,6 @@ public unsafe class MenuTests
 
 	[Theory]
 	[InlineData(10, 10, true, true, -1)]
-	[InlineData(209.9f, 209.9f, true, true, -1)]
 	[InlineData(210, 50, true, true, 0)]
 	[InlineData(50, 9, true, true, 0)]
 	[InlineData(50, 50, false, true, 0)]

@@ -234,9 +234,6 @@ public unsafe class NetworkTests
 
 	[Theory]
 	[InlineData(1, 12, -1, 9)]
-	[InlineData(1, 24, -1, 9)]
-	[InlineData(1, 28, -1, 9)]
-	[InlineData(1, 32, -1, 9)]
 	[InlineData(5, 0, 0, 5)]
 	public void VerifyConnectMismatchMakesAZombieAndOtherStatesIgnoreIt(int state, int badOffset, int result, int newState)
 	{

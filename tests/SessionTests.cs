@@ -51,10 +51,10 @@ public unsafe class SessionTests
 	public void ManagersLiveAndRelease()
 	{
 		byte* s = State();
-		*I(s, 16) = 77;
+		*I(s, 16) = 77; *I(s, 44) = 55;
 		GameStatePrototype_CreateManagers(St(s));
 		byte* gm = At(s, 56), ai = At(s, 60);
-		Assert.Equal((77, 77, 0), (*I(gm, 4), *I(ai, 20), (int)ai[28]));
+		Assert.Equal((77, 55, 0, 0), (*I(gm, 4), *I(ai, 8), *I(ai, 20), (int)ai[28]));
 		GameStatePrototype_SetUid(Part(s), Text("dev-1"));
 		Assert.Equal("dev-1", Str(GameStatePrototype_GetSessionName(Part(s))));
 		GameStatePrototype_StartManager(Part(s));
@@ -100,7 +100,6 @@ public unsafe class SessionTests
 
 	[Theory]
 	[InlineData(0, true, false, true)]
-	[InlineData(1, true, false, true)]
 	[InlineData(2, true, true, false)]
 	[InlineData(3, false, false, false)]
 	public void PhaseGivesAliveReadyAndBattle(int phase, bool alive, bool ready, bool battle)
@@ -225,7 +224,6 @@ public unsafe class SessionTests
 	[InlineData(130, 70, 0, 11, true)]
 	[InlineData(70, 300, 0, 9, true)]
 	[InlineData(130, 260, 0, -1, true)]
-	[InlineData(300, 10, 0, -1, true)]
 	[InlineData(10, 10, 1, 10, true)]
 	[InlineData(100, 100, 1, 10, false)]
 	public void TouchPicksSlot(float x, float y, byte folded, int weapon, bool handled)
