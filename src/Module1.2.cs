@@ -322,8 +322,8 @@ internal partial class Module1
     internal static unsafe std.gf._Node** fvb(std.gb* tree)
     {
         // The head node pointer sits at offset 24 of the tree, and the root is the head's parent
-        // link at offset 4 * 2.
-        return (std.gf._Node**)(*(int*)((int)tree + 24) + 4 * 2);
+        // link at offset 4.
+        return (std.gf._Node**)(*(int*)((int)tree + 24) + 4);
     }
     #endregion
 
@@ -334,8 +334,8 @@ internal partial class Module1
 
     internal static unsafe std.gf._Node** fvc(std.gb* tree)
     {
-        // Returns the address of the head node's parent slot at offset 4, one word before the root
-        // slot used by fvb.
+        // Returns the address of the head node's parent slot at offset 4, the root slot that fvb
+        // also returns.
         return (std.gf._Node**)(*(int*)((int)tree + 24) + 4);
     }
     #endregion
@@ -838,7 +838,7 @@ internal partial class Module1
 
     internal static unsafe std.fa._Node** gao(std.ew* tree)
     {
-        return (std.fa._Node**)(*(int*)((int)tree + 24) + 4 * 2);
+        return (std.fa._Node**)(*(int*)((int)tree + 24) + 4);
     }
     #endregion
 

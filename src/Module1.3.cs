@@ -346,7 +346,7 @@ hgf((global::ViewBase*)a,dt);
 }
 internal static unsafe void gle(std.jw* a)
 {
-delete((void*)a->_Mylast);
+delete((void*)a->_Myfirst);
 }
 internal static unsafe void glg(std.jt* a)
 {

@@ -679,7 +679,7 @@ partial class Module1
 	/// </summary>
 	internal static void SetPerspective(float fovy, float aspect, float zNear, float zFar)
 	{
-		float num = (float)((double)(float)(Math.Tan(fovy * 3.1415963172912598 / 360.0)) * (double)zNear);
+		float num = (float)((double)(float)(Math.Tan(fovy * 3.1415927410125732 / 360.0)) * (double)zNear);
 		float num2 = -num;
 		Module1.glFrustumf((float)((double)num2 * (double)aspect), (float)((double)num * (double)aspect), num2, num, zNear, zFar);
 	}

@@ -71,6 +71,8 @@ public unsafe class ContainerTests
 	{
 		var n = new byte*[6];
 		var map = Map(nil, n);
+		if (m == "gb") Assert.Equal((int)n[2], *(int*)Module1.fvb((std.gb*)map));
+		if (m == "ew") Assert.Equal((int)n[2], *(int*)Module1.gao((std.ew*)map));
 		var it = (int*)Module1.@new(8);
 		it[0] = *(int*)map;
 		it[1] = (int)n[1];
@@ -145,6 +147,7 @@ public unsafe class ContainerTests
 		Assert.Empty(Items(v));
 		Assert.Equal(first, ((int*)v)[3]);
 		Assert.Throws<Module1.LengthErrorException>(() => Module1.BulletVector_Allocate(v, 0x40000000));
+		Module1.gle((std.jw*)Vec(7, 8, 9));
 	}
 
 	static void Str(byte* s, string v) => Module1.jcv((std.BufferHandle*)s, (sbyte*)Marshal.StringToHGlobalAnsi(v));
