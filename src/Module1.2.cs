@@ -5,14 +5,14 @@ internal partial class Module1
     #region CharacterRenderer run, carry run, evade and revive animation checks(CharacterRenderState*)
 
     /// <summary>
-    /// True only for the nine Run variants, which are the eight directions plus RunD2. fug, fuh and
-    /// fui use the same lookup for the CarryRun, Evade and Revive families.
+    /// True only for the nine Run variants, which are the eight directions plus RunD2. CharacterRenderer_IsCarryRunAnimation, CharacterRenderer_IsEvadeAnimation and
+    /// CharacterRenderer_IsReviveAnimation use the same lookup for the CarryRun, Evade and Revive families.
     /// </summary>
-    internal static unsafe bool fuf(CharacterRenderer* renderer, CharacterRenderState* renderState)
+    internal static unsafe bool CharacterRenderer_IsRunAnimation(CharacterRenderer* renderer, CharacterRenderState* renderState)
     {
         // The state stores an index at offset 8. It is scaled by a 28-byte record stride into the
-        // table at aza, and the record's first int is the animation type.
-        var animType = (CharacterAnimType)(*(int*)(*(int*)((int)renderState + 8) * 28 + (int)aza));
+        // table at AnimationRecords, and the record's first int is the animation type.
+        var animType = (CharacterAnimType)(*(int*)(*(int*)((int)renderState + 8) * 28 + (int)AnimationRecords));
         switch (animType)
         {
             case CharacterAnimType.CharacterAnimType_RunD:
@@ -29,9 +29,9 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe bool fug(CharacterRenderer* renderer, CharacterRenderState* renderState)
+    internal static unsafe bool CharacterRenderer_IsCarryRunAnimation(CharacterRenderer* renderer, CharacterRenderState* renderState)
     {
-        var animType = (CharacterAnimType)(*(int*)(*(int*)((int)renderState + 8) * 28 + (int)aza));
+        var animType = (CharacterAnimType)(*(int*)(*(int*)((int)renderState + 8) * 28 + (int)AnimationRecords));
         switch (animType)
         {
             case CharacterAnimType.CharacterAnimType_CarryRunD:
@@ -48,9 +48,9 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe bool fuh(CharacterRenderer* renderer, CharacterRenderState* renderState)
+    internal static unsafe bool CharacterRenderer_IsEvadeAnimation(CharacterRenderer* renderer, CharacterRenderState* renderState)
     {
-        var animType = (CharacterAnimType)(*(int*)(*(int*)((int)renderState + 8) * 28 + (int)aza));
+        var animType = (CharacterAnimType)(*(int*)(*(int*)((int)renderState + 8) * 28 + (int)AnimationRecords));
         switch (animType)
         {
             case CharacterAnimType.CharacterAnimType_EvadeD:
@@ -67,9 +67,9 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe bool fui(CharacterRenderer* renderer, CharacterRenderState* renderState)
+    internal static unsafe bool CharacterRenderer_IsReviveAnimation(CharacterRenderer* renderer, CharacterRenderState* renderState)
     {
-        var animType = (CharacterAnimType)(*(int*)(*(int*)((int)renderState + 8) * 28 + (int)aza));
+        var animType = (CharacterAnimType)(*(int*)(*(int*)((int)renderState + 8) * 28 + (int)AnimationRecords));
         switch (animType)
         {
             case CharacterAnimType.CharacterAnimType_ReviveD:
@@ -89,11 +89,11 @@ internal partial class Module1
 
     #region CharacterRenderer::IsCastingAnimation(Character*)
 
-    internal static unsafe bool fuj(CharacterRenderer* renderer, Character* character)
+    internal static unsafe bool CharacterRenderer_IsCastingAnimation(CharacterRenderer* renderer, Character* character)
     {
-        // Same 28-byte record lookup as fuf, but the render state comes from ftv for this
+        // Same 28-byte record lookup as CharacterRenderer_IsRunAnimation, but the render state comes from CharacterRenderer_GetRenderState for this
         // character.
-        var animType = (CharacterAnimType)(*(int*)(*(int*)((int)ftv(renderer, character) + 8) * 28 + (int)aza));
+        var animType = (CharacterAnimType)(*(int*)(*(int*)((int)CharacterRenderer_GetRenderState(renderer, character) + 8) * 28 + (int)AnimationRecords));
         switch (animType)
         {
             case CharacterAnimType.CharacterAnimType_TechD:
@@ -107,9 +107,9 @@ internal partial class Module1
 
     #region CharacterRenderer::IsJobActionAnimation(Character*)
 
-    internal static unsafe bool fuk(CharacterRenderer* renderer, Character* character)
+    internal static unsafe bool CharacterRenderer_IsJobActionAnimation(CharacterRenderer* renderer, Character* character)
     {
-        var animType = (CharacterAnimType)(*(int*)(*(int*)((int)ftv(renderer, character) + 8) * 28 + (int)aza));
+        var animType = (CharacterAnimType)(*(int*)(*(int*)((int)CharacterRenderer_GetRenderState(renderer, character) + 8) * 28 + (int)AnimationRecords));
         // Accepts the ranges 0..16, 18..47, 77..90 and 92..105. Type 17 and 48..76 are excluded,
         // as are 91 and anything above 105. The unsigned compare folds each x - base <= 13 test
         // into one range check.
@@ -124,11 +124,11 @@ internal partial class Module1
 
     /// <summary>
     /// Replaces a run or carry-run animation with the directional variant that matches the
-    /// character's current movement vector. The false passed to ftw is the same for every case.
+    /// character's current movement vector. The false passed to CharacterRenderer_SetAnimation is the same for every case.
     /// </summary>
-    internal static unsafe void ful(CharacterRenderer* renderer, Character* character, CharacterRenderState* renderState)
+    internal static unsafe void CharacterRenderer_OverrideCharacterAnimType(CharacterRenderer* renderer, Character* character, CharacterRenderState* renderState)
     {
-        var animType = (CharacterAnimType)(*(int*)(*(int*)((int)renderState + 8) * 28 + (int)aza));
+        var animType = (CharacterAnimType)(*(int*)(*(int*)((int)renderState + 8) * 28 + (int)AnimationRecords));
 
         switch (animType)
         {
@@ -141,74 +141,74 @@ internal partial class Module1
 
         // The run check comes before the carry-run check. Only one family is rewritten per call,
         // and any other animation type is left unchanged.
-        if (fuf(renderer, renderState))
+        if (CharacterRenderer_IsRunAnimation(renderer, renderState))
         {
-            // The nine cases cover every index fun can return for framesCount 9. Index 0 maps to
+            // The nine cases cover every index CharacterRenderer_GetDirectionFrame can return for framesCount 9. Index 0 maps to
             // RunD2 and index 8 maps to RunD, so the order runs opposite to the enum list checked
-            // in fuf.
-            switch (fun(renderer, character, 9))
+            // in CharacterRenderer_IsRunAnimation.
+            switch (CharacterRenderer_GetDirectionFrame(renderer, character, 9))
             {
                 case 0:
-                    ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_RunD2, false);
+                    CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_RunD2, false);
                     return;
                 case 1:
-                    ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_RunDL, false);
+                    CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_RunDL, false);
                     return;
                 case 2:
-                    ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_RunL, false);
+                    CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_RunL, false);
                     return;
                 case 3:
-                    ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_RunUL, false);
+                    CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_RunUL, false);
                     return;
                 case 4:
-                    ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_RunU, false);
+                    CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_RunU, false);
                     return;
                 case 5:
-                    ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_RunUR, false);
+                    CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_RunUR, false);
                     return;
                 case 6:
-                    ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_RunR, false);
+                    CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_RunR, false);
                     return;
                 case 7:
-                    ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_RunDR, false);
+                    CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_RunDR, false);
                     return;
                 case 8:
-                    ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_RunD, false);
+                    CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_RunD, false);
                     return;
             }
         }
         else
         {
-            if (fug(renderer, renderState))
+            if (CharacterRenderer_IsCarryRunAnimation(renderer, renderState))
             {
-                switch (fun(renderer, character, 9))
+                switch (CharacterRenderer_GetDirectionFrame(renderer, character, 9))
                 {
                     case 0:
-                        ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunD2, false);
+                        CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunD2, false);
                         return;
                     case 1:
-                        ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunDL, false);
+                        CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunDL, false);
                         return;
                     case 2:
-                        ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunL, false);
+                        CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunL, false);
                         return;
                     case 3:
-                        ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunUL, false);
+                        CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunUL, false);
                         return;
                     case 4:
-                        ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunU, false);
+                        CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunU, false);
                         return;
                     case 5:
-                        ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunUR, false);
+                        CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunUR, false);
                         return;
                     case 6:
-                        ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunR, false);
+                        CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunR, false);
                         return;
                     case 7:
-                        ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunDR, false);
+                        CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunDR, false);
                         return;
                     case 8:
-                        ftw(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunD, false);
+                        CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.CharacterAnimType_CarryRunD, false);
                         return;
                 }
 
@@ -219,7 +219,7 @@ internal partial class Module1
 
     #region Helper method: direction frame index from the character's movement vector
 
-    internal static unsafe int fun(CharacterRenderer* renderer, Character* character, int framesCount)
+    internal static unsafe int CharacterRenderer_GetDirectionFrame(CharacterRenderer* renderer, Character* character, int framesCount)
     {
         float directionX = *(float*)((int)character + 136);
         float directionY = *(float*)((int)character + 140);
@@ -245,7 +245,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,std::allocator<std::pair<unsigned int const,Character *> >,0> >::const_iterator::const_iterator(
     //     std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,std::allocator<std::pair<unsigned int const,Character *> >,0> const*,bool>)
 
-    internal static unsafe std.gb.iterator* fut(std.gb* tree, std.gb.iterator* result)
+    internal static unsafe std.gb.iterator* CharacterMapIterator_Construct(std.gb* tree, std.gb.iterator* result)
     {
         *(int*)((int)result + 4) = *(int*)((int)tree + 24);
         *(int*)result = *(int*)tree;
@@ -256,7 +256,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,std::allocator<std::pair<unsigned int const,Character *> >,0> >::const_iterator::operator==(
     //     std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,std::allocator<std::pair<unsigned int const,Character *> >,0> const*,bool> const&)
 
-    internal static unsafe bool fuw(std.gb.const_iterator* iterator, std.gb.const_iterator* _Right)
+    internal static unsafe bool CharacterMapIterator_Equals(std.gb.const_iterator* iterator, std.gb.const_iterator* _Right)
     {
         uint container = *(uint*)iterator;
         // Both iterators must belong to the same non-null container, otherwise the
@@ -270,7 +270,7 @@ internal partial class Module1
     #region Helper method std::allocator<std::pair<unsigned int const,Character *> >::deallocate(
     // std::pair<unsigned int const,Character *>*,unsigned int)
 
-    internal static unsafe void fux(std.ge* storage)
+    internal static unsafe void CharacterMap_DeallocatePair(std.ge* storage)
     {
         delete(*(int*)storage);
     }
@@ -281,7 +281,7 @@ internal partial class Module1
     //      std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //          std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node*)
 
-    internal static unsafe Character** fuy(std.gf._Node* _Pnode)
+    internal static unsafe Character** CharacterMapNode_Value(std.gf._Node* _Pnode)
     {
         // The node's value starts at offset 12, which is just after the three links.
         return (Character**)((int)_Pnode + 12);
@@ -293,7 +293,7 @@ internal partial class Module1
     //          std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //             std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node*)
 
-    internal static unsafe void fva(std.gb* tree, std.gf._Node* _Rootnode)
+    internal static unsafe void CharacterMap_Erase(std.gb* tree, std.gf._Node* _Rootnode)
     {
         var node = _Rootnode;
 
@@ -304,7 +304,7 @@ internal partial class Module1
         {
             do
             {
-                fva(tree, (std.gf._Node*)*(int*)((int)node + 8));
+                CharacterMap_Erase(tree, (std.gf._Node*)*(int*)((int)node + 8));
                 node = (std.gf._Node*)*(int*)node;
                 delete(_Rootnode);
                 _Rootnode = node;
@@ -319,7 +319,7 @@ internal partial class Module1
     //          std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //             std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node**) const
 
-    internal static unsafe std.gf._Node** fvb(std.gb* tree)
+    internal static unsafe std.gf._Node** CharacterMap_Root(std.gb* tree)
     {
         // The head node pointer sits at offset 24 of the tree, and the root is the head's parent
         // link at offset 4.
@@ -332,9 +332,9 @@ internal partial class Module1
     //             std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //                 std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node**) const
 
-    internal static unsafe std.gf._Node** fvc(std.gb* tree)
+    internal static unsafe std.gf._Node** CharacterMap_RootSlot(std.gb* tree)
     {
-        // Returns the address of the head node's parent slot at offset 4, the root slot that fvb
+        // Returns the address of the head node's parent slot at offset 4, the root slot that CharacterMap_Root
         // also returns.
         return (std.gf._Node**)(*(int*)((int)tree + 24) + 4);
     }
@@ -343,9 +343,9 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //      std::allocator<std::pair<unsigned int const,Character *> >,0> >::const_iterator::operator++(void)
 
-    internal static unsafe std.gb.const_iterator* fve(std.gb.const_iterator* iterator)
+    internal static unsafe std.gb.const_iterator* CharacterMapIterator_PreIncrement(std.gb.const_iterator* iterator)
     {
-        fvq(iterator);
+        CharacterMapIterator_Inc(iterator);
         return iterator;
     }
     #endregion
@@ -353,7 +353,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //      std::allocator<std::pair<unsigned int const,Character *> >,0> >::const_iterator::_Mycont(void)
 
-    internal static unsafe std.gf._Node* fvf(std.gb.const_iterator* iterator)
+    internal static unsafe std.gf._Node* CharacterMapIterator_Node(std.gb.const_iterator* iterator)
     {
         return (std.gf._Node*)*(int*)((int)iterator + 4);
     }
@@ -362,7 +362,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //     std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node::_Isnil(void)
 
-    internal static unsafe sbyte* fvg(std.gf._Node* _Pnode)
+    internal static unsafe sbyte* CharacterMapNode_IsNil(std.gf._Node* _Pnode)
     {
         return (sbyte*)((int)_Pnode + 21);
     }
@@ -371,7 +371,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //    std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node::_Left(void)
 
-    internal static unsafe std.gf._Node** fvh(std.gf._Node* _Pnode)
+    internal static unsafe std.gf._Node** CharacterMapNode_Left(std.gf._Node* _Pnode)
     {
         return (std.gf._Node**)_Pnode;
     }
@@ -380,7 +380,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //      std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node::_Parent(void)
 
-    internal static unsafe std.gf._Node** fvi(std.gf._Node* _Pnode)
+    internal static unsafe std.gf._Node** CharacterMapNode_Parent(std.gf._Node* _Pnode)
     {
         return (std.gf._Node**)((int)_Pnode + 4);
     }
@@ -389,7 +389,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //       std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node::_Right(void)
 
-    internal static unsafe std.gf._Node** fvj(std.gf._Node* _Pnode)
+    internal static unsafe std.gf._Node** CharacterMapNode_Right(std.gf._Node* _Pnode)
     {
         return (std.gf._Node**)((int)_Pnode + 8);
     }
@@ -398,7 +398,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //    std::allocator<std::pair<unsigned int const,Character *> >,0> >::value_type::second(void)
 
-    internal static unsafe Character** fvn(std.gd* _Val)
+    internal static unsafe Character** CharacterMapPair_Second(std.gd* _Val)
     {
         return (Character**)_Val;
     }
@@ -409,7 +409,7 @@ internal partial class Module1
     //         std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //             std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node*,unsigned int)
 
-    internal static unsafe void fvo(std.gh* allocator, std.gf._Node* _Ptr, uint count)
+    internal static unsafe void CharacterMap_DeallocateNode(std.gh* allocator, std.gf._Node* _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -418,9 +418,9 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //     std::allocator<std::pair<unsigned int const,Character *> >,0> >::const_iterator::operator++(int)
 
-    internal static unsafe std.gb.const_iterator* fvp(std.gb.const_iterator* iterator)
+    internal static unsafe std.gb.const_iterator* CharacterMapIterator_PostIncrement(std.gb.const_iterator* iterator)
     {
-        fvw(iterator);
+        CharacterMapIterator_PostfixInc(iterator);
         return iterator;
     }
     #endregion
@@ -428,7 +428,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //    std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node::_Myhead(void)
 
-    internal static unsafe sbyte* fvr(std.gf._Node* _Pnode)
+    internal static unsafe sbyte* CharacterMapNode_Color(std.gf._Node* _Pnode)
     {
         return (sbyte*)((int)_Pnode + 20);
     }
@@ -437,7 +437,7 @@ internal partial class Module1
     #region Helper method std::allocator<std::pair<unsigned int const,float> >::deallocate(
     //      std::pair<unsigned int const,float>*,unsigned int)
 
-    internal static unsafe void fwi(std.gp* storage)
+    internal static unsafe void FloatMap_DeallocatePair(std.gp* storage)
     {
         delete(*(int*)storage);
     }
@@ -445,7 +445,7 @@ internal partial class Module1
 
     #region Helper method std::allocator<PlayingEffectDefine>::deallocate(PlayingEffectDefine*, unsigned int)
 
-    internal static unsafe void fwn(std.go* allocator, PlayingEffectDefine* _Ptr, uint count)
+    internal static unsafe void DeallocatePlayingEffectDefines(std.go* allocator, PlayingEffectDefine* _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -453,12 +453,12 @@ internal partial class Module1
 
     #region Helper method jc::rm::ResourceManager::GetQuad(std::basic_string<char,std::char_traits<char>,std::allocator<char> >*)
 
-    internal static unsafe JQuad* fxb(GameResourceManager* resourceManager, std.BufferHandle* quadName)
+    internal static unsafe JQuad* ResourceManager_GetQuad(GameResourceManager* resourceManager, std.BufferHandle* quadName)
     {
-        // duw is created lazily on first use and shared by fxb and fxc, and the resourceManager
+        // ResourceManagerInstance is created lazily on first use and shared by ResourceManager_GetQuad and ResourceManager_GetQuadWithRect, and the resourceManager
         // argument is not used. The 0x1A4 bytes are freed only if construction throws before the
         // pointer is kept.
-        if (duw == null)
+        if (ResourceManagerInstance == null)
         {
             var memory = (JResourceManager*)@new(0x1A4);
             var constructed = false;
@@ -467,7 +467,7 @@ internal partial class Module1
             try
             {
                 if (memory != null)
-                    manager = ikm(memory);
+                    manager = JResourceManager_Construct(memory);
                 else
                     manager = null;
                 constructed = true;
@@ -478,20 +478,20 @@ internal partial class Module1
                     delete(memory);
             }
 
-            duw = manager;
+            ResourceManagerInstance = manager;
         }
-        // Every call reaches the shared duw manager, whichever GameResourceManager it was called
+        // Every call reaches the shared ResourceManagerInstance manager, whichever GameResourceManager it was called
         // on.
-        return ikx(duw, quadName);
+        return JResourceManager_GetQuad(ResourceManagerInstance, quadName);
     }
     #endregion
 
     #region Helper method jc::rm::ResourceManager::GetQuad(
     //     std::basic_string<char,std::char_traits<char>,std::allocator<char> >*,float,float,float,float)
 
-    internal static unsafe JQuad* fxc(GameResourceManager* resourceManager, std.BufferHandle* quadName, float x, float y, float width, float height)
+    internal static unsafe JQuad* ResourceManager_GetQuadWithRect(GameResourceManager* resourceManager, std.BufferHandle* quadName, float x, float y, float width, float height)
     {
-        if (duw == null)
+        if (ResourceManagerInstance == null)
         {
             var memory = (JResourceManager*)@new(0x1A4);
             var constructed = false;
@@ -500,7 +500,7 @@ internal partial class Module1
             try
             {
                 if (memory != null)
-                    manager = ikm(memory);
+                    manager = JResourceManager_Construct(memory);
                 else
                     manager = null;
                 constructed = true;
@@ -511,16 +511,16 @@ internal partial class Module1
                     delete(memory);
             }
 
-            duw = manager;
+            ResourceManagerInstance = manager;
         }
-        return iky(duw, quadName, x, y, width, height);
+        return JResourceManager_RetrieveQuad(ResourceManagerInstance, quadName, x, y, width, height);
     }
     #endregion
 
     #region Helper method std::allocator<vl::HurtValueItem>::destroy(HurtValueItem*)
-    internal static unsafe void fxn(HurtValueItem* item)
+    internal static unsafe void DestroyHurtValueItem(HurtValueItem* item)
     {
-        jcl((std.BufferHandle*)item);
+        StringDestruct((std.BufferHandle*)item);
     }
     #endregion
     #region Helper method std::allocator<std::_Tree<std::_Tmap_traits<BattleItemUserEffectEntry,
@@ -531,7 +531,7 @@ internal partial class Module1
     //                     std::allocator<std::pair<BattleItemUserEffectEntry const,
     //                         BattleItemUserEffectData *> >,0> >::_Node*)
 
-    internal static unsafe void fxs(std.gw* storage)
+    internal static unsafe void BattleItemUserEffectMap_DestroyNode(std.gw* storage)
     {
         delete(*(int*)storage);
     }
@@ -540,7 +540,7 @@ internal partial class Module1
     #region Helper method std::vector<vl::HurtValueItem,std::allocator<vl::HurtValueItem> >::_Destroy(
     //              vl::HurtValueItem*,vl::HurtValueItem*)
 
-    internal static unsafe void fxu(std.gt* vector, HurtValueItem* _First, HurtValueItem* _Last)
+    internal static unsafe void HurtValueItemVector_DestroyRange(std.gt* vector, HurtValueItem* _First, HurtValueItem* _Last)
     {
         var item = _First;
 
@@ -548,8 +548,8 @@ internal partial class Module1
         {
             do
             {
-                jcl((std.BufferHandle*)item);
-                // Items are 32 bytes. Only the string part is released through jcl, and the
+                StringDestruct((std.BufferHandle*)item);
+                // Items are 32 bytes. Only the string part is released through StringDestruct, and the
                 // storage stays allocated.
                 item = (HurtValueItem*)((int)item + 32);
             }
@@ -560,7 +560,7 @@ internal partial class Module1
 
     #region Helper method std::vector<vl::HurtValueItem,std::allocator<vl::HurtValueItem> >::_Tidy(void)
 
-    internal static unsafe void fxv(std.gt* vector)
+    internal static unsafe void HurtValueItemVector_Tidy(std.gt* vector)
     {
         HurtValueItem* last;
         uint first;
@@ -578,7 +578,7 @@ internal partial class Module1
             {
                 do
                 {
-                    jcl((std.BufferHandle*)item);
+                    StringDestruct((std.BufferHandle*)item);
                     item = (HurtValueItem*)((int)item + 32);
                 }
                 while (item != last);
@@ -594,7 +594,7 @@ internal partial class Module1
 
     #region Helper method std::allocator<vl::HurtValueItem>::deallocate(vl::HurtValueItem*,unsigned int)
 
-    internal static unsafe void fxz(std.gv* allocator, HurtValueItem* _Ptr, uint count)
+    internal static unsafe void DeallocateHurtValueItems(std.gv* allocator, HurtValueItem* _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -603,7 +603,7 @@ internal partial class Module1
     #region Helper method stdext::unchecked_copy_backward<vl::HurtValueItem *,vl::HurtValueItem *>(
     //          vl::HurtValueItem*,vl::HurtValueItem*,vl::HurtValueItem*)
 
-    internal static unsafe HurtValueItem* fyc(HurtValueItem* _First, HurtValueItem* _Last, HurtValueItem* _Dest)
+    internal static unsafe HurtValueItem* CopyHurtValueItems(HurtValueItem* _First, HurtValueItem* _Last, HurtValueItem* _Dest)
     {
         HurtValueItem* result;
         HurtValueItem* destOffset;
@@ -622,9 +622,9 @@ internal partial class Module1
             destOffset = (HurtValueItem*)((int)_Dest - (int)_First);
             do
             {
-                // jcv copies the string part of each item, and the int at offset 28 is copied on
+                // StringAssign copies the string part of each item, and the int at offset 28 is copied on
                 // its own.
-                jcv((std.BufferHandle*)((int)destOffset + (int)source), (std.BufferHandle*)source);
+                StringAssign((std.BufferHandle*)((int)destOffset + (int)source), (std.BufferHandle*)source);
                 *(int*)((int)destOffset + 28 + (int)source) = *(int*)((int)source + 28);
                 source = (HurtValueItem*)((int)source + 32);
             }
@@ -638,7 +638,7 @@ internal partial class Module1
     #region Helper method stdext::unchecked_copy<vl::HurtValueItem*, vl::HurtValueItem*>(
     //     vl::HurtValueItem*, vl::HurtValueItem*, vl::HurtValueItem*)
 
-    internal static unsafe HurtValueItem* fye(HurtValueItem* _First, HurtValueItem* _Last, HurtValueItem* _Dest)
+    internal static unsafe HurtValueItem* CopyHurtValueItemsBackward(HurtValueItem* _First, HurtValueItem* _Last, HurtValueItem* _Dest)
     {
         HurtValueItem* result;
         HurtValueItem* destOffset;
@@ -655,7 +655,7 @@ internal partial class Module1
             do
             {
                 source = (HurtValueItem*)((int)source - 32);
-                jcv((std.BufferHandle*)((int)destOffset + (int)source), (std.BufferHandle*)source);
+                StringAssign((std.BufferHandle*)((int)destOffset + (int)source), (std.BufferHandle*)source);
                 *(int*)((int)destOffset + 28 + (int)source) = *(int*)((int)source + 28);
             }
             while (source != _First);
@@ -666,104 +666,104 @@ internal partial class Module1
     #endregion
 
     #region Helper method TiXmlNode child lookup and type conversions
-    internal static unsafe TiXmlNode* fyj(TiXmlNode* node, sbyte* _value)
+    internal static unsafe TiXmlNode* TiXmlNode_FirstChild(TiXmlNode* node, sbyte* _value)
     {
-        return jfg( node, _value);
+        return TiXmlNode_FirstChildConst( node, _value);
     }
 
-    internal static unsafe TiXmlDocument* fyk(TiXmlNode* node)
+    internal static unsafe TiXmlDocument* TiXmlNode_ToDocument(TiXmlNode* node)
     {
         // Every To* conversion in this group returns null, no matter which node is passed.
         return null;
     }
 
-    internal static unsafe TiXmlElement* fyl(TiXmlNode* node)
+    internal static unsafe TiXmlElement* TiXmlNode_ToElement(TiXmlNode* node)
     {
         return null;
     }
 
-    internal static unsafe TiXmlComment* fym(TiXmlNode* node)
+    internal static unsafe TiXmlComment* TiXmlNode_ToComment(TiXmlNode* node)
     {
         return null;
     }
 
-    internal static unsafe TiXmlUnknown* fyn(TiXmlNode* node)
+    internal static unsafe TiXmlUnknown* TiXmlNode_ToUnknown(TiXmlNode* node)
     {
         return null;
     }
 
-    internal static unsafe TiXmlText* fyo(TiXmlNode* node)
+    internal static unsafe TiXmlText* TiXmlNode_ToText(TiXmlNode* node)
     {
         return null;
     }
 
-    internal static unsafe TiXmlDeclaration* fyp(TiXmlNode* node)
+    internal static unsafe TiXmlDeclaration* TiXmlNode_ToDeclaration(TiXmlNode* node)
     {
         return null;
     }
 
-    internal static unsafe TiXmlDocument* jfh(TiXmlNode* node)
+    internal static unsafe TiXmlDocument* TiXmlNode_ToDocumentConst(TiXmlNode* node)
     {
         return null;
     }
 
-    internal static unsafe TiXmlElement* jfi(TiXmlNode* node)
+    internal static unsafe TiXmlElement* TiXmlNode_ToElementConst(TiXmlNode* node)
     {
         return null;
     }
 
-    internal static unsafe TiXmlComment* jfj(TiXmlNode* node)
+    internal static unsafe TiXmlComment* TiXmlNode_ToCommentConst(TiXmlNode* node)
     {
         return null;
     }
 
-    internal static unsafe TiXmlUnknown* jfk(TiXmlNode* node)
+    internal static unsafe TiXmlUnknown* TiXmlNode_ToUnknownConst(TiXmlNode* node)
     {
         return null;
     }
 
-    internal static unsafe TiXmlText* jfl(TiXmlNode* node)
+    internal static unsafe TiXmlText* TiXmlNode_ToTextConst(TiXmlNode* node)
     {
         return null;
     }
 
-    internal static unsafe TiXmlDeclaration* jfm(TiXmlNode* node)
+    internal static unsafe TiXmlDeclaration* TiXmlNode_ToDeclarationConst(TiXmlNode* node)
     {
         return null;
     }
     #endregion
 
     #region Helper method TiXmlText::ToText()
-    internal static unsafe TiXmlText* fys(TiXmlText* text)
+    internal static unsafe TiXmlText* TiXmlText_ToText(TiXmlText* text)
     {
         return text;
     }
 
-    internal static unsafe TiXmlText* jfn(TiXmlText* text)
+    internal static unsafe TiXmlText* TiXmlText_ToTextConst(TiXmlText* text)
     {
         return text;
     }
     #endregion
 
     #region Helper method TiXmlUnknown::ToUnknown()
-    internal static unsafe TiXmlUnknown* fyv(TiXmlUnknown* unknown)
+    internal static unsafe TiXmlUnknown* TiXmlUnknown_ToUnknown(TiXmlUnknown* unknown)
     {
         return unknown;
     }
 
-    internal static unsafe TiXmlUnknown* jfo(TiXmlUnknown* unknown)
+    internal static unsafe TiXmlUnknown* TiXmlUnknown_ToUnknownConst(TiXmlUnknown* unknown)
     {
         return unknown;
     }
     #endregion
 
     #region Helper method TiXmlDocument::ToDocument()
-    internal static unsafe TiXmlDocument* fyy(TiXmlDocument* document)
+    internal static unsafe TiXmlDocument* TiXmlDocument_ToDocument(TiXmlDocument* document)
     {
         return document;
     }
 
-    internal static unsafe TiXmlDocument* jfp(TiXmlDocument* document)
+    internal static unsafe TiXmlDocument* TiXmlDocument_ToDocumentConst(TiXmlDocument* document)
     {
         return document;
     }
@@ -772,7 +772,7 @@ internal partial class Module1
     #region Helper method std::allocator<PhysicalObjectSyncGroup>::deallocate(
     //          PhysicalObjectSyncGroup*,unsigned int)
 
-    internal static unsafe void gag(std.hn* storage)
+    internal static unsafe void DeallocatePhysicalObjectSyncGroups(std.hn* storage)
     {
         delete(*(int*)storage);
     }
@@ -780,7 +780,7 @@ internal partial class Module1
 
     #region Helper method std::allocator<Character *>::deallocate(Character**,unsigned int)
 
-    internal static unsafe void gah(std.hp* storage)
+    internal static unsafe void CharacterPointerVector_DeallocateStorage(std.hp* storage)
     {
         delete(*(int*)storage);
     }
@@ -789,7 +789,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //      std::allocator<std::pair<float const,PhysicalObject *> >,0> >::_Node::_Myhead(void)
 
-    internal static unsafe sbyte* gai(std.fa._Node* _Pnode)
+    internal static unsafe sbyte* PhysicalObjectMapNode_Color(std.fa._Node* _Pnode)
     {
         return (sbyte*)((int)_Pnode + 20);
     }
@@ -800,9 +800,9 @@ internal partial class Module1
     //              std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //                std::allocator<std::pair<float const,PhysicalObject *> >,0> >::_Node*)
 
-    internal static unsafe PhysicalObject** gaj(std.fa._Node* _Pnode)
+    internal static unsafe PhysicalObject** PhysicalObjectMapNode_Value(std.fa._Node* _Pnode)
     {
-        // Same 12-byte node header as fuy, for the PhysicalObject tree.
+        // Same 12-byte node header as CharacterMapNode_Value, for the PhysicalObject tree.
         return (PhysicalObject**)((int)_Pnode + 12);
     }
     #endregion
@@ -812,16 +812,16 @@ internal partial class Module1
     //          std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //             std::allocator<std::pair<float const,PhysicalObject *> >,0> >::_Node*)
 
-    internal static unsafe void gal(std.ew* tree, std.fa._Node* _Rootnode)
+    internal static unsafe void PhysicalObjectMap_Erase(std.ew* tree, std.fa._Node* _Rootnode)
     {
         var node = _Rootnode;
 
-        // Same erase pattern as fva, for the float-keyed PhysicalObject tree.
+        // Same erase pattern as CharacterMap_Erase, for the float-keyed PhysicalObject tree.
         if (*(byte*)((int)_Rootnode + 21) == 0)
         {
             do
             {
-                gal(tree, (std.fa._Node*)*(int*)((int)node + 8));
+                PhysicalObjectMap_Erase(tree, (std.fa._Node*)*(int*)((int)node + 8));
                 node = (std.fa._Node*)*(int*)node;
                 delete(_Rootnode);
                 _Rootnode = node;
@@ -836,7 +836,7 @@ internal partial class Module1
     //          std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //              std::allocator<std::pair<float const,PhysicalObject *> >,0> >::_Node**) const
 
-    internal static unsafe std.fa._Node** gao(std.ew* tree)
+    internal static unsafe std.fa._Node** PhysicalObjectMap_Root(std.ew* tree)
     {
         return (std.fa._Node**)(*(int*)((int)tree + 24) + 4);
     }
@@ -847,7 +847,7 @@ internal partial class Module1
     //         std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //             std::allocator<std::pair<float const,PhysicalObject *> >,0> >::_Node**) const
 
-    internal static unsafe std.fa._Node** gap(std.ew* tree)
+    internal static unsafe std.fa._Node** PhysicalObjectMap_RootSlot(std.ew* tree)
     {
         return (std.fa._Node**)(*(int*)((int)tree + 24) + 4);
     }
@@ -855,7 +855,7 @@ internal partial class Module1
 
     #region Helper method std::less<unsigned int>::operator()(unsigned int const&,unsigned int const&) const
 
-    internal static unsafe bool gas(std.hk* comparer, PhysicalObject** _Left, PhysicalObject** _Right)
+    internal static unsafe bool UIntLess_Compare(std.hk* comparer, PhysicalObject** _Left, PhysicalObject** _Right)
     {
         // The pointers are compared as unsigned addresses.
         return (uint)*_Left < (uint)*_Right;
@@ -867,14 +867,14 @@ internal partial class Module1
     //          std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //             std::allocator<std::pair<float const,PhysicalObject *> >,0> >::_Node*,unsigned int)
 
-    internal static unsafe void gat(std.hq* allocator, std.fa._Node* _Ptr, uint count)
+    internal static unsafe void PhysicalObjectMap_DeallocateNode(std.hq* allocator, std.fa._Node* _Ptr, uint count)
     {
         delete(_Ptr);
     }
     #endregion
     #region Helper method: fill _Count slots with PhysicalObject* _Val
 
-    internal static unsafe PhysicalObject** gav(std.hm* allocator, PhysicalObject** _Ptr, uint _Count, PhysicalObject** _Val)
+    internal static unsafe PhysicalObject** PhysicalObjectPointerVector_Fill(std.hm* allocator, PhysicalObject** _Ptr, uint _Count, PhysicalObject** _Val)
     {
         uint remaining;
         PhysicalObject** end, slot;
@@ -901,14 +901,14 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //        std::allocator<std::pair<float const,PhysicalObject *> >,0> >::const_iterator::_Mycont(void)
 
-    internal static unsafe std.fa._Node* gaw(std.ew.const_iterator* iterator)
+    internal static unsafe std.fa._Node* PhysicalObjectMapIterator_Node(std.ew.const_iterator* iterator)
     {
         return (std.fa._Node*)*(int*)((int)iterator + 4);
     }
     #endregion
 
     #region Helper method std::pair<float const,PhysicalObject *>::second(void)
-    internal static unsafe PhysicalObject** gaz(std.ex* _Val)
+    internal static unsafe PhysicalObject** PhysicalObjectMapPair_Second(std.ex* _Val)
     {
         return (PhysicalObject**)_Val;
     }
@@ -916,7 +916,7 @@ internal partial class Module1
 
     #region Helper method std::allocator<PhysicalObject *>::deallocate(PhysicalObject**,unsigned int)
 
-    internal static unsafe void gba(std.ho* allocator, PhysicalObject** _Ptr, uint count)
+    internal static unsafe void PhysicalObjectPointerVector_Deallocate(std.ho* allocator, PhysicalObject** _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -925,9 +925,9 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //      std::allocator<std::pair<float const,PhysicalObject *> >,0> >::const_iterator::operator++(void)
 
-    internal static unsafe std.ew.const_iterator* gbe(std.ew.const_iterator* iterator)
+    internal static unsafe std.ew.const_iterator* PhysicalObjectMapIterator_PreIncrement(std.ew.const_iterator* iterator)
     {
-        fkj(iterator);
+        PhysicalObjectMapIterator_Inc(iterator);
         return iterator;
     }
     #endregion
@@ -935,7 +935,7 @@ internal partial class Module1
     #region Helper method std::_Ucopy<PhysicalObject **,PhysicalObject **>(
     //          PhysicalObject**,PhysicalObject**,PhysicalObject**)
 
-    internal static unsafe PhysicalObject** gbj(std.hm* allocator, PhysicalObject** _First, PhysicalObject** _Last, PhysicalObject** _Ptr)
+    internal static unsafe PhysicalObject** PhysicalObjectPointerVector_CopyUninitialized(std.hm* allocator, PhysicalObject** _First, PhysicalObject** _Last, PhysicalObject** _Ptr)
     {
         // The count is the pointer span divided by 4. memmove_s handles overlap, and a zero count
         // skips the call.
@@ -951,7 +951,7 @@ internal partial class Module1
     #region Helper method unchecked_copy_backward<PhysicalObject *>
     //         (PhysicalObject**,PhysicalObject**,PhysicalObject**)
 
-    internal static unsafe PhysicalObject** gbk(PhysicalObject** _First, PhysicalObject** _Last, PhysicalObject** _Dest)
+    internal static unsafe PhysicalObject** CopyPhysicalObjectPointersBackward(PhysicalObject** _First, PhysicalObject** _Last, PhysicalObject** _Dest)
     {
         // The block ends at _Dest and starts at _Dest minus the byte count, and that start is
         // returned.
@@ -966,7 +966,7 @@ internal partial class Module1
 
     #region Helper method Player::GetPinchCharacter(void)
 
-    internal static unsafe Character* gbr(Player* player)
+    internal static unsafe Character* Player_GetPinchCharacter(Player* player)
     {
         int step, count, index;
         Character* result;
@@ -984,7 +984,7 @@ internal partial class Module1
                 // The search starts just after the index stored at offset 108 and wraps modulo the
                 // member count. The stored index itself is tested last, when step equals count.
                 index = (step + *startIndex) % count;
-                if (gbu(player, *((int*)((int)player + 4 * index + 40))))
+                if (Player_IsCharacterAlive(player, *((int*)((int)player + 4 * index + 40))))
                 {
                     result = (Character*)*((int*)((int)player + 4 * index + 40));
                     break;
@@ -992,7 +992,7 @@ internal partial class Module1
 
                 ++step;
                 // The count is read again on each pass, so the loop bound follows any change made
-                // during the gbu call.
+                // during the Player_IsCharacterAlive call.
                 count = *(int*)((int)player + 104);
             } while (step <= count);
         }
@@ -1002,7 +1002,7 @@ internal partial class Module1
 
     #region Helper method Player::IsBattlePartenPhaseType(void)const
 
-    internal static unsafe bool gby(Player* player)
+    internal static unsafe bool Player_IsBattlePartenPhaseType(Player* player)
     {
         bool isBattlePhase;
         // Only phase values 0 and 1 count as the battle phase.
@@ -1024,7 +1024,7 @@ internal partial class Module1
 
     #region Helper method Player::SerializeCreateCharacterAction(CharacterSyncInfo_Array*,int*)
 
-    internal static unsafe void gca(Player* player, std.cv* characterSyncInfoArray, int* currentIndex)
+    internal static unsafe void Player_SerializeCreateCharacterAction(Player* player, std.cv* characterSyncInfoArray, int* currentIndex)
     {
         Player* slot;
         uint index;
@@ -1044,7 +1044,7 @@ internal partial class Module1
                 if (index >= (uint)((*(int*)arrayEnd - *(int*)((int)characterSyncInfoArray + 12)) / 48))
                     _invalid_parameter_noinfo();
 
-                fsu(character, (int)(index * 48) + *(int*)((int)characterSyncInfoArray + 12));
+                Character_WriteSyncInfo(character, (int)(index * 48) + *(int*)((int)characterSyncInfoArray + 12));
                 *currentIndex = *currentIndex + 1;
                 ++characterIndex;
                 slot = (Player*)((int)slot + 4);
@@ -1056,7 +1056,7 @@ internal partial class Module1
 
     #region Helper method Player::SerializePlayerSyncData(PlayerSyncInfo_Array*,int*)
 
-    internal static unsafe void gcb(Player* player, std.cw* playerSyncInfoArray, int* currentIndex)
+    internal static unsafe void Player_DeserializePlayerSyncData(Player* player, std.cw* playerSyncInfoArray, int* currentIndex)
     {
         uint index, remaining;
         PlayerSyncInfo* source;
@@ -1092,7 +1092,7 @@ internal partial class Module1
 
     #region Helper method Player::SearchCharacterFromPointWithExcept(
     //     float,float,float,float,Character*)
-    internal static unsafe Character* gcd(Player* player, float x, float y, float width, float height, Character* exceptCharacter)
+    internal static unsafe Character* Player_SearchCharacterFromPointWithExcept(Player* player, float x, float y, float width, float height, Character* exceptCharacter)
     {
         Player* slot;
         int characterIndex = 0;
@@ -1103,10 +1103,10 @@ internal partial class Module1
             do
             {
                 var character = (Character*)*(int*)slot;
-                // Returns the first member, in slot order, that fsy accepts for the given
+                // Returns the first member, in slot order, that Character_IsInRect accepts for the given
                 // rectangle. exceptCharacter is skipped even when it matches, and null is returned
                 // when nothing matches.
-                if (fsy(character, x, y, width, height)
+                if (Character_IsInRect(character, x, y, width, height)
                     && character != exceptCharacter)
                 {
                     return character;
@@ -1123,7 +1123,7 @@ internal partial class Module1
 
     #region Helper method Player::SearchCharacterDeadCount(void)const
 
-    internal static unsafe int gci(Player* player)
+    internal static unsafe int Player_SearchCharacterDeadCount(Player* player)
     {
         uint remaining;
         Player* slot;
@@ -1158,7 +1158,7 @@ internal partial class Module1
 
     #region Helper method: end iterator of a CharacterInfo vector
 
-    internal static unsafe std.hv* gcn(std.bn* vector, std.hv* result)
+    internal static unsafe std.hv* CharacterInfoVector_End(std.bn* vector, std.hv* result)
     {
         CharacterInfo* last;
 
@@ -1179,7 +1179,7 @@ internal partial class Module1
 
     #region Helper method: fill _Count slots with Character* _Val
 
-    internal static unsafe Character** gcr(std.hu* allocator, Character** _Ptr, uint _Count, Character** _Val)
+    internal static unsafe Character** CharacterPointerVector_Fill(std.hu* allocator, Character** _Ptr, uint _Count, Character** _Val)
     {
         uint remaining;
         Character** end, slot;
@@ -1197,7 +1197,7 @@ internal partial class Module1
             while (0 < remaining);
         }
         
-        // Same fill as gav. The end pointer is one slot past the last slot written.
+        // Same fill as PhysicalObjectPointerVector_Fill. The end pointer is one slot past the last slot written.
         end = (Character**)((int)(_Count * 4) + (int)_Ptr);
         return end;
     }
@@ -1205,9 +1205,9 @@ internal partial class Module1
 
     #region Helper method: begin iterator of a CharacterInfo vector
 
-    internal static unsafe std.hv* gcs(std.bn* vector, std.hv* result)
+    internal static unsafe std.hv* CharacterInfoVector_Begin(std.bn* vector, std.hv* result)
     {
-        // Same ordering check as gcn before a begin iterator is built.
+        // Same ordering check as CharacterInfoVector_End before a begin iterator is built.
         CharacterInfo* first = (CharacterInfo*)*(int*)((int)vector + 12);
 
         *(int*)result = 0;
@@ -1224,14 +1224,14 @@ internal partial class Module1
     #endregion
 
     #region Helper method std::allocator<CharacterInfo>::deallocate(CharacterInfo*,unsigned int)
-    internal static unsafe void gcv(std.bo* allocator, CharacterInfo* _Ptr, uint count)
+    internal static unsafe void DeallocateCharacterInfos(std.bo* allocator, CharacterInfo* _Ptr, uint count)
     {
         delete(_Ptr);
     }
     #endregion
 
     #region Helper method std::allocator<Character *>::deallocate(Character **,unsigned int)
-    internal static unsafe void gcz(std.hz* allocator, Character** _Ptr, uint count)
+    internal static unsafe void CharacterPointerVector_Deallocate(std.hz* allocator, Character** _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -1240,9 +1240,9 @@ internal partial class Module1
     #region Helper method std::_Ucopy<Character**,Character**>(
     //         Character**, Character**, Character**)
 
-    internal static unsafe Character** gdf(std.hu* allocator, Character** _First, Character** _Last, Character** _Ptr)
+    internal static unsafe Character** CharacterPointerVector_CopyUninitialized(std.hu* allocator, Character** _First, Character** _Last, Character** _Ptr)
     {
-        // Same copy as gbj, for Character pointers.
+        // Same copy as PhysicalObjectPointerVector_CopyUninitialized, for Character pointers.
         var count = (uint)((int)_Last - (int)_First >> 2);
         var byteCount = (int)count * 4;
         var end = byteCount + (int)_Ptr;
@@ -1255,10 +1255,10 @@ internal partial class Module1
     #region Helper method unchecked_copy_backward<Character**,Character**>(
     //        Character**,Character**,Character**)
 
-    internal static unsafe Character** gdg(Character** _First, Character** _Last, Character** _Dest)
+    internal static unsafe Character** CopyCharacterPointersBackward(Character** _First, Character** _Last, Character** _Dest)
     {
         int byteCount;
-        // Same backward copy as gbk, for Character pointers.
+        // Same backward copy as CopyPhysicalObjectPointersBackward, for Character pointers.
         int count = (int)((int)_Last - (int)_First >> 2);
         byteCount = count * 4;
         var start = (Character**)((int)_Dest - byteCount);
@@ -1270,7 +1270,7 @@ internal partial class Module1
 
     #region Helper method TiXmlVisitor::VisitEnter(const TiXmlDocument &doc)
 
-    internal static unsafe bool gdl(TiXmlVisitor* visitor, TiXmlDocument* document)
+    internal static unsafe bool TiXmlVisitor_VisitEnter(TiXmlVisitor* visitor, TiXmlDocument* document)
     {
         // Every visitor hook here returns true, so a traversal continues into all nodes.
         return true;
@@ -1279,7 +1279,7 @@ internal partial class Module1
 
     #region Helper method TiXmlVisitor::VisitExit(TiXmlDocument const&)
 
-    internal static unsafe bool gdm(TiXmlVisitor* visitor, TiXmlDocument* document)
+    internal static unsafe bool TiXmlVisitor_VisitExit(TiXmlVisitor* visitor, TiXmlDocument* document)
     {
         return true;
     }
@@ -1287,7 +1287,7 @@ internal partial class Module1
 
     #region Helper method TiXmlVisitor::VisitEnter(TiXmlElement const&, TiXmlAttribute const*)
 
-    internal static unsafe bool gdl(TiXmlVisitor* visitor, TiXmlElement* element, TiXmlAttribute* firstAttribute)
+    internal static unsafe bool TiXmlVisitor_VisitEnter(TiXmlVisitor* visitor, TiXmlElement* element, TiXmlAttribute* firstAttribute)
     {
         return true;
     }
@@ -1295,7 +1295,7 @@ internal partial class Module1
 
     #region Helper method TiXmlVisitor::VisitExit(TiXmlElement const&)
 
-    internal static unsafe bool gdm(TiXmlVisitor* visitor, TiXmlElement* element)
+    internal static unsafe bool TiXmlVisitor_VisitExit(TiXmlVisitor* visitor, TiXmlElement* element)
     {
         return true;
     }
@@ -1303,7 +1303,7 @@ internal partial class Module1
 
     #region Helper method TiXmlVisitor::Visit(TiXmlDeclaration const&)
 
-    internal static unsafe bool gdn(TiXmlVisitor* visitor, TiXmlDeclaration* declaration)
+    internal static unsafe bool TiXmlVisitor_Visit(TiXmlVisitor* visitor, TiXmlDeclaration* declaration)
     {
         return true;
     }
@@ -1311,7 +1311,7 @@ internal partial class Module1
 
     #region Helper method TiXmlVisitor::Visit(const TiXmlText &text)
 
-    internal static unsafe bool gdn(TiXmlVisitor* visitor, TiXmlText* text)
+    internal static unsafe bool TiXmlVisitor_Visit(TiXmlVisitor* visitor, TiXmlText* text)
     {
         return true;
     }
@@ -1319,7 +1319,7 @@ internal partial class Module1
 
     #region Helper method TiXmlVisitor::Visit(const TiXmlComment &comment)
 
-    internal static unsafe bool gdn(TiXmlVisitor* visitor, TiXmlComment* comment)
+    internal static unsafe bool TiXmlVisitor_Visit(TiXmlVisitor* visitor, TiXmlComment* comment)
     {
         return true;
     }
@@ -1327,7 +1327,7 @@ internal partial class Module1
 
     #region Helper method TiXmlVisitor::Visit(TiXmlUnknown const&)
 
-    internal static unsafe bool gdn(TiXmlVisitor* visitor, TiXmlUnknown* unknown)
+    internal static unsafe bool TiXmlVisitor_Visit(TiXmlVisitor* visitor, TiXmlUnknown* unknown)
     {
         return true;
     }
@@ -1335,7 +1335,7 @@ internal partial class Module1
 
     #region Helper method TiXmlNode::FirstChild(void)const
 
-    internal static unsafe TiXmlNode* fyj(TiXmlNode* node)
+    internal static unsafe TiXmlNode* TiXmlNode_FirstChild(TiXmlNode* node)
     {
         // The first child link is at offset 24 and the last child link is at offset 28.
         return (TiXmlNode*)*(int*)((int)node + 24);
@@ -1344,7 +1344,7 @@ internal partial class Module1
 
     #region Helper method TiXmlNode::LastChild(void)const
 
-    internal static unsafe TiXmlNode* gdp(TiXmlNode* node)
+    internal static unsafe TiXmlNode* TiXmlNode_LastChild(TiXmlNode* node)
     {
         return (TiXmlNode*)*(int*)((int)node + 28);
     }
@@ -1352,10 +1352,10 @@ internal partial class Module1
 
     #region Helper method: list const_iterator operator!=
 
-    internal static unsafe bool gfd(std.ic* iterator, std.ic* _Right)
+    internal static unsafe bool ListIteratorsDiffer(std.ic* iterator, std.ic* _Right)
     {
         uint container = *(uint*)iterator;
-        // Same container check as fuw, but the result is inequality of the node pointers.
+        // Same container check as CharacterMapIterator_Equals, but the result is inequality of the node pointers.
         if (container == 0u || container != *(uint*)_Right)
             _invalid_parameter_noinfo();
         return *(int*)((int)iterator + 4) != *(int*)((int)_Right + 4);
@@ -1364,10 +1364,10 @@ internal partial class Module1
 
     #region Helper method: list const_iterator operator!=
 
-    internal static unsafe bool gfg(std.ib* iterator, std.ib* _Right)
+    internal static unsafe bool OtherListIteratorsDiffer(std.ib* iterator, std.ib* _Right)
     {
         uint container = *(uint*)iterator;
-        // Same container check and inequality test as gfd, for the other list iterator type.
+        // Same container check and inequality test as ListIteratorsDiffer, for the other list iterator type.
         if (container == 0u || container != *(uint*)_Right)
             _invalid_parameter_noinfo();
         return *(int*)((int)iterator + 4) != *(int*)((int)_Right + 4);

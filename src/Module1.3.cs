@@ -1,6 +1,6 @@
 internal partial class Module1
 {
-internal static unsafe bool gfj(std.hs* a, std.hs* _Right)
+internal static unsafe bool HsIteratorsDiffer(std.hs* a, std.hs* _Right)
 {
 // Comparing iterators that are unbound, or bound to different containers, calls the
 // invalid-parameter handler before the pointer test.
@@ -16,19 +16,19 @@ hasContainer = 1;
 _invalid_parameter_noinfo();
 }return a->_Myptr != _Right->_Myptr;
 }
-internal static unsafe void gfk(std.bp* a)
+internal static unsafe void CharacterInfoVector_FreeProxy(std.bp* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe void gfl(std.ik* a)
+internal static unsafe void BrickInfoVector_FreeProxy(std.ik* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe void gfm(std.im* a)
+internal static unsafe void PlayerInfoPointerVector_FreeProxy(std.im* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe global::PlayerInfo** gfs(std.ig* a, global::PlayerInfo** _Ptr, uint _Count, global::PlayerInfo** _Val)
+internal static unsafe global::PlayerInfo** PlayerInfoPointerVector_Fill(std.ig* a, global::PlayerInfo** _Ptr, uint _Count, global::PlayerInfo** _Val)
 {
 global::PlayerInfo** _Result;
 uint _Oldcount=_Count;
@@ -45,15 +45,15 @@ _Result = (global::PlayerInfo**)((int)_Result+4);
 } while (0U<_Oldcount);
 }return (global::PlayerInfo**)((int)((uint)(_Count*4))+(int)_Ptr);
 }
-internal static unsafe void gfw(std.ij* a, global::BrickInfo* _Ptr, uint __unnamed001)
+internal static unsafe void BrickInfoVector_Deallocate(std.ij* a, global::BrickInfo* _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe void gga(std.il* a, global::PlayerInfo** _Ptr, uint __unnamed001)
+internal static unsafe void PlayerInfoPointerVector_Deallocate(std.il* a, global::PlayerInfo** _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe global::PlayerInfo** ggl(std.ig* a, global::PlayerInfo** _First, global::PlayerInfo** _Last, global::PlayerInfo** _Ptr)
+internal static unsafe global::PlayerInfo** PlayerInfoPointerVector_CopyUninitialized(std.ig* a, global::PlayerInfo** _First, global::PlayerInfo** _Last, global::PlayerInfo** _Ptr)
 {
 int _Count_bytes;
 uint _Count;
@@ -67,7 +67,7 @@ if(0U<_Count)
 memmove_s((void*)_Ptr,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
 }return (global::PlayerInfo**)(_Ptr2);
 }
-internal static unsafe global::PlayerInfo** ggm(global::PlayerInfo** _First, global::PlayerInfo** _Last, global::PlayerInfo** _Dest)
+internal static unsafe global::PlayerInfo** CopyPlayerInfoPointersBackward(global::PlayerInfo** _First, global::PlayerInfo** _Last, global::PlayerInfo** _Dest)
 {
 int _Count_bytes;
 global::PlayerInfo** _Result;
@@ -82,7 +82,7 @@ if(0<_Count)
 memmove_s((void*)_Result,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
 }return _Result;
 }
-internal static unsafe void ghd(global::RadioButton* a, global::JRenderer* renderer)
+internal static unsafe void RadioButton_Render(global::RadioButton* a, global::JRenderer* renderer)
 {
 global::JQuad* quad;
 if (a->mIsChecked)
@@ -93,19 +93,19 @@ else {
 quad = a->mUncheckedQuad;
 }if ((((int)quad)!=0) && a->isVisible)
 {
-iki(renderer,quad,a->mX,a->mY,0.0F,1.0F,1.0F);
+JRenderer_RenderQuad(renderer,quad,a->mX,a->mY,0.0F,1.0F,1.0F);
 }
 }
-internal static unsafe HandleResultType ghe(global::RadioButton* a, global::JTouch* touch)
+internal static unsafe HandleResultType RadioButton_OnTouchDown(global::RadioButton* a, global::JTouch* touch)
 {
 // Any result other than EAT from the base button is reported as NONE.
-if (ffq((global::BaseButton*)a,touch)!=HandleResultType.Handled)
+if (BaseButton_HandleTouchDown((global::BaseButton*)a,touch)!=HandleResultType.Handled)
 {
 return HandleResultType.NotHandled;
 }
 return HandleResultType.Handled;
 }
-internal static unsafe void ghi(global::ScrollBar* a, global::JRenderer* renderer)
+internal static unsafe void ScrollBar_Render(global::ScrollBar* a, global::JRenderer* renderer)
 {
 global::JQuad* quad;
 global::JQuad* thumbQuad;
@@ -113,54 +113,54 @@ float thumbPosition;
 quad = a->mBar;
 if ((((int)quad)!=0) && a->isVisible)
 {
-iki(renderer,quad,a->mX,a->mY,0.0F,1.0F,1.0F);
+JRenderer_RenderQuad(renderer,quad,a->mX,a->mY,0.0F,1.0F,1.0F);
 }
 if (a->isVisible)
 {
 thumbQuad = a->mThumb;
 if (thumbQuad!=null)
 {
-thumbPosition = ghp(a,a->mValue);
+thumbPosition = ScrollBar_ValueToPosition(a,a->mValue);
 switch(a->mMode)
 {
 case global::ScrollMode.SM_VERTICAL:
 {
-iki(renderer,thumbQuad,a->mX,(float)((double)a->mY+(double)thumbPosition),0.0F,1.0F,1.0F);
+JRenderer_RenderQuad(renderer,thumbQuad,a->mX,(float)((double)a->mY+(double)thumbPosition),0.0F,1.0F,1.0F);
 break;
 }
 case global::ScrollMode.SM_HORIZONTAL:
 {
-iki(renderer,thumbQuad,(float)((double)a->mX+(double)thumbPosition),a->mY,0.0F,1.0F,1.0F);
+JRenderer_RenderQuad(renderer,thumbQuad,(float)((double)a->mX+(double)thumbPosition),a->mY,0.0F,1.0F,1.0F);
 break;
 }
 }
 }
 }
 }
-internal static unsafe HandleResultType ghj(global::ScrollBar* a, global::JTouch* touch)
+internal static unsafe HandleResultType ScrollBar_OnTouchDown(global::ScrollBar* a, global::JTouch* touch)
 {
 // A scroll only starts when the base button claims the touch. The later move and up handlers then
 // always update and consume it.
-if (ffq((global::BaseButton*)a,touch)==HandleResultType.Handled)
+if (BaseButton_HandleTouchDown((global::BaseButton*)a,touch)==HandleResultType.Handled)
 {
-ghn(a,touch->mX,touch->mY);
+ScrollBar_SetValueFromTouch(a,touch->mX,touch->mY);
 return HandleResultType.Handled;
 }
 else {
 return HandleResultType.NotHandled;
 }
 }
-internal static unsafe HandleResultType ghk(global::ScrollBar* a, global::JTouch* touch)
+internal static unsafe HandleResultType ScrollBar_OnTouchMove(global::ScrollBar* a, global::JTouch* touch)
 {
-ghn(a,touch->mX,touch->mY);
+ScrollBar_SetValueFromTouch(a,touch->mX,touch->mY);
 return HandleResultType.Handled;
 }
-internal static unsafe HandleResultType ghl(global::ScrollBar* a, global::JTouch* touch)
+internal static unsafe HandleResultType ScrollBar_OnTouchUp(global::ScrollBar* a, global::JTouch* touch)
 {
-ghn(a,touch->mX,touch->mY);
+ScrollBar_SetValueFromTouch(a,touch->mX,touch->mY);
 return HandleResultType.Handled;
 }
-internal static unsafe float gho(global::ScrollBar* a, float posi)
+internal static unsafe float ScrollBar_PositionToValue(global::ScrollBar* a, float posi)
 {
 float result;
 // Maps a thumb offset to a value and clamps it to [min, max]. For example, scroll height 200,
@@ -176,82 +176,82 @@ result = a->mMaxValue;
 }
 return result;
 }
-internal static unsafe float ghp(global::ScrollBar* a, float v)
+internal static unsafe float ScrollBar_ValueToPosition(global::ScrollBar* a, float v)
 {
 // Maps the current value back to a thumb offset within [0, scrollHeight - thumbHeight].
 return (float)((float)(((double)a->mValue-(double)a->mMinValue)/((double)a->mMaxValue-(double)a->mMinValue))*((double)a->mScrollHeight-(double)a->mThumbHeight));
 }
-internal static unsafe global::AimType gik(global::WeaponBase* a)
+internal static unsafe global::AimType WeaponBase_GetAimType(global::WeaponBase* a)
 {
 return a->mAimType;
 }
-internal static unsafe int gil(global::WeaponBase* a)
+internal static unsafe int WeaponBase_GetNumBullet(global::WeaponBase* a)
 {
 return a->mNumBullet;
 }
-internal static unsafe float gim(global::WeaponBase* a)
+internal static unsafe float WeaponBase_GetReloadTime(global::WeaponBase* a)
 {
 return a->mReloadTime;
 }
-internal static unsafe float gin(global::WeaponBase* a)
+internal static unsafe float WeaponBase_GetWaitTimeAfterAttack(global::WeaponBase* a)
 {
 return a->mWaitTimeAfterAttack;
 }
-internal static unsafe float gio(global::WeaponBase* a)
+internal static unsafe float WeaponBase_GetWaitTimeBeforeRepeat(global::WeaponBase* a)
 {
 return a->mWaitTimeBeforeRepeat;
 }
-internal static unsafe float gip(global::WeaponBase* a)
+internal static unsafe float WeaponBase_GetRepeatDelay(global::WeaponBase* a)
 {
 return a->mRepeatDelay;
 }
-internal static unsafe int giq(global::WeaponBase* a)
+internal static unsafe int WeaponBase_GetFreeMaxAmmo(global::WeaponBase* a)
 {
 return a->mFreeMaxAmmo;
 }
-internal static unsafe int gir(global::WeaponBase* a)
+internal static unsafe int WeaponBase_GetFreeInitAmmo(global::WeaponBase* a)
 {
 return a->mFreeInitAmmo;
 }
-internal static unsafe global::SoundType gis(global::WeaponBase* a)
+internal static unsafe global::SoundType WeaponBase_GetFireSound(global::WeaponBase* a)
 {
 return a->mFireSound;
 }
-internal static unsafe global::SoundType git(global::WeaponBase* a)
+internal static unsafe global::SoundType WeaponBase_GetReloadSound(global::WeaponBase* a)
 {
 return a->mReloadSound;
 }
-internal static unsafe int giu(global::WeaponBase* a)
+internal static unsafe int WeaponBase_GetTickTime(global::WeaponBase* a)
 {
 return a->mTickTime;
 }
-internal static unsafe std.jj.iterator* gjk(std.jj* a, std.jj.iterator* b)
+internal static unsafe std.jj.iterator* StringIntMap_End(std.jj* a, std.jj.iterator* b)
 {
 b->_Myptr=a->_Myhead;
 b->_Ptr=a->_Myproxy;
 return b;
 }
-internal static unsafe void gjm(std.jm* a)
+internal static unsafe void StringIntPair_Destruct(std.jm* a)
 {
-jcl(&a->_Myval);
+StringDestruct(&a->_Myval);
 }
-internal static unsafe void gjn(std.jn* a)
+internal static unsafe void StringIntMap_FreeProxy(std.jn* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe std.BufferHandle* gjo(std.jo._Node* _Pnode)
+internal static unsafe std.BufferHandle* StringIntMapNode_Key(std.jo._Node* _Pnode)
 {
 return (std.BufferHandle*)&_Pnode->_Myval;
 }
-internal static unsafe bool gjr(std.jk* a, std.BufferHandle* _Left, std.BufferHandle* _Right)
+internal static unsafe bool StringLess_Compare(std.jk* a, std.BufferHandle* _Left, std.BufferHandle* _Right)
 {
-return jcy(_Left,_Right);
+return StringLess(_Left,_Right);
 }
-internal static unsafe bool gjs(std.jj.const_iterator* a, std.jj.const_iterator* _Right)
+internal static unsafe bool StringIntMapIterator_Equals(std.jj.const_iterator* a, std.jj.const_iterator* _Right)
 {
 uint  container;
  int  hasContainer;
-// Same container check as gfj, applied to tree iterators before testing equality.
+// Same container check as HsIteratorsDiffer, applied to tree iterators before testing equality.
 container = (uint)(a->_Ptr);
 if (container == 0) {
 hasContainer = 0;
@@ -262,58 +262,58 @@ hasContainer = 1;
 _invalid_parameter_noinfo();
 }return a->_Myptr == _Right->_Myptr;
 }
-internal static unsafe std.jo._Node* gjt(std.jj.const_iterator* a)
+internal static unsafe std.jo._Node* StringIntMapIterator_Node(std.jj.const_iterator* a)
 {
 return a->_Myptr;
 }
-internal static unsafe sbyte* gju(std.jo._Node* _Pnode)
+internal static unsafe sbyte* StringIntMapNode_IsNil(std.jo._Node* _Pnode)
 {
 return &_Pnode->mIsNil;
 }
-internal static unsafe std.jo._Node** gjv(std.jo._Node* _Pnode)
+internal static unsafe std.jo._Node** StringIntMapNode_Left(std.jo._Node* _Pnode)
 {
 return (std.jo._Node**)_Pnode;
 }
-internal static unsafe std.jo._Node** gjw(std.jo._Node* _Pnode)
+internal static unsafe std.jo._Node** StringIntMapNode_Parent(std.jo._Node* _Pnode)
 {
 return (std.jo._Node**)&_Pnode->_Parent;
 }
-internal static unsafe std.jo._Node** gjx(std.jo._Node* _Pnode)
+internal static unsafe std.jo._Node** StringIntMapNode_Right(std.jo._Node* _Pnode)
 {
 return (std.jo._Node**)&_Pnode->_Right;
 }
-internal static unsafe std.jo._Node** gkb(std.jj* a)
+internal static unsafe std.jo._Node** StringIntMap_Rightmost(std.jj* a)
 {
 return (std.jo._Node**)&a->_Myhead->_Right;
 }
-internal static unsafe std.BufferHandle* gkc(std.jm* _Val)
+internal static unsafe std.BufferHandle* StringIntPair_Key(std.jm* _Val)
 {
 return (std.BufferHandle*)_Val;
 }
-internal static unsafe void gkd(std.jq* a, std.jo._Node* _Ptr, uint __unnamed001)
+internal static unsafe void StringIntMap_Deallocate(std.jq* a, std.jo._Node* _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe std.jj.const_iterator* gke(std.jj.const_iterator* a)
+internal static unsafe std.jj.const_iterator* StringIntMapIterator_Increment(std.jj.const_iterator* a)
 {
-gkm(a);
+StringIntMapIterator_Inc(a);
 return a;
 }
-internal static unsafe std.jj.const_iterator* gkf(std.jj.const_iterator* a)
+internal static unsafe std.jj.const_iterator* StringIntMapIterator_Decrement(std.jj.const_iterator* a)
 {
-gkl(a);
+StringIntMapIterator_Dec(a);
 return a;
 }
-internal static unsafe sbyte* gkg(std.jo._Node* _Pnode)
+internal static unsafe sbyte* StringIntMapNode_Color(std.jo._Node* _Pnode)
 {
 // Fixed byte offset 44 within the node.
 return (sbyte*)((int)_Pnode+44);
 }
-internal static unsafe std.jo._Node** gki(std.jj* a)
+internal static unsafe std.jo._Node** StringIntMap_Root(std.jj* a)
 {
 return (std.jo._Node**)&a->_Myhead->_Parent;
 }
-internal static unsafe void gkn(std.jj* a, std.jo._Node* _Rootnode)
+internal static unsafe void StringIntMap_EraseSubtree(std.jj* a, std.jo._Node* _Rootnode)
 {
 // The right subtree is freed recursively and the left spine iteratively. The walk stops at the nil
 // sentinel, which is never freed here.
@@ -323,32 +323,32 @@ if ((byte)(_Rootnode->mIsNil) == 0)
 {
 do
 {
-gkn(a,_Rootnode->_Right);
+StringIntMap_EraseSubtree(a,_Rootnode->_Right);
 _Pnode = _Pnode->_Left;
 // The left child was read into _Pnode before this node is destroyed and deleted.
-jcl((std.BufferHandle*)&_Rootnode->_Myval);
+StringDestruct((std.BufferHandle*)&_Rootnode->_Myval);
 delete((void*)_Rootnode);
 _Rootnode = _Pnode;
 } while ((byte)(_Pnode->mIsNil) == 0);
 }
 }
-internal static unsafe void gkq(std.jq* a, std.jo._Node* _Ptr)
+internal static unsafe void StringIntMap_DestroyNodeValue(std.jq* a, std.jo._Node* _Ptr)
 {
-jcl((std.BufferHandle*)&_Ptr->_Myval);
+StringDestruct((std.BufferHandle*)&_Ptr->_Myval);
 }
-internal static unsafe void gkx(global::DialogBase* a)
+internal static unsafe void DialogBase_Release(global::DialogBase* a)
 {
-hgc((global::ViewBase*)a);
+ViewBase_Release((global::ViewBase*)a);
 }
-internal static unsafe void gky(global::DialogBase* a, float dt)
+internal static unsafe void DialogBase_Update(global::DialogBase* a, float dt)
 {
-hgf((global::ViewBase*)a,dt);
+ViewBase_Update((global::ViewBase*)a,dt);
 }
-internal static unsafe void gle(std.jw* a)
+internal static unsafe void FreeVectorBuffer(std.jw* a)
 {
 delete((void*)a->_Myfirst);
 }
-internal static unsafe void glg(std.jt* a)
+internal static unsafe void StringVector_Tidy(std.jt* a)
 {
 std.BufferHandle* _Pnode;
 std.BufferHandle* _Last;
@@ -364,7 +364,7 @@ if ((int)_Pnode!=(int)_Last)
 {
 do
 {
-jcl(_Pnode);
+StringDestruct(_Pnode);
 _Pnode = (std.BufferHandle*)((int)_Pnode+28);
 } while ((int)_Pnode!=(int)_Last);
 }delete((void*)a->_Myfirst);
@@ -372,11 +372,11 @@ _Pnode = (std.BufferHandle*)((int)_Pnode+28);
 a->_Mylast = 0;
 a->_Myend = 0;
 }
-internal static unsafe void gli(std.jv* a, std.BufferHandle* _Ptr, uint __unnamed001)
+internal static unsafe void StringVector_Deallocate(std.jv* a, std.BufferHandle* _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe void glk(std.jt* a, std.BufferHandle* _First, std.BufferHandle* _Last)
+internal static unsafe void StringVector_Destroy(std.jt* a, std.BufferHandle* _First, std.BufferHandle* _Last)
 {
 std.BufferHandle* _Pnode;
 _Pnode = _First;
@@ -384,12 +384,12 @@ if ((int)_First!=(int)_Last)
 {
 do
 {
-jcl(_Pnode);
+StringDestruct(_Pnode);
 _Pnode = (std.BufferHandle*)((int)_Pnode+28);
 } while ((int)_Pnode!=(int)_Last);
 }
 }
-internal static unsafe std.BufferHandle* glq(std.BufferHandle* _First, std.BufferHandle* _Last, std.BufferHandle* _Dest)
+internal static unsafe std.BufferHandle* CopyStringsBackward(std.BufferHandle* _First, std.BufferHandle* _Last, std.BufferHandle* _Dest)
 {
 std.BufferHandle* _Result;
 std.BufferHandle* _Fnext;
@@ -406,11 +406,11 @@ _Fprev = (std.BufferHandle*)((int)_Dest-(int)_Last);
 do
 {
 _Fnext = (std.BufferHandle*)((int)_Fnext-28);
-jdc((std.BufferHandle*)((int)_Fprev+(int)_Fnext),_Fnext);
+StringCopyAssign((std.BufferHandle*)((int)_Fprev+(int)_Fnext),_Fnext);
 } while ((int)_Fnext!=(int)_First);
 }return _Result;
 }
-internal static unsafe void gls(std.jv* a, std.BufferHandle* _Ptr, std.BufferHandle* _Val)
+internal static unsafe void StringVector_ConstructElement(std.jv* a, std.BufferHandle* _Ptr, std.BufferHandle* _Val)
 {
 std.BufferHandle* _Cleanup;
  void*  _Second;
@@ -422,7 +422,7 @@ bool  _Constructed = false;
 try{
 if (_Ptr!=null)
 {
-jck(_Ptr,_Val);
+StringCopyConstruct(_Ptr,_Val);
 }
 _Constructed = true;
 } finally {
@@ -430,66 +430,66 @@ if (!_Constructed) {
 delete((void*)_Cleanup,_Second);
 }}
 }
-internal static unsafe bool gly(global::Editor* a)
+internal static unsafe bool Editor_Init(global::Editor* a)
 {
 // The editor's own setup runs only after the base view initialises. The select mode is set before
-// the grid points are passed to gmb.
-if (hgb((global::ViewBase*)a))
+// the grid points are passed to Editor_LoadGridPoints.
+if (ViewBase_Init((global::ViewBase*)a))
 {
-glz(a);
-gmc(a);
-gmw(a,global::EditMode.kEM_SELECT);
-gma(a);
-gmb(a,jcm((std.BufferHandle*)&a->mEditGridPoints));
-gnn(a);
+Editor_InitCamera(a);
+Editor_CreateModeButtons(a);
+Editor_SetEditMode(a,global::EditMode.kEM_SELECT);
+Editor_ClearLevel(a);
+Editor_LoadGridPoints(a,StringCStr((std.BufferHandle*)&a->mEditGridPoints));
+Editor_ResetGesture(a);
 return true;
 }
 else {
 return false;
 }
 }
-internal static unsafe void gmf(global::Editor* a)
+internal static unsafe void Editor_Render(global::Editor* a)
 {
 global::JRenderer* renderer;
 renderer = GetRenderer();
 // The 480x320 background quad is filled with the tint while the transform is reset. White is
 // restored before the world is scaled by the camera ratio and translated.
 ResetScreenProjection(renderer);
-ikg(renderer);
+JRenderer_Flush(renderer);
 glColor4f(0.7921569F,0.8392157F,0.89411765F,1.0F);
-ika(renderer,0,0,480,320);
-ikg(renderer);
+JRenderer_FillRect(renderer,0,0,480,320);
+JRenderer_Flush(renderer);
 glColor4f(1.0F,1.0F,1.0F,1.0F);
-ikg(renderer);
+JRenderer_Flush(renderer);
 ApplyScreenScale(renderer,a->mCameraRatio);
 glTranslatef((float)((double)a->mCamera.mRoundedScreenWidth-(double)a->mCamera.mOffsetWidth),-(float)((double)a->mCamera.mRoundedScreenHeight-(double)a->mCamera.mOffsetHeight),0.0F);
-gmg(a,renderer);
-gmh(a,renderer);
-gnu(a,renderer);
+Editor_RenderEditArea(a,renderer);
+Editor_RenderBricks(a,renderer);
+Editor_RenderCharacters(a,renderer);
 if (a->mDragging)
 {
-gnv(a,renderer);
+Editor_RenderDragPreview(a,renderer);
 }
-gmj(a,renderer);
-// The transform is reset before gmk, so the overlay is drawn without the camera scale or offset.
+Editor_RenderCheckPointColumns(a,renderer);
+// The transform is reset before Editor_RenderModeButtons, so the overlay is drawn without the camera scale or offset.
 ResetScreenProjection(renderer);
-gmk(a,renderer);
+Editor_RenderModeButtons(a,renderer);
 if (a->mSelecting)
 {
-gnr(a,renderer);
+Editor_RenderSelection(a,renderer);
 }
 }
-internal static unsafe void gmm(global::Editor* a, float x, float y)
+internal static unsafe void Editor_OnTouchDown(global::Editor* a, float x, float y)
 {
 float  ix;
 float  iy;
 if (a->mSelecting)
 {
-gnq(a,x,y);
+Editor_UpdateSelection(a,x,y);
 }
 else {
 global::BaseButton* button;
-button = gml(a,x,y);
+button = Editor_FindButtonAt(a,x,y);
 a->mSelectedButton = button;
 if (button==null)
 {
@@ -500,80 +500,80 @@ a->mInitMoveY = y;
 a->mIsMove = true;
 a->mIsScale = false;
 // Mode 0 has no case here, so a press in that mode only records the start point for panning in
-// gmn. Modes 12 and 13 place characters on press only; dragging does not repeat them.
+// Editor_OnTouchMove. Modes 12 and 13 place characters on press only; dragging does not repeat them.
 switch(a->mSelectedMode)
 {
 case 1:
 {
-gnf(a,ix,iy);
+Editor_SelectAt(a,ix,iy);
 return;
 }
 case 2:
 {
-gmz(a,ix,iy,0);
-gna(a,ix,iy,0);
+Editor_EraseBrick(a,ix,iy,0);
+Editor_EraseCharacter(a,ix,iy,0);
 return;
 }
 case 3:
 {
-gmx(a,ix,iy,global::BrickType.BT_RELOAD);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_RELOAD);
 return;
 }
 case 4:
 {
-gmx(a,ix,iy,global::BrickType.BT_NORMAL);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_NORMAL);
 return;
 }
 case 5:
 {
-gmx(a,ix,iy,global::BrickType.BT_SLOPE);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_SLOPE);
 return;
 }
 case 6:
 {
-gmx(a,ix,iy,global::BrickType.BT_HALF);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_HALF);
 return;
 }
 case 7:
 {
-gmx(a,ix,iy,global::BrickType.BT_CORNER);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_CORNER);
 return;
 }
 case 8:
 {
-gmx(a,ix,iy,global::BrickType.BT_SPIKE);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_SPIKE);
 return;
 }
 case 9:
 {
-gmx(a,ix,iy,global::BrickType.BT_START);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_START);
 return;
 }
 case 10:
 {
-gmx(a,ix,iy,global::BrickType.BT_CHECKPOINT);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_CHECKPOINT);
 return;
 }
 case 11:
 {
-gmx(a,ix,iy,global::BrickType.BT_RAIL);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_RAIL);
 return;
 }
 case 12:
 {
-gnc(a,ix,iy,global::CharacterType.CHARACTER_REMOVABLE);
+Editor_PlaceCharacter(a,ix,iy,global::CharacterType.CHARACTER_REMOVABLE);
 return;
 }
 case 13:
 {
-gnc(a,ix,iy,global::CharacterType.CHARACTER_EXPLOSIVE);
+Editor_PlaceCharacter(a,ix,iy,global::CharacterType.CHARACTER_EXPLOSIVE);
 return;
 }
 }
 }
 }
 }
-internal static unsafe void gmn(global::Editor* a, float x, float y)
+internal static unsafe void Editor_OnTouchMove(global::Editor* a, float x, float y)
 {
 if (!a->mSelecting && a->mIsMove)
 {
@@ -598,58 +598,58 @@ return;
 }
 case 1:
 {
-gng(a,ix,iy);
+Editor_MoveSelected(a,ix,iy);
 return;
 }
 case 2:
 {
-gmz(a,ix,iy,0);
-gna(a,ix,iy,0);
+Editor_EraseBrick(a,ix,iy,0);
+Editor_EraseCharacter(a,ix,iy,0);
 return;
 }
 case 3:
 {
-gmx(a,ix,iy,global::BrickType.BT_RELOAD);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_RELOAD);
 return;
 }
 case 4:
 {
-gmx(a,ix,iy,global::BrickType.BT_NORMAL);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_NORMAL);
 return;
 }
 case 5:
 {
-gmx(a,ix,iy,global::BrickType.BT_SLOPE);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_SLOPE);
 return;
 }
 case 6:
 {
-gmx(a,ix,iy,global::BrickType.BT_HALF);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_HALF);
 return;
 }
 case 7:
 {
-gmx(a,ix,iy,global::BrickType.BT_CORNER);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_CORNER);
 return;
 }
 case 8:
 {
-gmx(a,ix,iy,global::BrickType.BT_SPIKE);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_SPIKE);
 return;
 }
 case 9:
 {
-gmx(a,ix,iy,global::BrickType.BT_START);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_START);
 return;
 }
 case 10:
 {
-gmx(a,ix,iy,global::BrickType.BT_CHECKPOINT);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_CHECKPOINT);
 return;
 }
 case 11:
 {
-gmx(a,ix,iy,global::BrickType.BT_RAIL);
+Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_RAIL);
 return;
 }
 }
@@ -659,10 +659,10 @@ internal static unsafe bool _CompareBrickInfoByCheckPointIndex_(global::BrickInf
 {
 return brick1->mCheckPointIndex < brick2->mCheckPointIndex;
 }
-internal static unsafe void gmr(global::Editor* a, float x, float y, float z)
+internal static unsafe void Editor_OnAcceleration(global::Editor* a, float x, float y, float z)
 {
 }
-internal static unsafe void gms(global::Editor* a)
+internal static unsafe void Editor_StopCamera(global::Editor* a)
 {
 global::Camera* camera;
 camera = &a->mCamera;
@@ -673,12 +673,12 @@ camera->mMoveHeight = 0.0F;
 camera->mBoundsLeft = camera->mOffsetWidth;
 camera->mBoundsTop = camera->mOffsetHeight;
 }
-internal static unsafe void gmt(global::Editor* a)
+internal static unsafe void Editor_ZoomIn(global::Editor* a)
 {
 float  newRatio;
 global::Camera* camera;
 camera = &a->mCamera;
-// Zoom in steps by 0.1 and is capped at 1.0. Zoom out in gmu has a floor of 0.41. CameraClamp runs after
+// Zoom in steps by 0.1 and is capped at 1.0. Zoom out in Editor_ZoomOut has a floor of 0.41. CameraClamp runs after
 // every change so the camera recomputes from the new ratio.
 newRatio = (float)((float)camera->mRatio+0.10000000149011612);
 if ((double)newRatio>1.0)
@@ -688,7 +688,7 @@ newRatio = (float)(1.0);
 camera->mRatio = (float)(newRatio);
 CameraClamp(camera);
 }
-internal static unsafe void gmu(global::Editor* a)
+internal static unsafe void Editor_ZoomOut(global::Editor* a)
 {
 float  newRatio;
 global::Camera* camera;
@@ -703,7 +703,7 @@ newRatio = (float)(0.40999999642372131);
 camera->mRatio = (float)(newRatio);
 CameraClamp(camera);
 }
-internal static unsafe void gnf(global::Editor* a, float pX, float pY)
+internal static unsafe void Editor_SelectAt(global::Editor* a, float pX, float pY)
 {
 int  iy;
 int  ix;
@@ -741,10 +741,10 @@ iy = -20;
 } else if (iy>20)
 {
 iy = 20;
-}a->mMinBrickInfo = gmy(a,ix,iy,0);
-a->mMinCharInfo = gnb(a,ix,iy,0);
+}a->mMinBrickInfo = Editor_FindBrick(a,ix,iy,0);
+a->mMinCharInfo = Editor_FindCharacter(a,ix,iy,0);
 }
-internal static unsafe bool gni(global::Editor* a, float pX, float pY)
+internal static unsafe bool Editor_RotateBrickAt(global::Editor* a, float pX, float pY)
 {
 bool result;
 global::BrickInfo* brickInfo;
@@ -755,7 +755,7 @@ float  roundX;
 float  scaledX;
 float  scaledY;
 result = true;
-// Same snapping and clamping as gnf: 100/32 scale, rounding half away from zero, columns in [-50,
+// Same snapping and clamping as Editor_SelectAt: 100/32 scale, rounding half away from zero, columns in [-50,
 // 50] and rows in [-20, 20].
 scaledX = (float)((double)pX*100.0*0.03125);
 scaledY = (float)((double)pY*100.0*0.03125);
@@ -785,7 +785,7 @@ iy = -20;
 } else if (iy>20)
 {
 iy = 20;
-}brickInfo = gmy(a,ix,iy,0);
+}brickInfo = Editor_FindBrick(a,ix,iy,0);
 if (brickInfo==null)
 {
 result = false;
@@ -918,7 +918,7 @@ return result;
 }
 return result;
 }
-internal static unsafe bool gnj(global::Editor* a, float pX, float pY)
+internal static unsafe bool Editor_CycleRailIndexAt(global::Editor* a, float pX, float pY)
 {
 global::CharacterInfo* charInfo;
 int ix;
@@ -929,7 +929,7 @@ float  roundX;
 float  scaledY;
 int  railBrickIndex;
 int  nextRailBrickIndex;
-// Same snapping and clamping as gnf. The touched character's rail index then advances by one.
+// Same snapping and clamping as Editor_SelectAt. The touched character's rail index then advances by one.
 scaledX = (float)((double)pX*100.0*0.03125);
 scaledY = (float)((double)pY*100.0*0.03125);
 if (pX>0.0F)
@@ -958,15 +958,15 @@ iy = -20;
 } else if (iy>20)
 {
 iy = 20;
-}charInfo = gnb(a,ix,iy,0);
+}charInfo = Editor_FindCharacter(a,ix,iy,0);
 if (charInfo!=null)
 {
 railBrickIndex = charInfo->mRailBrickIndex;
 nextRailBrickIndex = 1+railBrickIndex;
 charInfo->mRailBrickIndex = (int)(nextRailBrickIndex);
-// The index may equal gns(a) and only wraps to 0 once it goes past it, so the cycle covers
-// 0..gns(a) inclusive.
-if ((int)nextRailBrickIndex>gns(a))
+// The index may equal Editor_CountRailBricks(a) and only wraps to 0 once it goes past it, so the cycle covers
+// 0..Editor_CountRailBricks(a) inclusive.
+if ((int)nextRailBrickIndex>Editor_CountRailBricks(a))
 {
 charInfo->mRailBrickIndex = (int)(0);
 }return true;
@@ -980,7 +980,7 @@ return false;
 /// at the grid edge (±20). If the start row itself holds a type-3 brick, minRow and maxRow are left
 /// as the caller passed them.
 /// </summary>
-internal static unsafe void gnw(global::Editor* a, global::BrickInfo* checkPointBrickInfo, int* minRow, int* maxRow)
+internal static unsafe void Editor_GetCheckPointRowRange(global::Editor* a, global::BrickInfo* checkPointBrickInfo, int* minRow, int* maxRow)
 {
 global::BrickInfo* brickInfo;
 int col;
@@ -993,7 +993,7 @@ if (startRow>=-20)
 {
 do
 {
-brickInfo = gmy(a,col,row,0);
+brickInfo = Editor_FindBrick(a,col,row,0);
 if (brickInfo!=null && (int)(brickInfo->mBrickType)==3)
 {
 break;
@@ -1007,7 +1007,7 @@ if (startRow<=20)
 {
 do
 {
-brickInfo = gmy(a,col,row,0);
+brickInfo = Editor_FindBrick(a,col,row,0);
 if (brickInfo!=null && (int)(brickInfo->mBrickType)==3)
 {
 break;
@@ -1017,7 +1017,7 @@ row = row+1;
 } while (row<=20);
 }
 }
-internal static unsafe bool goj(std.kd* a, std.kd* _Right)
+internal static unsafe bool KdIteratorsDiffer(std.kd* a, std.kd* _Right)
 {
 uint  container;
  int  hasContainer;
@@ -1031,19 +1031,19 @@ hasContainer = 1;
 _invalid_parameter_noinfo();
 }return a->_Myptr != _Right->_Myptr;
 }
-internal static unsafe void goo(std.km* a)
+internal static unsafe void BaseButtonPointerVector_FreeProxy(std.km* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe void gop(std.ko* a)
+internal static unsafe void RefCountedHandleVector_FreeProxy(std.ko* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe void goq(std.ks* a)
+internal static unsafe void BrickInfoPointerVector_FreeProxy(std.ks* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe global::BaseButton** got(std.kg* a, global::BaseButton** _Ptr, uint _Count, global::BaseButton** _Val)
+internal static unsafe global::BaseButton** BaseButtonPointerVector_Fill(std.kg* a, global::BaseButton** _Ptr, uint _Count, global::BaseButton** _Val)
 {
 global::BaseButton** _Result;
 uint _Oldcount=_Count;
@@ -1058,11 +1058,11 @@ _Result = (global::BaseButton**)((int)_Result+4);
 } while (0U<_Oldcount);
 }return (global::BaseButton**)((int)((uint)(_Count*4))+(int)_Ptr);
 }
-internal static unsafe void gov(std.ki* a, global::RefCountedHandle* _First, global::RefCountedHandle* _Last)
+internal static unsafe void RefCountedHandleVector_Destroy(std.ki* a, global::RefCountedHandle* _First, global::RefCountedHandle* _Last)
 {
-gqc(_First,_Last,(std.kn*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
+DestroyRefCountedHandleRange(_First,_Last,(std.kn*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
 }
-internal static unsafe void gow(std.ki* a)
+internal static unsafe void RefCountedHandleVector_Tidy(std.ki* a)
 {
 uint _Last;
 uint _Ptr;
@@ -1072,13 +1072,13 @@ _Ptr = a->_Myfirst;
 if(0U!=_Ptr)
 {
 _Last = a->_Mylast;
-gqc((global::RefCountedHandle*)_Ptr,(global::RefCountedHandle*)_Last,(std.kn*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
+DestroyRefCountedHandleRange((global::RefCountedHandle*)_Ptr,(global::RefCountedHandle*)_Last,(std.kn*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
 delete((void*)a->_Myfirst);
 }a->_Myfirst = 0U;
 a->_Mylast = 0U;
 a->_Myend = 0U;
 }
-internal static unsafe global::BrickInfo** gpa(std.kf* a, global::BrickInfo** _Ptr, uint _Count, global::BrickInfo** _Val)
+internal static unsafe global::BrickInfo** BrickInfoPointerVector_Fill(std.kf* a, global::BrickInfo** _Ptr, uint _Count, global::BrickInfo** _Val)
 {
 global::BrickInfo** _Result;
 uint _Oldcount=_Count;
@@ -1093,19 +1093,19 @@ _Result = (global::BrickInfo**)((int)_Result+4);
 } while (0U<_Oldcount);
 }return (global::BrickInfo**)((int)((uint)(_Count*4))+(int)_Ptr);
 }
-internal static unsafe void gpd(std.kl* a, global::BaseButton** _Ptr, uint __unnamed001)
+internal static unsafe void BaseButtonPointerVector_Deallocate(std.kl* a, global::BaseButton** _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe void gph(std.kn* a, global::RefCountedHandle* _Ptr, uint __unnamed001)
+internal static unsafe void RefCountedHandleVector_Deallocate(std.kn* a, global::RefCountedHandle* _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe void gpl(std.kr* a, global::BrickInfo** _Ptr, uint __unnamed001)
+internal static unsafe void BrickInfoPointerVector_Deallocate(std.kr* a, global::BrickInfo** _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe global::BaseButton** gps(std.kg* a, global::BaseButton** _First, global::BaseButton** _Last, global::BaseButton** _Ptr)
+internal static unsafe global::BaseButton** BaseButtonPointerVector_CopyUninitialized(std.kg* a, global::BaseButton** _First, global::BaseButton** _Last, global::BaseButton** _Ptr)
 {
 int _Count_bytes;
 uint _Count;
@@ -1117,7 +1117,7 @@ if(0U<_Count)
 memmove_s((void*)_Ptr,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
 }return (global::BaseButton**)(_Ptr2);
 }
-internal static unsafe global::BaseButton** gpt(global::BaseButton** _First, global::BaseButton** _Last, global::BaseButton** _Dest)
+internal static unsafe global::BaseButton** CopyBaseButtonPointersBackward(global::BaseButton** _First, global::BaseButton** _Last, global::BaseButton** _Dest)
 {
 int _Count_bytes;
 global::BaseButton** _Result;
@@ -1130,7 +1130,7 @@ if(0<_Count)
 memmove_s((void*)_Result,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
 }return _Result;
 }
-internal static unsafe global::BrickInfo** gpw(std.kf* a, global::BrickInfo** _First, global::BrickInfo** _Last, global::BrickInfo** _Ptr)
+internal static unsafe global::BrickInfo** BrickInfoPointerVector_CopyUninitialized(std.kf* a, global::BrickInfo** _First, global::BrickInfo** _Last, global::BrickInfo** _Ptr)
 {
 int _Count_bytes;
 uint _Count;
@@ -1142,7 +1142,7 @@ if(0U<_Count)
 memmove_s((void*)_Ptr,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
 }return (global::BrickInfo**)(_Ptr2);
 }
-internal static unsafe global::BrickInfo** gpx(global::BrickInfo** _First, global::BrickInfo** _Last, global::BrickInfo** _Dest)
+internal static unsafe global::BrickInfo** CopyBrickInfoPointersBackward(global::BrickInfo** _First, global::BrickInfo** _Last, global::BrickInfo** _Dest)
 {
 int _Count_bytes;
 global::BrickInfo** _Result;
@@ -1155,7 +1155,7 @@ if(0<_Count)
 memmove_s((void*)_Result,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
 }return _Result;
 }
-internal static unsafe global::BrickInfo* gpz(global::BrickInfo* _First, global::BrickInfo* _Last, global::BrickInfo* _Val)
+internal static unsafe global::BrickInfo* FindBrickInfo(global::BrickInfo* _First, global::BrickInfo* _Last, global::BrickInfo* _Val)
 {
 // Linear search over 24-byte BrickInfo records for a match on column, row and type. Returns _Last
 // when none matches.

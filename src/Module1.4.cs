@@ -6,7 +6,7 @@ internal unsafe partial class Module1
     /// This is a linear search over 40-byte records for the first one whose three key words match
     /// _Val. It returns _Last when nothing matches.
     /// </summary>
-    internal static unsafe CharacterInfo* gqa(CharacterInfo* _First, CharacterInfo* _Last, CharacterInfo* _Val) {
+    internal static unsafe CharacterInfo* FindCharacterInfo(CharacterInfo* _First, CharacterInfo* _Last, CharacterInfo* _Val) {
         if (_First != _Last) {
             uint valKey = *(uint*)((int)_Val + 4);
             do {
@@ -31,7 +31,7 @@ internal unsafe partial class Module1
     /// This copy-constructs a reference in place and raises the referenced object's count at offset
     /// 4. A null reference is copied without touching any count.
     /// </summary>
-    internal static unsafe void gqf(std.kn* allocator, RefCountedHandle* _Ptr, RefCountedHandle* _Val) {
+    internal static unsafe void ConstructRefCountedHandle(std.kn* allocator, RefCountedHandle* _Ptr, RefCountedHandle* _Val) {
         void* place = (void*)_Ptr;
         RefCountedHandle* target = _Ptr;
         bool constructed = false;
@@ -57,7 +57,7 @@ internal unsafe partial class Module1
     /// This copy-assigns 28-byte strings into a destination and returns the end of that
     /// destination. For example, 84 bytes of source make the result _Dest plus 84.
     /// </summary>
-    internal static unsafe std.BufferHandle* grw(std.BufferHandle* _First, std.BufferHandle* _Last, std.BufferHandle* _Dest) {
+    internal static unsafe std.BufferHandle* CopyStrings(std.BufferHandle* _First, std.BufferHandle* _Last, std.BufferHandle* _Dest) {
         std.BufferHandle* destEnd = (std.BufferHandle*)(((int)_Last - (int)_First) / 28 * 28 + (int)_Dest);
         std.BufferHandle* source = _First;
         if (_First != _Last)
@@ -65,7 +65,7 @@ internal unsafe partial class Module1
             int offset = (int)_Dest - (int)_First;
             do
             {
-                jcv((std.BufferHandle*)(offset + (int)source), source);
+                StringAssign((std.BufferHandle*)(offset + (int)source), source);
                 source = (std.BufferHandle*)((int)source + 28);
             }
             while (source != _Last);
@@ -85,11 +85,11 @@ internal unsafe partial class Module1
         *(sbyte*)((int)menu + 217) = 1;
     }
 
-    internal static unsafe int gsa(GameStateMenuMain* menu) {
+    internal static unsafe int GameStateMenuMain_GetSelectedIndex(GameStateMenuMain* menu) {
         return *(int*)((int)menu + 96);
     }
 
-    internal static unsafe GameType gsb(GameStateMenuMain* menu) {
+    internal static unsafe GameType GameStateMenuMain_GetGameType(GameStateMenuMain* menu) {
         return *(GameType*)((int)menu + 212);
     }
 
@@ -107,11 +107,11 @@ internal unsafe partial class Module1
     /// <summary>
     /// The prototype hook runs only when the current view is of type 14.
     /// </summary>
-    internal static unsafe void gsk(GameStateMenuMain* menu) {
-        ViewBase* view = gst(menu);
+    internal static unsafe void GameStateMenuMain_OnIdle(GameStateMenuMain* menu) {
+        ViewBase* view = GameStateMenuMain_GetCurrentView(menu);
         if (view != null && *(int*)((int)view + 4) == 14)
         {
-            ibp((GameStatePrototype*)view);
+            GameStatePrototype_OnMenuFrame((GameStatePrototype*)view);
         }
     }
 
@@ -119,25 +119,25 @@ internal unsafe partial class Module1
     /// A pending music request is cleared to -1 before it is played, so each request plays only
     /// once.
     /// </summary>
-    internal static unsafe void gsl(GameStateMenuMain* menu) {
-        SoundManager* sm = ghs();
+    internal static unsafe void GameStateMenuMain_PlayPendingMusic(GameStateMenuMain* menu) {
+        SoundManager* sm = GetSoundManager();
         int pendingMusic = *(int*)((int)sm + 4);
         if (pendingMusic != -1)
         {
             MusicType musicType = (MusicType)pendingMusic;
             *(int*)((int)sm + 4) = -1;
-            ghw(sm, musicType, *(sbyte*)((int)sm + 10) != 0);
+            SoundManager_PlayMusic(sm, musicType, *(sbyte*)((int)sm + 10) != 0);
         }
     }
 
-    internal static unsafe void gtb(GameStateMenuMain* menu, GameType gameType) {
+    internal static unsafe void GameStateMenuMain_SetGameType(GameStateMenuMain* menu, GameType gameType) {
         *(GameType*)((int)menu + 212) = gameType;
     }
 
     /// <summary>
     /// A stored value of -1 means no port was configured, and the shared default 1234 is returned.
     /// </summary>
-    internal static unsafe int gtd(GameStateMenuMain* menu) {
+    internal static unsafe int GameStateMenuMain_GetServerPort(GameStateMenuMain* menu) {
         int port;
         if ((port = *(int*)((int)menu + 80)) == -1)
         {
@@ -150,7 +150,7 @@ internal unsafe partial class Module1
     /// When no port is configured, the default is 1234 for the server side and 1235 for the client
     /// side.
     /// </summary>
-    internal static unsafe int gte(GameStateMenuMain* menu, [MarshalAs(UnmanagedType.U1)] bool bForClient) {
+    internal static unsafe int GameStateMenuMain_GetClientPort(GameStateMenuMain* menu, [MarshalAs(UnmanagedType.U1)] bool bForClient) {
         int port;
         if ((port = *(int*)((int)menu + 84)) == -1)
         {
@@ -160,7 +160,7 @@ internal unsafe partial class Module1
         return port;
     }
 
-    internal static unsafe int gtg(GameStateMenuMain* menu) {
+    internal static unsafe int GameStateMenuMain_GetPlaygroundCount(GameStateMenuMain* menu) {
         return (*(int*)((int)menu + 100 + 16) - *(int*)((int)menu + 100 + 12)) / 28;
     }
 
@@ -170,8 +170,8 @@ internal unsafe partial class Module1
     /// highlightItemIndex gets the position within the page of the name equal to the selected name,
     /// or -1 if none matches or the page is empty.
     /// </summary>
-    internal static unsafe void gth(GameStateMenuMain* menu, std.jt* playgroundList, int* highlightItemIndex) {
-        grv(playgroundList);
+    internal static unsafe void GameStateMenuMain_GetVisiblePlaygrounds(GameStateMenuMain* menu, std.jt* playgroundList, int* highlightItemIndex) {
+        StringVector_Clear(playgroundList);
         int firstIndex = *(int*)((int)menu + 88);
         int endIndex = firstIndex + 4;
         int itemLimit = *(int*)((int)menu + 92) + 1;
@@ -197,11 +197,11 @@ internal unsafe partial class Module1
                 _invalid_parameter_noinfo();
             }
             std.BufferHandle* name = (std.BufferHandle*)(*(int*)((int)names + 12) + offset);
-            if (jdd(name, selectedName))
+            if (StringEquals(name, selectedName))
             {
                 *highlightItemIndex = itemIndex;
             }
-            gld(playgroundList, name);
+            StringVector_PushBack(playgroundList, name);
             index++;
             offset += 28;
             itemIndex++;
@@ -209,9 +209,9 @@ internal unsafe partial class Module1
         while (index < endIndex);
     }
 
-    internal static unsafe void gti(GameStateMenuMain* menu) {
+    internal static unsafe void GameStateMenuMain_RebuildPlaygroundList(GameStateMenuMain* menu) {
         int playgroundMask = 0;
-        bool bForClient = gve(menu);
+        bool bForClient = GameStateMenuMain_IsClient(menu);
         // The playground mask is picked from the level field at offset 220. For levels 1 to 6, the
         // host (bForClient false) also gets bit 512 on top of the level's own bit. For example,
         // level 1 gives 8 for a client and 520 (8 | 512) for a host. An unlisted level keeps mask
@@ -295,7 +295,7 @@ internal unsafe partial class Module1
             }
         }
         std.jt* playgrounds = (std.jt*)((int)menu + 100);
-        gqt(playgrounds, playgroundMask);
+        FillPlaygroundNames(playgrounds, playgroundMask);
         int* lastIndex = (int*)((int)menu + 92);
         *lastIndex = (*(int*)((int)playgrounds + 16) - *(int*)((int)playgrounds + 12)) / 28 - 1;
         int level = *(int*)((int)menu + 220);
@@ -304,7 +304,7 @@ internal unsafe partial class Module1
         bool isNumberedLevel = level >= 1 && level <= 6;
         if (isNumberedLevel && bForClient)
         {
-            gut(menu, lastIndex);
+            GameStateMenuMain_ClampToOpenedIndex(menu, lastIndex);
         }
         if (*(int*)((int)menu + 96) < 0)
         {
@@ -317,7 +317,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void gtj(GameStateMenuMain* menu) {
+    internal static unsafe void GameStateMenuMain_ClampSelection(GameStateMenuMain* menu) {
         if (*(int*)((int)menu + 96) < 0)
         {
             *(int*)((int)menu + 96) = 0;
@@ -333,7 +333,7 @@ internal unsafe partial class Module1
     /// The on-screen slot is capped at 3 to match the four-item page. A slot that maps outside
     /// 0..maximum index clears the selection to -1 and leaves the stored name unchanged.
     /// </summary>
-    internal static unsafe void gtk(GameStateMenuMain* menu, int index) {
+    internal static unsafe void GameStateMenuMain_SelectPlayground(GameStateMenuMain* menu, int index) {
         if (index >= 4)
         {
             index = 3;
@@ -346,7 +346,7 @@ internal unsafe partial class Module1
             {
                 _invalid_parameter_noinfo();
             }
-            jcv((std.BufferHandle*)((int)menu + 124), (std.BufferHandle*)(selected * 28 + *(int*)((int)menu + 100 + 12)));
+            StringAssign((std.BufferHandle*)((int)menu + 124), (std.BufferHandle*)(selected * 28 + *(int*)((int)menu + 100 + 12)));
         }
         else
         {
@@ -354,22 +354,22 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void gtk(GameStateMenuMain* menu, int index, std.BufferHandle* playgroundName) {
+    internal static unsafe void GameStateMenuMain_SelectPlayground(GameStateMenuMain* menu, int index, std.BufferHandle* playgroundName) {
         *(int*)((int)menu + 96) = index;
-        jcv((std.BufferHandle*)((int)menu + 124), playgroundName);
+        StringAssign((std.BufferHandle*)((int)menu + 124), playgroundName);
     }
 
-    internal static unsafe void gtn(GameStateMenuMain* menu, std.BufferHandle* playgroundFileName) {
-        jcv(playgroundFileName, (std.BufferHandle*)((int)menu + 124));
+    internal static unsafe void GameStateMenuMain_GetPlaygroundFileName(GameStateMenuMain* menu, std.BufferHandle* playgroundFileName) {
+        StringAssign(playgroundFileName, (std.BufferHandle*)((int)menu + 124));
     }
 
-    internal static unsafe void gto(GameStateMenuMain* menu, sbyte* str) {
+    internal static unsafe void GameStateMenuMain_AppendPlaygroundName(GameStateMenuMain* menu, sbyte* str) {
         std.BufferHandle* ptr = (std.BufferHandle*)((int)menu + 124);
         // Input is appended only while the playground name is shorter than 20 characters, so the
         // stored name never grows past 20 plus the length of the last append.
-        if (jcx(ptr) < 20U)
+        if (StringLength(ptr) < 20U)
         {
-            jcw(ptr, str);
+            StringAppend(ptr, str);
         }
     }
 
@@ -378,24 +378,24 @@ internal unsafe partial class Module1
         return *(byte*)((int)menu + 180) != 0;
     }
 
-    internal static unsafe void gtv(GameStateMenuMain* menu, std.BufferHandle* roomName) {
-        jcv(roomName, (std.BufferHandle*)((int)menu + 152));
+    internal static unsafe void GameStateMenuMain_GetRoomName(GameStateMenuMain* menu, std.BufferHandle* roomName) {
+        StringAssign(roomName, (std.BufferHandle*)((int)menu + 152));
     }
 
-    internal static unsafe void gtw(GameStateMenuMain* menu, sbyte* str) {
+    internal static unsafe void GameStateMenuMain_AppendRoomName(GameStateMenuMain* menu, sbyte* str) {
         std.BufferHandle* ptr = (std.BufferHandle*)((int)menu + 152);
-        // The room name takes appends only below 30 characters. gty accepts a room name of 1 to 30
+        // The room name takes appends only below 30 characters. GameStateMenuMain_IsRoomNameValid accepts a room name of 1 to 30
         // characters, so an empty name is rejected.
-        if (jcx(ptr) < 30U)
+        if (StringLength(ptr) < 30U)
         {
-            jcw(ptr, str);
+            StringAppend(ptr, str);
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gty(GameStateMenuMain* menu) {
+    internal static unsafe bool GameStateMenuMain_IsRoomNameValid(GameStateMenuMain* menu) {
         std.BufferHandle* obj = (std.BufferHandle*)((int)menu + 152);
-        return jcx(obj) > 0U && jcx(obj) <= 30U;
+        return StringLength(obj) > 0U && StringLength(obj) <= 30U;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -403,41 +403,41 @@ internal unsafe partial class Module1
         return *(byte*)((int)menu + 228) != 0;
     }
 
-    internal static unsafe void gua(GameStateMenuMain* menu, sbyte* remoteUserName, sbyte* remoteCountryCode) {
-        jcv((std.BufferHandle*)((int)menu + 232), remoteUserName);
-        jcv((std.BufferHandle*)((int)menu + 260), remoteCountryCode);
+    internal static unsafe void GameStateMenuMain_SetRemoteUserInfo(GameStateMenuMain* menu, sbyte* remoteUserName, sbyte* remoteCountryCode) {
+        StringAssign((std.BufferHandle*)((int)menu + 232), remoteUserName);
+        StringAssign((std.BufferHandle*)((int)menu + 260), remoteCountryCode);
     }
 
-    internal static unsafe void gub(GameStateMenuMain* menu, std.BufferHandle* remoteUserName, std.BufferHandle* countryCode) {
-        jcv(remoteUserName, (std.BufferHandle*)((int)menu + 232));
-        jcv(countryCode, (std.BufferHandle*)((int)menu + 260));
+    internal static unsafe void GameStateMenuMain_GetRemoteUserInfo(GameStateMenuMain* menu, std.BufferHandle* remoteUserName, std.BufferHandle* countryCode) {
+        StringAssign(remoteUserName, (std.BufferHandle*)((int)menu + 232));
+        StringAssign(countryCode, (std.BufferHandle*)((int)menu + 260));
     }
 
-    internal static unsafe void gue(GameStateMenuMain* menu, std.BufferHandle* roomPassword) {
-        jcv(roomPassword, (std.BufferHandle*)((int)menu + 184));
+    internal static unsafe void GameStateMenuMain_GetRoomPassword(GameStateMenuMain* menu, std.BufferHandle* roomPassword) {
+        StringAssign(roomPassword, (std.BufferHandle*)((int)menu + 184));
     }
 
-    internal static unsafe void guf(GameStateMenuMain* menu, sbyte* str) {
+    internal static unsafe void GameStateMenuMain_AppendRoomPassword(GameStateMenuMain* menu, sbyte* str) {
         std.BufferHandle* ptr = (std.BufferHandle*)((int)menu + 184);
-        // The password takes appends only below 3 characters. guh accepts either no password or
+        // The password takes appends only below 3 characters. GameStateMenuMain_IsRoomPasswordValid accepts either no password or
         // exactly 3 characters, so a partial password of 1 or 2 characters is invalid.
-        if (jcx(ptr) < 3U)
+        if (StringLength(ptr) < 3U)
         {
-            jcw(ptr, str);
+            StringAppend(ptr, str);
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool guh(GameStateMenuMain* menu) {
+    internal static unsafe bool GameStateMenuMain_IsRoomPasswordValid(GameStateMenuMain* menu) {
         std.BufferHandle* obj = (std.BufferHandle*)((int)menu + 184);
-        return jcx(obj) == 0U || jcx(obj) == 3U;
+        return StringLength(obj) == 0U || StringLength(obj) == 3U;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gum(GameStateMenuMain* menu) {
+    internal static unsafe bool GameStateMenuMain_IsCurrentViewType13(GameStateMenuMain* menu) {
         // This method receives a pointer 8 bytes into the menu, so it steps back by 8 to reach the
         // menu object itself. View type 13 is the one checked for.
-        ViewBase* obj = gst((GameStateMenuMain*)((int)menu + -8));
+        ViewBase* obj = GameStateMenuMain_GetCurrentView((GameStateMenuMain*)((int)menu + -8));
         return obj != null && *(int*)((int)obj + 4) == 13;
     }
 
@@ -445,7 +445,7 @@ internal unsafe partial class Module1
     /// The pointer points 8 bytes into the menu. The first index is written at the given pointer's
     /// offset 88, but the selection clamp uses the menu's own offsets 96 and 100.
     /// </summary>
-    internal static unsafe void guo(GameStateMenuMain* menu, int index) {
+    internal static unsafe void GameStateMenuMain_SetFirstVisibleIndex(GameStateMenuMain* menu, int index) {
         *(int*)((int)menu + 88) = index;
         if (*(int*)((int)menu + -8 + 96) < 0)
         {
@@ -458,16 +458,16 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void gup(GameStateMenuMain* menu, int* minVal, int* maxVal) {
+    internal static unsafe void GameStateMenuMain_GetIndexRange(GameStateMenuMain* menu, int* minVal, int* maxVal) {
         *minVal = 0;
         *maxVal = *(int*)((int)menu + 92);
     }
 
-    internal static unsafe int guq(GameStateMenuMain* menu) {
+    internal static unsafe int GameStateMenuMain_GetFirstVisibleIndex(GameStateMenuMain* menu) {
         return *(int*)((int)menu + 88);
     }
 
-    internal static unsafe int gus(GameStateMenuMain* menu) {
+    internal static unsafe int GameStateMenuMain_GetLastOpenedIndex(GameStateMenuMain* menu) {
         return *(int*)((int)menu + 224);
     }
 
@@ -475,7 +475,7 @@ internal unsafe partial class Module1
     /// A level index of -1 means the current level stored at offset 220 is used. Any other value is
     /// resolved through the menu base, again at an 8-byte adjustment.
     /// </summary>
-    internal static unsafe int guv(GameStateMenuMain* menu, int levelIndex) {
+    internal static unsafe int GameStateMenuMain_GetLevel(GameStateMenuMain* menu, int levelIndex) {
         int result;
         if (levelIndex == -1)
         {
@@ -483,30 +483,30 @@ internal unsafe partial class Module1
         }
         else
         {
-            result = guw((GameStateMenuMain*)((int)menu + -8), levelIndex);
+            result = GameStateMenuMain_ResolveLevelIndex((GameStateMenuMain*)((int)menu + -8), levelIndex);
         }
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gux(GameStateMenuMain* menu) {
+    internal static unsafe bool GameStateMenuMain_IsSelectionBeforeLast(GameStateMenuMain* menu) {
         return *(int*)((int)menu + 96) < *(int*)((int)menu + 92);
     }
 
-    internal static unsafe float gvf(GameStateMenuMain* menu) {
-        return ghz(ghs());
+    internal static unsafe float GameStateMenuMain_GetMusicVolume(GameStateMenuMain* menu) {
+        return SoundManager_GetMusicVolume(GetSoundManager());
     }
 
-    internal static unsafe void gvg(GameStateMenuMain* menu, float volumn) {
-        gia(ghs(), volumn);
+    internal static unsafe void GameStateMenuMain_SetMusicVolume(GameStateMenuMain* menu, float volumn) {
+        SoundManager_SetMusicVolume(GetSoundManager(), volumn);
     }
 
-    internal static unsafe float gvh(GameStateMenuMain* menu) {
-        return gib(ghs());
+    internal static unsafe float GameStateMenuMain_GetSampleVolume(GameStateMenuMain* menu) {
+        return SoundManager_GetSampleVolume(GetSoundManager());
     }
 
-    internal static unsafe void gvi(GameStateMenuMain* menu, float volumn) {
-        gic(ghs(), volumn);
+    internal static unsafe void GameStateMenuMain_SetSampleVolume(GameStateMenuMain* menu, float volumn) {
+        SoundManager_SetSampleVolume(GetSoundManager(), volumn);
     }
 
     internal static unsafe void gvn(GameStateMenuMain* menu, int count) {
@@ -525,7 +525,7 @@ internal unsafe partial class Module1
         return *(int*)((int)menu + 296);
     }
 
-    internal static unsafe std.BufferHandle* gvu(std.jt* list, uint _Pos) {
+    internal static unsafe std.BufferHandle* StringVector_At(std.jt* list, uint _Pos) {
         if (_Pos >= (uint)((*(int*)((int)list + 16) - *(int*)((int)list + 12)) / 28))
         {
             _invalid_parameter_noinfo();
@@ -533,14 +533,14 @@ internal unsafe partial class Module1
         return (std.BufferHandle*)((int)(_Pos * 28) + *(int*)((int)list + 12));
     }
 
-    internal static unsafe void gvw(std.lj* holder) {
+    internal static unsafe void ReleaseViewVectorStorage(std.lj* holder) {
         delete(*(int*)holder);
     }
 
     /// <summary>
     /// This fills _Count pointer slots with _Val and returns _Ptr plus _Count * 4.
     /// </summary>
-    internal static unsafe ViewBase** gvy(std.lf* allocator, ViewBase** _Ptr, uint _Count, ViewBase** _Val)
+    internal static unsafe ViewBase** FillViewPointers(std.lf* allocator, ViewBase** _Ptr, uint _Count, ViewBase** _Val)
     {
         uint remaining = _Count;
         ViewBase** ptr = _Ptr;
@@ -557,11 +557,11 @@ internal unsafe partial class Module1
         return (ViewBase**)((int)(_Count * 4U) + (int)_Ptr);
     }
 
-    internal static unsafe void gwb(std.li* allocator, ViewBase** _Ptr, uint __unnamed001) {
+    internal static unsafe void DeallocateViewPointers(std.li* allocator, ViewBase** _Ptr, uint __unnamed001) {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe ViewBase** gwe(std.lf* allocator, ViewBase** _First, ViewBase** _Last, ViewBase** _Ptr)
+    internal static unsafe ViewBase** CopyViewPointers(std.lf* allocator, ViewBase** _First, ViewBase** _Last, ViewBase** _Ptr)
     {
         uint count = (uint)(((int)_Last - (int)_First) >> 2);
         int byteCount = (int)count * 4;
@@ -577,7 +577,7 @@ internal unsafe partial class Module1
     /// This is a backward copy, so the block ends at _Dest and the start of the block is returned.
     /// It is suited to moving an overlapping range up in memory.
     /// </summary>
-    internal static unsafe ViewBase** gwf(ViewBase** _First, ViewBase** _Last, ViewBase** _Dest)
+    internal static unsafe ViewBase** MoveViewPointersBackward(ViewBase** _First, ViewBase** _Last, ViewBase** _Dest)
     {
         int count = ((int)_Last - (int)_First) >> 2;
         int byteCount = count * 4;
@@ -590,85 +590,85 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gwj(MenuBattleServer* view) {
-        return hgb((ViewBase*)view);
+    internal static unsafe bool MenuBattleServer_Init(MenuBattleServer* view) {
+        return ViewBase_Init((ViewBase*)view);
     }
 
-    internal static unsafe void gwk(MenuBattleServer* view) {
-        hgc((ViewBase*)view);
+    internal static unsafe void MenuBattleServer_Release(MenuBattleServer* view) {
+        ViewBase_Release((ViewBase*)view);
     }
 
-    internal static unsafe void gwl(MenuBattleServer* view, float dt) {
-        hgf((ViewBase*)view, dt);
+    internal static unsafe void MenuBattleServer_Update(MenuBattleServer* view, float dt) {
+        ViewBase_Update((ViewBase*)view, dt);
         uint server;
         if ((server = *(uint*)((int)view + 40)) != 0)
         {
-            hsg(server);
+            BattleServerManager_ReceiveReplies(server);
         }
     }
 
-    internal static unsafe void gxc(MenuBattleServerRoomName* view) {
-        hgc((ViewBase*)view);
+    internal static unsafe void MenuBattleServerRoomName_Release(MenuBattleServerRoomName* view) {
+        ViewBase_Release((ViewBase*)view);
     }
 
-    internal static unsafe void gxd(MenuBattleServerRoomName* view, float dt) {
-        hgf((ViewBase*)view, dt);
+    internal static unsafe void MenuBattleServerRoomName_Update(MenuBattleServerRoomName* view, float dt) {
+        ViewBase_Update((ViewBase*)view, dt);
     }
 
-    internal static unsafe void gxk(MenuBattleServerRoomPassword* view) {
-        hgc((ViewBase*)view);
+    internal static unsafe void MenuBattleServerRoomPassword_Release(MenuBattleServerRoomPassword* view) {
+        ViewBase_Release((ViewBase*)view);
     }
 
-    internal static unsafe void gxl(MenuBattleServerRoomPassword* view, float dt) {
-        hgf((ViewBase*)view, dt);
+    internal static unsafe void MenuBattleServerRoomPassword_Update(MenuBattleServerRoomPassword* view, float dt) {
+        ViewBase_Update((ViewBase*)view, dt);
     }
 
     /// <summary>
     /// The thumbnail is released before the base cleanup, and the field is zeroed so it cannot be
     /// deleted twice.
     /// </summary>
-    internal static unsafe void gye(MenuChoosePlaygroundByThumbnail* view) {
+    internal static unsafe void MenuChoosePlaygroundByThumbnail_Release(MenuChoosePlaygroundByThumbnail* view) {
         uint thumbnail;
         if ((thumbnail = *(uint*)((int)view + 64)) != 0)
         {
             delete(thumbnail);
             *(int*)((int)view + 64) = 0;
         }
-        hgc((ViewBase*)view);
+        ViewBase_Release((ViewBase*)view);
     }
 
-    internal static void gyf() {
-        cfg = (float)(cfc + 62.0);
+    internal static void InitThumbnail0CenterX() {
+        Thumbnail0CenterX = (float)(ThumbnailHalfWidth + 62.0);
     }
 
-    internal static void gyg() {
-        ces = (float)(cew + 114.0);
+    internal static void InitThumbnail0CenterY() {
+        Thumbnail0CenterY = (float)(ThumbnailHalfHeight + 114.0);
     }
 
-    internal static void gyh() {
-        cfi = cfc + 190f;
+    internal static void InitThumbnail1CenterX() {
+        Thumbnail1CenterX = ThumbnailHalfWidth + 190f;
     }
 
-    internal static void gyi() {
-        cey = ces;
+    internal static void InitThumbnail1CenterY() {
+        Thumbnail1CenterY = Thumbnail0CenterY;
     }
 
-    internal static void gyj() {
-        ceu = cfc + 317f;
+    internal static void InitThumbnail2CenterX() {
+        Thumbnail2CenterX = ThumbnailHalfWidth + 317f;
     }
 
-    internal static void gyk() {
-        cfd = ces;
+    internal static void InitThumbnail2CenterY() {
+        Thumbnail2CenterY = Thumbnail0CenterY;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gyo(MenuChoosePlaygroundByThumbnail* view, float x, float y, float thumbnailCenterX, float thumbnailCenterY) {
+    internal static unsafe bool MenuChoosePlaygroundByThumbnail_IsPointInThumbnail(MenuChoosePlaygroundByThumbnail* view, float x, float y, float thumbnailCenterX, float thumbnailCenterY) {
         // The hit test is strict on every edge: a point exactly on a thumbnail's border counts as
-        // outside. cfc and cew act as half-extents around the thumbnail's centre.
-        return x > (double)thumbnailCenterX - (double)cfc && x < (double)cfc + (double)thumbnailCenterX && y > (double)thumbnailCenterY - (double)cew && y < (double)cew + (double)thumbnailCenterY;
+        // outside. ThumbnailHalfWidth and ThumbnailHalfHeight act as half-extents around the thumbnail's centre.
+        return x > (double)thumbnailCenterX - (double)ThumbnailHalfWidth && x < (double)ThumbnailHalfWidth + (double)thumbnailCenterX && y > (double)thumbnailCenterY - (double)ThumbnailHalfHeight && y < (double)ThumbnailHalfHeight + (double)thumbnailCenterY;
     }
 
-    internal static unsafe void gyp(MenuChoosePlaygroundByThumbnail* view, float x, float y) {
+    internal static unsafe void MenuChoosePlaygroundByThumbnail_OnTouchEnded(MenuChoosePlaygroundByThumbnail* view, float x, float y) {
     }
 
     /// <summary>
@@ -676,16 +676,16 @@ internal unsafe partial class Module1
     /// page number is below the total count, so with 6 per page and 13 items, pages 0 to 2 exist.
     /// OK reports -1 (bitwise not of 0) only when a thumbnail is selected, and 0 otherwise.
     /// </summary>
-    internal static unsafe HandleResultType gyr(MenuChoosePlaygroundByThumbnail* view, ButtonCommand command) {
+    internal static unsafe HandleResultType MenuChoosePlaygroundByThumbnail_HandleCommand(MenuChoosePlaygroundByThumbnail* view, ButtonCommand command) {
         if (command == ButtonCommand.ButtonCommand_MenuLeft)
         {
             int page = *(int*)((int)view + 112);
             if (page > 0)
             {
                 *(int*)((int)view + 112) = page - 1;
-                gyy(view);
+                MenuChoosePlaygroundByThumbnail_UpdatePageCount(view);
             }
-            gyw(view, false);
+            MenuChoosePlaygroundByThumbnail_ResetSelection(view, false);
             return HandleResultType.Handled;
         }
         if (command == ButtonCommand.ButtonCommand_MenuRight)
@@ -694,9 +694,9 @@ internal unsafe partial class Module1
             if (*(int*)((int)view + 108) * nextPage < *(int*)((int)view + 100))
             {
                 *(int*)((int)view + 112) = nextPage;
-                gyy(view);
+                MenuChoosePlaygroundByThumbnail_UpdatePageCount(view);
             }
-            gyw(view, false);
+            MenuChoosePlaygroundByThumbnail_ResetSelection(view, false);
             return HandleResultType.Handled;
         }
         if (command == ButtonCommand.ButtonCommand_MenuOK)
@@ -715,7 +715,7 @@ internal unsafe partial class Module1
     /// The thumbnail mask follows the same mapping as the menu's, but with no host bit 512 added
     /// for levels 1 to 6, and it also maps type 12 to 516.
     /// </summary>
-    internal static unsafe void gyt(MenuChoosePlaygroundByThumbnail* view, GameType gameType) {
+    internal static unsafe void MenuChoosePlaygroundByThumbnail_LoadPlaygrounds(MenuChoosePlaygroundByThumbnail* view, GameType gameType) {
         int playgroundMask = 0;
         switch ((int)gameType)
         {
@@ -776,10 +776,10 @@ internal unsafe partial class Module1
                 break;
             }
         }
-        gqt((std.jt*)((int)view + 76), playgroundMask);
+        FillPlaygroundNames((std.jt*)((int)view + 76), playgroundMask);
     }
 
-    internal static unsafe void gzg(MenuClient* view, float x, float y) {
+    internal static unsafe void MenuClient_OnTouchEnded(MenuClient* view, float x, float y) {
         *(int*)((int)view + 20) = 0;
         if (*(sbyte*)((int)view + 36) != 0)
         {
@@ -789,72 +789,72 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe int gzk(MenuCreditView* view) {
+    internal static unsafe int MenuCreditView_GetLineCount(MenuCreditView* view) {
         return 39;
     }
 
-    internal static unsafe int gzl(MenuCreditView* view) {
+    internal static unsafe int MenuCreditView_GetLineHeight(MenuCreditView* view) {
         return 28;
     }
 
-    internal static unsafe float gzm(MenuCreditView* view) {
+    internal static unsafe float MenuCreditView_GetTextX(MenuCreditView* view) {
         return 240f;
     }
 
-    internal static unsafe float gzn(MenuCreditView* view) {
+    internal static unsafe float MenuCreditView_GetEndOffset(MenuCreditView* view) {
         return -830f;
     }
 
-    internal static unsafe void gzq(MenuCreditView* view) {
-        hgc((ViewBase*)view);
+    internal static unsafe void MenuCreditView_Release(MenuCreditView* view) {
+        ViewBase_Release((ViewBase*)view);
     }
 
-    internal static unsafe void gzr(MenuCreditView* view, JRenderer* renderer) {
+    internal static unsafe void MenuCreditView_RenderExtra(MenuCreditView* view, JRenderer* renderer) {
     }
 
-    internal static unsafe void gzs(MenuCreditView* view, float dt) {
-        *(float*)((int)view + 40) = gzl(view);
-        *(float*)((int)view + 44) = gzn(view);
-        hcs((MenuScrollView*)view, dt);
+    internal static unsafe void MenuCreditView_Update(MenuCreditView* view, float dt) {
+        *(float*)((int)view + 40) = MenuCreditView_GetLineHeight(view);
+        *(float*)((int)view + 44) = MenuCreditView_GetEndOffset(view);
+        MenuScrollView_Update((MenuScrollView*)view, dt);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gzw(MenuFileName* view) {
-        hgb((ViewBase*)view);
+    internal static unsafe bool MenuFileName_Init(MenuFileName* view) {
+        ViewBase_Init((ViewBase*)view);
         return true;
     }
 
-    internal static unsafe void gzx(MenuFileName* view) {
-        hgc((ViewBase*)view);
+    internal static unsafe void MenuFileName_Release(MenuFileName* view) {
+        ViewBase_Release((ViewBase*)view);
     }
 
-    internal static unsafe void gzy(MenuFileName* view, float dt) {
-        hgf((ViewBase*)view, dt);
+    internal static unsafe void MenuFileName_Update(MenuFileName* view, float dt) {
+        ViewBase_Update((ViewBase*)view, dt);
     }
 
-    internal static unsafe void haf(MenuHelpView* view) {
-        hgc((ViewBase*)view);
+    internal static unsafe void MenuHelpView_Release(MenuHelpView* view) {
+        ViewBase_Release((ViewBase*)view);
     }
 
-    internal static unsafe void hag(MenuHelpView* view, float dt) {
-        hgf((ViewBase*)view, dt);
+    internal static unsafe void MenuHelpView_Update(MenuHelpView* view, float dt) {
+        ViewBase_Update((ViewBase*)view, dt);
     }
 
-    internal static unsafe void hal(MenuHelpView* view, float x, float y) {
+    internal static unsafe void MenuHelpView_OnTouchEnded(MenuHelpView* view, float x, float y) {
     }
 
     /// <summary>
     /// Help pages run from 0 to 17. The page only changes within that range, and the page is
     /// redrawn only after it actually changes.
     /// </summary>
-    internal static unsafe HandleResultType ham(MenuHelpView* view, ButtonCommand command) {
+    internal static unsafe HandleResultType MenuHelpView_HandleCommand(MenuHelpView* view, ButtonCommand command) {
         if (command == ButtonCommand.ButtonCommand_MenuLeft)
         {
             int page = *(int*)((int)view + 36);
             if (page > 0)
             {
                 *(int*)((int)view + 36) = page - 1;
-                hah(view);
+                MenuHelpView_UpdatePageQuad(view);
             }
             return HandleResultType.Handled;
         }
@@ -864,7 +864,7 @@ internal unsafe partial class Module1
             if (page < 17)
             {
                 *(int*)((int)view + 36) = page + 1;
-                hah(view);
+                MenuHelpView_UpdatePageQuad(view);
             }
             return HandleResultType.Handled;
         }
@@ -875,7 +875,7 @@ internal unsafe partial class Module1
     /// The renderer's state byte at offset 4 is forced to 0 before drawing and back to 1 at the
     /// end. The -1 reset at offset 0 goes with each switch of that state.
     /// </summary>
-    internal static unsafe void hbc(MenuMoreGames* view) {
+    internal static unsafe void MenuMoreGames_Render(MenuMoreGames* view) {
         JRenderer* jrendererInstance = GetRenderer();
         if (*(sbyte*)((int)jrendererInstance + 4) != 0)
         {
@@ -890,7 +890,7 @@ internal unsafe partial class Module1
                 *(int*)jrendererInstance2 = -1;
                 *(sbyte*)((int)jrendererInstance2 + 4) = 0;
             }
-            iki(jrendererInstance2, *(int*)((int)view + 40), 0.0f, 0.0f, 0f, 1f, 1f);
+            JRenderer_RenderQuad(jrendererInstance2, *(int*)((int)view + 40), 0.0f, 0.0f, 0f, 1f, 1f);
             if (*(sbyte*)((int)jrendererInstance2 + 4) != 1)
             {
                 *(int*)jrendererInstance2 = -1;
@@ -901,16 +901,16 @@ internal unsafe partial class Module1
         // with an image centred over it (offset by 13 and 18). Otherwise the normal view is drawn.
         if (*(int*)((int)view + 48) > 0)
         {
-            ikg(jrendererInstance);
+            JRenderer_Flush(jrendererInstance);
             glColor4f(7f / 255f, 22f / 255f, 37f / 255f, 190f / 255f);
-            ika(jrendererInstance, 0, 0, (int)dtv, (int)dud);
-            ikg(jrendererInstance);
+            JRenderer_FillRect(jrendererInstance, 0, 0, (int)ScreenWidth, (int)ScreenHeight);
+            JRenderer_Flush(jrendererInstance);
             glColor4f(1f, 1f, 1f, 1f);
-            iki(jrendererInstance, *(int*)((int)view + 44), (float)(dtv * 0.5 - 13.0), (float)(dud * 0.5 - 18.0), 0f, 1f, 1f);
+            JRenderer_RenderQuad(jrendererInstance, *(int*)((int)view + 44), (float)(ScreenWidth * 0.5 - 13.0), (float)(ScreenHeight * 0.5 - 18.0), 0f, 1f, 1f);
         }
         else
         {
-            hgg((ViewBase*)view);
+            ViewBase_Render((ViewBase*)view);
         }
         if (*(sbyte*)((int)jrendererInstance + 4) != 1)
         {
@@ -919,14 +919,14 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void hbf(MenuMoreGames* view, float x, float y) {
+    internal static unsafe void MenuMoreGames_OnTouchEnded(MenuMoreGames* view, float x, float y) {
     }
 
     /// <summary>
     /// The "More" buttons record which game is chosen (0 or 1) and set the countdown to 2. The "Get
     /// Now" buttons use that choice to pick the game to open.
     /// </summary>
-    internal static unsafe HandleResultType hbg(MenuMoreGames* view, ButtonCommand command) {
+    internal static unsafe HandleResultType MenuMoreGames_HandleCommand(MenuMoreGames* view, ButtonCommand command) {
         if (command == ButtonCommand.ButtonCommand_MoreGamesFullMore)
         {
             *(int*)((int)view + 36) = 0;
@@ -966,110 +966,110 @@ internal unsafe partial class Module1
         return HandleResultType.NotHandled;
     }
 
-    internal static unsafe void hbm(MenuOption* view, float dt) {
-        hgf((ViewBase*)view, dt);
+    internal static unsafe void MenuOption_Update(MenuOption* view, float dt) {
+        ViewBase_Update((ViewBase*)view, dt);
     }
 
     /// <summary>
     /// The quad is cropped to the value's share of its width on a 0 to 100 scale, drawn, and then
     /// restored to its full size. For example, a value of 25 with a width of 200 draws 50 pixels.
     /// </summary>
-    internal static unsafe void hbo(MenuOption* view, JRenderer* renderer, float x, float y, float value) {
+    internal static unsafe void MenuOption_RenderSlider(MenuOption* view, JRenderer* renderer, float x, float y, float value) {
         int quad = *(int*)((int)view + 36);
         float quadX = *(float*)(quad + 36);
         float quadY = *(float*)(quad + 40);
         float quadWidth = *(float*)(quad + 44);
         float quadHeight = *(float*)(quad + 48);
-        ijs(quad, quadX, quadY, (float)((value - 0.0) / (100.0 - 0.0)) * quadWidth, quadHeight);
-        iki(renderer, *(int*)((int)view + 36), x, y, 0f, 1f, 1f);
-        ijs(*(int*)((int)view + 36), quadX, quadY, quadWidth, quadHeight);
+        JQuad_SetTextureRect(quad, quadX, quadY, (float)((value - 0.0) / (100.0 - 0.0)) * quadWidth, quadHeight);
+        JRenderer_RenderQuad(renderer, *(int*)((int)view + 36), x, y, 0f, 1f, 1f);
+        JQuad_SetTextureRect(*(int*)((int)view + 36), quadX, quadY, quadWidth, quadHeight);
     }
 
-    internal static unsafe void hbz(MenuPlayerName* view) {
-        hgc((ViewBase*)view);
+    internal static unsafe void MenuPlayerName_Release(MenuPlayerName* view) {
+        ViewBase_Release((ViewBase*)view);
     }
 
-    internal static unsafe void hca(MenuPlayerName* view, float dt) {
-        hgf((ViewBase*)view, dt);
+    internal static unsafe void MenuPlayerName_Update(MenuPlayerName* view, float dt) {
+        ViewBase_Update((ViewBase*)view, dt);
     }
 
-    internal static unsafe void hcb(MenuPlayerName* view) {
-        hgg((ViewBase*)view);
-        ipr(cwv, 239f, 53f, 2, jcm((std.BufferHandle*)((int)view + 36)));
+    internal static unsafe void MenuPlayerName_Render(MenuPlayerName* view) {
+        ViewBase_Render((ViewBase*)view);
+        JTTFont_DrawString(TrueTypeFont, 239f, 53f, 2, StringCStr((std.BufferHandle*)((int)view + 36)));
     }
 
-    internal static unsafe void hci(MenuScrollView* view) {
-        hgc((ViewBase*)view);
+    internal static unsafe void MenuScrollView_Release(MenuScrollView* view) {
+        ViewBase_Release((ViewBase*)view);
     }
 
-    internal static unsafe int hcj(MenuScrollView* view) {
+    internal static unsafe int MenuScrollView_GetLineCount(MenuScrollView* view) {
         return 0;
     }
 
-    internal static unsafe int hck(MenuScrollView* view) {
+    internal static unsafe int MenuScrollView_GetLineHeight(MenuScrollView* view) {
         return 0;
     }
 
-    internal static unsafe float hcl(MenuScrollView* view) {
+    internal static unsafe float MenuScrollView_GetTextX(MenuScrollView* view) {
         return 0f;
     }
 
-    internal static unsafe float hcm(MenuScrollView* view) {
+    internal static unsafe float MenuScrollView_GetEndOffset(MenuScrollView* view) {
         return 0f;
     }
 
-    internal static unsafe sbyte* hcn(MenuScrollView* view, int index) {
+    internal static unsafe sbyte* MenuScrollView_GetLine(MenuScrollView* view, int index) {
         return null;
     }
 
-    internal static unsafe void hcx(MenuWIFIClient* view, float dt) {
-        hgf((ViewBase*)view, dt);
+    internal static unsafe void MenuWIFIClient_Update(MenuWIFIClient* view, float dt) {
+        ViewBase_Update((ViewBase*)view, dt);
     }
 
-    internal static unsafe HandleResultType hda(MenuWIFIClient* view, sbyte* command) {
+    internal static unsafe HandleResultType MenuWIFIClient_HandleCommand(MenuWIFIClient* view, sbyte* command) {
         return HandleResultType.NotHandled;
     }
 
-    internal static unsafe void hdg(MenuWinView* view) {
-        hgc((ViewBase*)view);
+    internal static unsafe void MenuWinView_Release(MenuWinView* view) {
+        ViewBase_Release((ViewBase*)view);
     }
 
-    internal static unsafe void hdh(MenuWinView* view, float dt) {
-        hgf((ViewBase*)view, dt);
+    internal static unsafe void MenuWinView_Update(MenuWinView* view, float dt) {
+        ViewBase_Update((ViewBase*)view, dt);
     }
 
-    internal static unsafe void hdi(MenuWinView* view) {
-        hgg((ViewBase*)view);
+    internal static unsafe void MenuWinView_Render(MenuWinView* view) {
+        ViewBase_Render((ViewBase*)view);
         JRenderer* jrendererInstance = GetRenderer();
         uint texture;
         if ((texture = *(uint*)((int)view + 40)) != 0)
         {
-            ikj(jrendererInstance, texture, 0.0f, 0.0f);
+            JRenderer_RenderTexture(jrendererInstance, texture, 0.0f, 0.0f);
         }
     }
 
-    internal static unsafe void hdl(MenuWinView* view, float x, float y) {
+    internal static unsafe void MenuWinView_OnTouchEnded(MenuWinView* view, float x, float y) {
     }
 
-    internal static unsafe std.ly.iterator* hec(std.ly* tree, std.ly.iterator* _Right) {
+    internal static unsafe std.ly.iterator* StringStringMap_End(std.ly* tree, std.ly.iterator* _Right) {
         *(int*)((int)_Right + 4) = *(int*)((int)tree + 24);
         *(int*)_Right = *(int*)tree;
         return _Right;
     }
 
-    internal static unsafe void hef(std.mc* holder) {
+    internal static unsafe void StringStringMap_DeleteAux(std.mc* holder) {
         delete(*(int*)holder);
     }
 
-    internal static unsafe std.BufferHandle* heg(std.md._Node* _Pnode) {
+    internal static unsafe std.BufferHandle* StringStringMap_Key(std.md._Node* _Pnode) {
         return (std.BufferHandle*)((int)_Pnode + 12);
     }
 
-    internal static unsafe std.md._Node** hej(std.ly* tree) {
+    internal static unsafe std.md._Node** StringStringMap_Rightmost(std.ly* tree) {
         return (std.md._Node**)(*(int*)((int)tree + 24) + 8);
     }
 
-    internal static unsafe std.md._Node** hek(std.ly* tree) {
+    internal static unsafe std.md._Node** StringStringMap_Root(std.ly* tree) {
         return (std.md._Node**)(*(int*)((int)tree + 24) + 4);
     }
 
@@ -1078,7 +1078,7 @@ internal unsafe partial class Module1
     /// handler runs.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hem(std.ly.const_iterator* iter, std.ly.const_iterator* _Right) {
+    internal static unsafe bool StringStringMapIterator_Equals(std.ly.const_iterator* iter, std.ly.const_iterator* _Right) {
         uint container = (uint)*(int*)iter;
         bool isValid;
         if (container == 0)
@@ -1096,45 +1096,45 @@ internal unsafe partial class Module1
         return *(int*)((int)iter + 4) == *(int*)((int)_Right + 4);
     }
 
-    internal static unsafe std.md._Node* hen(std.ly.const_iterator* iter) {
+    internal static unsafe std.md._Node* StringStringMapIterator_Node(std.ly.const_iterator* iter) {
         return (std.md._Node*)*(int*)((int)iter + 4);
     }
 
-    internal static unsafe sbyte* heo(std.md._Node* _Pnode) {
+    internal static unsafe sbyte* StringStringMap_IsNil(std.md._Node* _Pnode) {
         return (sbyte*)((int)_Pnode + 69);
     }
 
-    internal static unsafe std.md._Node** hep(std.md._Node* _Pnode) {
+    internal static unsafe std.md._Node** StringStringMap_Left(std.md._Node* _Pnode) {
         return (std.md._Node**)_Pnode;
     }
 
-    internal static unsafe std.md._Node** heq(std.md._Node* _Pnode) {
+    internal static unsafe std.md._Node** StringStringMap_Parent(std.md._Node* _Pnode) {
         return (std.md._Node**)((int)_Pnode + 4);
     }
 
-    internal static unsafe std.md._Node** her(std.md._Node* _Pnode) {
+    internal static unsafe std.md._Node** StringStringMap_Right(std.md._Node* _Pnode) {
         return (std.md._Node**)((int)_Pnode + 8);
     }
 
-    internal static unsafe std.BufferHandle* hev(std.mb* _Val) {
+    internal static unsafe std.BufferHandle* StringStringMap_KeyOfValue(std.mb* _Val) {
         return (std.BufferHandle*)_Val;
     }
 
-    internal static unsafe void hew(std.mf* allocator, std.md._Node* _Ptr, uint __unnamed001) {
+    internal static unsafe void StringStringMap_Deallocate(std.mf* allocator, std.md._Node* _Ptr, uint __unnamed001) {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.ly.const_iterator* hey(std.ly.const_iterator* iter) {
-        hff(iter);
+    internal static unsafe std.ly.const_iterator* StringStringMapIterator_PreIncrement(std.ly.const_iterator* iter) {
+        StringStringMapIterator_Inc(iter);
         return iter;
     }
 
-    internal static unsafe std.ly.const_iterator* hez(std.ly.const_iterator* iter) {
-        hfe(iter);
+    internal static unsafe std.ly.const_iterator* StringStringMapIterator_PreDecrement(std.ly.const_iterator* iter) {
+        StringStringMapIterator_Dec(iter);
         return iter;
     }
 
-    internal static unsafe sbyte* hfa(std.md._Node* _Pnode) {
+    internal static unsafe sbyte* StringStringMap_Color(std.md._Node* _Pnode) {
         return (sbyte*)((int)_Pnode + 68);
     }
 
@@ -1143,8 +1143,8 @@ internal unsafe partial class Module1
     /// field at offset 8 is 0. The item array is walked in 28-byte steps until it reaches an entry
     /// of type -1.
     /// </summary>
-    internal static unsafe void hgf(ViewBase* view, float dt) {
-        if (*(int*)((int)view + 32) > 0 && *(int*)((int)fww() + 8) == 0)
+    internal static unsafe void ViewBase_Update(ViewBase* view, float dt) {
+        if (*(int*)((int)view + 32) > 0 && *(int*)((int)GetValueTable() + 8) == 0)
         {
             ViewItem* item;
             uint items;
@@ -1157,7 +1157,7 @@ internal unsafe partial class Module1
                     {
                         if (*(int*)item == 3)
                         {
-                            *(int*)((int)item + 8) = fxe(fww(), *(int*)((int)item + 4), 0);
+                            *(int*)((int)item + 8) = ValueTable_GetValue(GetValueTable(), *(int*)((int)item + 4), 0);
                         }
                         item = (ViewItem*)((int)item + 28);
                     }
@@ -1167,9 +1167,9 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void hgj(ViewBase* view, float x, float y) {
+    internal static unsafe void ViewBase_OnTouchEnded(ViewBase* view, float x, float y) {
     }
 
-    internal static unsafe void hgl(ViewBase* view, float x, float y, float z) {
+    internal static unsafe void ViewBase_OnAcceleration(ViewBase* view, float x, float y, float z) {
     }
 }

@@ -75,7 +75,7 @@ internal partial class Module1
         // follows this same pattern.
         try
         {
-          action = (ActionBase*)(memory != null ? hjq(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionClientVersion_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -93,7 +93,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hgr(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionServerPlaygroundChosen_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -111,7 +111,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hjx(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionPlayground_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -129,7 +129,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hjt(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionNotSameVersion_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -147,7 +147,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hif(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionRefused_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -165,7 +165,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hij(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionClientReady_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -183,7 +183,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hin(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionClientPlaygroundLoaded_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -201,7 +201,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hka(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionInitTreasureManager_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -219,7 +219,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hke(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionSyncCurrentCharacter_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -237,7 +237,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hki(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionSyncAllCharacter_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -255,7 +255,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hgv(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionWalkLeft_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -273,7 +273,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hgz(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionWalkRight_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -291,7 +291,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hhd(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionJump_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -309,7 +309,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hhh(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionStop_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -327,7 +327,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hhl(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionStopJump_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -345,7 +345,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hjd(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionChooseWeapon_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -363,7 +363,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hjh(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionAdjustTarget_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -381,7 +381,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hkm(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionFire_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -399,7 +399,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hjm(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionSwitchToNextPlayer_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -417,7 +417,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hhp(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionResetTick_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -435,7 +435,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hht(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionPause_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -453,7 +453,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hhx(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionResume_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -471,7 +471,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hib(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionExitGame_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -489,7 +489,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hir(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionServerChooingPlayground_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -507,7 +507,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hmh(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionWIFIServerReady_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -525,7 +525,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hiv(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionRetryCurrentPlayground_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -543,7 +543,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hiz(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionResultDialogDisplayed_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -561,7 +561,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hmd(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionWIFIDeviceIdREQ_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -579,7 +579,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hlx(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionWIFIDeviceIdACK_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -597,7 +597,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hmn(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionResendOpponentScore_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -615,7 +615,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hmt(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionSetExplodePosition_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -633,7 +633,7 @@ internal partial class Module1
         bool constructed = false;
         try
         {
-          action = (ActionBase*)(memory != null ? hkq(memory, gameState, tick) : null);
+          action = (ActionBase*)(memory != null ? ActionSetRemoteFire_Construct(memory, gameState, tick) : null);
           constructed = true;
         }
         finally
@@ -653,12 +653,12 @@ internal partial class Module1
   {
     // The device id is the field at offset 16. StreamIn reads the same field, so the two methods
     // must stay in step for the message to round-trip.
-    hsz((BinaryStream*)bostream, (std.BufferHandle*)((byte*)action + 16));
+    BinaryStream_WriteString((BinaryStream*)bostream, (std.BufferHandle*)((byte*)action + 16));
   }
 
   internal static unsafe void ActionWIFIDeviceIdAckStreamIn(ActionWIFIDeviceIdACK* action, BinaryInputStream* bistream)
   {
-    hta((BinaryStream*)bistream, (std.BufferHandle*)((byte*)action + 16));
+    BinaryStream_ReadString((BinaryStream*)bistream, (std.BufferHandle*)((byte*)action + 16));
   }
 
   internal static unsafe void ActionResendOpponentScoreStart(ActionResendOpponentScore* action)
@@ -769,15 +769,15 @@ internal partial class Module1
     {
       rowRounding = -0.5f;
     }
-    return hog(helper, (int)column, (int)(float)((double)rowRounding + row));
+    return AIBrickHelper_GetBrickType(helper, (int)column, (int)(float)((double)rowRounding + row));
   }
 
   internal static unsafe float RateWeaponTestResult(WeaponTestResult* result)
   {
     // Combines three fields of the result into a single weighted score. The field at 24 is
-    // weighted by -dfv, and the fields at 28 and 4 are subtracted with their own weights. Callers
+    // weighted by -AIDistanceWeight, and the fields at 28 and 4 are subtracted with their own weights. Callers
     // compare these scores against each other.
-    return (float)(*(float*)((byte*)result + 24) * (double)(-dfv) - *(float*)((byte*)result + 28) * (double)dfo - *(float*)((byte*)result + 4) * (double)dgc);
+    return (float)(*(float*)((byte*)result + 24) * (double)(-AIDistanceWeight) - *(float*)((byte*)result + 28) * (double)AIFlightTimeWeight - *(float*)((byte*)result + 4) * (double)AIPowerWeight);
   }
 
   internal static unsafe void ActionGeneratorAIGenerate(ActionGeneratorAI* generator, float dt)
@@ -785,12 +785,12 @@ internal partial class Module1
     // Generates only when the flag at offset 28 is set and the count at offset 32 is positive.
     if (*(byte*)((byte*)generator + 28) != 0 && *(int*)((byte*)generator + 32) > 0)
     {
-      hoy(generator);
+      ActionGeneratorAI_GenerateShot(generator);
     }
   }
 
   /// <summary>
-  /// Steps from the start point toward the end point in fixed steps of length dgy. Each step is
+  /// Steps from the start point toward the end point in fixed steps of length AIRayStepLength. Each step is
   /// checked against bricks and, optionally, against the teammate test. Before each check the
   /// tested point is written to the stop outputs, so the caller sees where the ray stopped.
   /// Returning OutOfRange also signals that the shot was rejected because it would hit a teammate.
@@ -800,12 +800,12 @@ internal partial class Module1
     float deltaX = (float)((double)xTo - xFrom);
     float deltaY = (float)((double)yTo - yFrom);
     float angle = (float)Math.Atan2(deltaY, deltaX);
-    float stepX = (float)((double)dgy * (float)Math.Cos(angle));
-    float stepY = (float)((double)dgy * (float)Math.Sin(angle));
+    float stepX = (float)((double)AIRayStepLength * (float)Math.Cos(angle));
+    float stepY = (float)((double)AIRayStepLength * (float)Math.Sin(angle));
     float distance = (float)Math.Sqrt((float)((double)deltaX * deltaX + (double)deltaY * deltaY));
     // Truncated step count. The loop runs stepCount - 1 times, so the last partial step before the
     // target is never tested. A distance shorter than two steps tests nothing and returns None.
-    int stepCount = (int)((double)distance / dgy);
+    int stepCount = (int)((double)distance / AIRayStepLength);
     float x = (float)((double)stepX + xFrom);
     float y = (float)((double)stepY + yFrom);
     for (int step = 0; step < stepCount - 1; step++)
@@ -821,9 +821,9 @@ internal partial class Module1
       {
         return brickType;
       }
-      // When teammates must not be hurt, a point whose hoj result equals the value at offset 24
+      // When teammates must not be hurt, a point whose FindCharacterSideAt result equals the value at offset 24
       // ends the trace as OutOfRange, the same result as leaving the map.
-      if (!bCouldHurtTeamMate && hoj(*(int*)((byte*)generator + 20), x, y, currentCharacter) == *(int*)((byte*)generator + 24))
+      if (!bCouldHurtTeamMate && FindCharacterSideAt(*(int*)((byte*)generator + 20), x, y, currentCharacter) == *(int*)((byte*)generator + 24))
       {
         return BrickType.OutOfRange;
       }
@@ -863,7 +863,7 @@ internal partial class Module1
         return brickType;
       }
       // Same teammate rejection as in the straight-ray trace, also reported as OutOfRange.
-      if (!bCouldHurtTeamMate && hoj(*(int*)((byte*)generator + 20), x, y, currentCharacter) == *(int*)((byte*)generator + 24))
+      if (!bCouldHurtTeamMate && FindCharacterSideAt(*(int*)((byte*)generator + 20), x, y, currentCharacter) == *(int*)((byte*)generator + 24))
       {
         return BrickType.OutOfRange;
       }
@@ -906,7 +906,7 @@ internal partial class Module1
     int groundRow = (int)(float)((double)rowRounding + row) + 1;
 
     int leftColumn = centerColumn - 1;
-    BrickType brickType = hog(*(AIBrickHelper**)((byte*)generator + 16), leftColumn, groundRow);
+    BrickType brickType = AIBrickHelper_GetBrickType(*(AIBrickHelper**)((byte*)generator + 16), leftColumn, groundRow);
     // The walk stops at the first column with no ground, or at the map edge. An OutOfRange result
     // in the two rows above the ground does not stop the walk; it is treated as clear.
     while (brickType != BrickType.None)
@@ -915,18 +915,18 @@ internal partial class Module1
       {
         break;
       }
-      brickType = hog(*(AIBrickHelper**)((byte*)generator + 16), leftColumn, groundRow - 1);
+      brickType = AIBrickHelper_GetBrickType(*(AIBrickHelper**)((byte*)generator + 16), leftColumn, groundRow - 1);
       if (brickType != BrickType.None && brickType != BrickType.OutOfRange)
       {
         break;
       }
-      brickType = hog(*(AIBrickHelper**)((byte*)generator + 16), leftColumn, groundRow - 2);
+      brickType = AIBrickHelper_GetBrickType(*(AIBrickHelper**)((byte*)generator + 16), leftColumn, groundRow - 2);
       if (brickType != BrickType.None && brickType != BrickType.OutOfRange)
       {
         break;
       }
       leftColumn--;
-      brickType = hog(*(AIBrickHelper**)((byte*)generator + 16), leftColumn, groundRow);
+      brickType = AIBrickHelper_GetBrickType(*(AIBrickHelper**)((byte*)generator + 16), leftColumn, groundRow);
     }
     // The loop exits one column past the last valid column, so the index steps back. Multiplying
     // by 32 / 100 reverses the cell scale. Example: column 5 becomes 1.6.
@@ -934,25 +934,25 @@ internal partial class Module1
     *left = (float)((float)leftColumn * 32.0 / 100.0);
 
     int rightColumn = centerColumn + 1;
-    brickType = hog(*(AIBrickHelper**)((byte*)generator + 16), rightColumn, groundRow);
+    brickType = AIBrickHelper_GetBrickType(*(AIBrickHelper**)((byte*)generator + 16), rightColumn, groundRow);
     while (brickType != BrickType.None)
     {
       if (brickType == BrickType.OutOfRange)
       {
         break;
       }
-      brickType = hog(*(AIBrickHelper**)((byte*)generator + 16), rightColumn, groundRow - 1);
+      brickType = AIBrickHelper_GetBrickType(*(AIBrickHelper**)((byte*)generator + 16), rightColumn, groundRow - 1);
       if (brickType != BrickType.None && brickType != BrickType.OutOfRange)
       {
         break;
       }
-      brickType = hog(*(AIBrickHelper**)((byte*)generator + 16), rightColumn, groundRow - 2);
+      brickType = AIBrickHelper_GetBrickType(*(AIBrickHelper**)((byte*)generator + 16), rightColumn, groundRow - 2);
       if (brickType != BrickType.None && brickType != BrickType.OutOfRange)
       {
         break;
       }
       rightColumn++;
-      brickType = hog(*(AIBrickHelper**)((byte*)generator + 16), rightColumn, groundRow);
+      brickType = AIBrickHelper_GetBrickType(*(AIBrickHelper**)((byte*)generator + 16), rightColumn, groundRow);
     }
     // Steps back to the last valid column, mirroring the left side.
     rightColumn--;

@@ -35,12 +35,12 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void BattleServerManager_CreateRoom(BattleServerManager* manager, sbyte* roomName, sbyte* roomPassword, sbyte* userName, sbyte* countryCode)
 	{
-		jcv((std.BufferHandle*)((nint)manager + 60), roomName);
-		jcv((std.BufferHandle*)((nint)manager + 88), roomPassword);
-		jcv((std.BufferHandle*)((nint)manager + 116), userName);
-		jcv((std.BufferHandle*)((nint)manager + 144), countryCode);
+		StringAssign((std.BufferHandle*)((nint)manager + 60), roomName);
+		StringAssign((std.BufferHandle*)((nint)manager + 88), roomPassword);
+		StringAssign((std.BufferHandle*)((nint)manager + 116), userName);
+		StringAssign((std.BufferHandle*)((nint)manager + 144), countryCode);
 		*(sbyte*)((nint)manager + 48) = 1;
-		hsk(manager, 1101, roomName, roomPassword, userName, countryCode);
+		BattleServerManager_SendRoomRequest(manager, 1101, roomName, roomPassword, userName, countryCode);
 		*(sbyte*)((nint)manager + 248) = 1;
 		*(int*)((nint)manager + 252) = 0;
 		*(sbyte*)((nint)manager + 256) = 0;
@@ -49,7 +49,7 @@ internal unsafe partial class Module1
 	internal static void BattleServerManager_JoinRoom(BattleServerManager* manager, sbyte* roomName, sbyte* roomPassword, sbyte* userName, sbyte* countryCode)
 	{
 		*(sbyte*)((nint)manager + 48) = 0;
-		hsk(manager, 1102, roomName, roomPassword, userName, countryCode);
+		BattleServerManager_SendRoomRequest(manager, 1102, roomName, roomPassword, userName, countryCode);
 		*(sbyte*)((nint)manager + 248) = 1;
 		*(int*)((nint)manager + 252) = 0;
 		*(sbyte*)((nint)manager + 256) = 0;
@@ -77,11 +77,11 @@ internal unsafe partial class Module1
 		// battle is running.
 		if (isHost)
 		{
-			hsm(manager, inBattle ? 1203 : 1201);
+			BattleServerManager_SendCode(manager, inBattle ? 1203 : 1201);
 		}
 		else
 		{
-			hsm(manager, inBattle ? 1204 : 1202);
+			BattleServerManager_SendCode(manager, inBattle ? 1204 : 1202);
 		}
 		*ticks = 0;
 	}
@@ -153,11 +153,11 @@ internal unsafe partial class Module1
 	internal static void GameManager_Release(GameManager* manager)
 	{
 		*(int*)((nint)manager + 16) = 0;
-		hud(manager);
+		GameManager_ClearSession(manager);
 		NetworkManager* network = (NetworkManager*)(nint)(*(int*)((nint)manager + 76));
 		if (network != null)
 		{
-			ift(network);
+			NetworkManager_Disconnect(network);
 			delete((void*)network);
 			*(int*)((nint)manager + 76) = 0;
 		}
@@ -195,10 +195,10 @@ internal unsafe partial class Module1
 		// The argument points 36 bytes into the state object. Subtracting 36 gives the full state
 		// for the calls below, while the field read at statePart + 8 stays relative to the part.
 		GameStatePrototype* state = (GameStatePrototype*)((nint)statePart - 36);
-		hvb(state);
-		huy(state);
-		hva(state);
-		hri(*(int*)((nint)statePart + 8));
+		GameStatePrototype_DeleteBricks(state);
+		GameStatePrototype_DeletePlayers(state);
+		GameStatePrototype_DeleteBullets(state);
+		ActionManager_Clear(*(int*)((nint)statePart + 8));
 	}
 
 	internal static void GameStatePrototype_CreateManagers(GameStatePrototype* state)
@@ -210,7 +210,7 @@ internal unsafe partial class Module1
 		{
 			if (managerMemory != null)
 			{
-				gameManager = htn(managerMemory, (BaseGameState*)state, *(int*)((nint)state + 16));
+				gameManager = GameManager_Construct(managerMemory, (BaseGameState*)state, *(int*)((nint)state + 16));
 			}
 			managerConstructed = true;
 		}
@@ -230,7 +230,7 @@ internal unsafe partial class Module1
 		{
 			if (aiMemory != null)
 			{
-				actionGenerator = hok(aiMemory, (BaseGameState*)state);
+				actionGenerator = ActionGeneratorAI_Construct(aiMemory, (BaseGameState*)state);
 			}
 			aiConstructed = true;
 		}
@@ -269,7 +269,7 @@ internal unsafe partial class Module1
 			Player* player = (Player*)(nint)(*(int*)((nint)state + 320 + playerIndex * 4));
 			for (int characterIndex = 0; characterIndex < *(int*)((nint)player + 104); characterIndex++)
 			{
-				frn((Character*)(nint)(*(int*)((nint)player + 40 + characterIndex * 4)));
+				Character_ResetForRound((Character*)(nint)(*(int*)((nint)player + 40 + characterIndex * 4)));
 			}
 		}
 	}
@@ -306,7 +306,7 @@ internal unsafe partial class Module1
 			Player* player = (Player*)(nint)(*(int*)((nint)state + 320 + playerIndex * 4));
 			for (int characterIndex = 0; characterIndex < *(int*)((nint)player + 104); characterIndex++)
 			{
-				fsq((Character*)(nint)(*(int*)((nint)player + 40 + characterIndex * 4)));
+				Character_ResetForTurn((Character*)(nint)(*(int*)((nint)player + 40 + characterIndex * 4)));
 			}
 		}
 	}
@@ -358,7 +358,7 @@ internal unsafe partial class Module1
 			// revisits the current player. With 3 players and current index 2, it checks indices 0
 			// and then 1.
 			int index = (offset + *(int*)((nint)statePart + 352)) % playerCount;
-			found = gbr((Player*)(nint)(*(int*)((nint)statePart + 284 + index * 4)));
+			found = Player_GetPinchCharacter((Player*)(nint)(*(int*)((nint)statePart + 284 + index * 4)));
 			if (found != null)
 			{
 				break;
@@ -380,7 +380,7 @@ internal unsafe partial class Module1
 		if (dialogType != -1 && *(byte*)((nint)statePart + 848) == 0)
 		{
 			*(sbyte*)((nint)statePart + 848) = 1;
-			hzy((GameStatePrototype*)((nint)statePart - 36), jcm((std.BufferHandle*)((nint)statePart + 852)), (DialogType)dialogType);
+			GameStatePrototype_ShowDialog((GameStatePrototype*)((nint)statePart - 36), StringCStr((std.BufferHandle*)((nint)statePart + 852)), (DialogType)dialogType);
 		}
 		*(sbyte*)((nint)statePart + 848) = 1;
 	}
@@ -402,7 +402,7 @@ internal unsafe partial class Module1
 	{
 		for (int index = 0; index < *(int*)((nint)statePart + 348); index++)
 		{
-			gbx((Player*)(nint)(*(int*)((nint)statePart + 284 + index * 4)));
+			Player_Reset((Player*)(nint)(*(int*)((nint)statePart + 284 + index * 4)));
 		}
 	}
 
@@ -449,7 +449,7 @@ internal unsafe partial class Module1
 	internal static void GameStatePrototype_ResetCameraZoom(GameStatePrototype* state)
 	{
 		const float DefaultCameraZoom = 0.705f;
-		fra((Camera*)((nint)state + 136), DefaultCameraZoom);
+		Camera_SetZoom((Camera*)((nint)state + 136), DefaultCameraZoom);
 	}
 
 	internal static ushort GameStatePrototype_GetVersion(GameStatePrototype* state)
@@ -462,7 +462,7 @@ internal unsafe partial class Module1
 		GameManager* gameManager = (GameManager*)(nint)(*(int*)((nint)state + 20));
 		if (gameManager != null)
 		{
-			huh(gameManager, uid);
+			GameManager_SetSessionName(gameManager, uid);
 		}
 	}
 
@@ -475,18 +475,18 @@ internal unsafe partial class Module1
 		GameManager* gameManager = (GameManager*)(nint)(*(int*)((nint)state + 20));
 		if (gameManager != null)
 		{
-			hui(gameManager);
+			GameManager_Notify(gameManager);
 		}
 	}
 
 	internal static void GameStatePrototype_StartManager(GameStatePrototype* state)
 	{
-		htw((GameManager*)(nint)(*(int*)((nint)state + 20)));
+		GameManager_Start((GameManager*)(nint)(*(int*)((nint)state + 20)));
 	}
 
 	internal static void GameStatePrototype_StopManager(GameStatePrototype* state)
 	{
-		htx((GameManager*)(nint)(*(int*)((nint)state + 20)));
+		GameManager_Stop((GameManager*)(nint)(*(int*)((nint)state + 20)));
 	}
 
 	internal static std.BufferHandle* GameStatePrototype_GetSessionName(GameStatePrototype* state)
@@ -498,7 +498,7 @@ internal unsafe partial class Module1
 	{
 		for (int index = 0; index < *(int*)((nint)statePart + 348); index++)
 		{
-			gca((Player*)(nint)(*(int*)((nint)statePart + 284 + index * 4)), characterSyncInfoArray, currentIndex);
+			Player_SerializeCreateCharacterAction((Player*)(nint)(*(int*)((nint)statePart + 284 + index * 4)), characterSyncInfoArray, currentIndex);
 		}
 	}
 
@@ -506,14 +506,14 @@ internal unsafe partial class Module1
 	{
 		for (int index = 0; index < *(int*)((nint)statePart + 348); index++)
 		{
-			gcb((Player*)(nint)(*(int*)((nint)statePart + 284 + index * 4)), playerSyncInfoArray, currentIndex);
+			Player_DeserializePlayerSyncData((Player*)(nint)(*(int*)((nint)statePart + 284 + index * 4)), playerSyncInfoArray, currentIndex);
 		}
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool GameStatePrototype_IsIdle(GameStatePrototype* state)
 	{
-		if (!fuo(*(int*)((nint)state + 48)))
+		if (!AreAllBulletsDone(*(int*)((nint)state + 48)))
 		{
 			return false;
 		}
@@ -542,7 +542,7 @@ internal unsafe partial class Module1
 	{
 		if (*(byte*)((nint)state + 836) != 0)
 		{
-			return ibv(state, x, y);
+			return GameStatePrototype_HandleWeaponTabTouch(state, x, y);
 		}
 		// The touch point is split into 64-unit cells (0.015625 is 1/64), five slots per column
 		// step. For example, x = 130 and y = 70 give (int)1.09 = 1 and (int)-2.03 = -2, so slot =
@@ -555,19 +555,19 @@ internal unsafe partial class Module1
 
 	internal static void GameStatePrototype_GetCell(GameStatePrototype* state, float x, float y, int* col, int* row)
 	{
-		fgm(x, y, col, row);
+		PhysicsToCell(x, y, col, row);
 	}
 
 	internal static Brick* GameStatePrototype_GetBrickAt(GameStatePrototype* statePart, int col, int row)
 	{
-		return hwu((GameStatePrototype*)((nint)statePart - 36), col, row);
+		return GameStatePrototype_FindBrick((GameStatePrototype*)((nint)statePart - 36), col, row);
 	}
 
 	internal static Character* GameStatePrototype_FindCharacterInRect(GameStatePrototype* statePart, float x, float y, float width, float height, Character* exceptCharacter)
 	{
 		for (int index = 0; index < *(int*)((nint)statePart + 348); index++)
 		{
-			Character* character = gcd((Player*)(nint)(*(int*)((nint)statePart + 284 + index * 4)), x, y, width, height, exceptCharacter);
+			Character* character = Player_SearchCharacterFromPointWithExcept((Player*)(nint)(*(int*)((nint)statePart + 284 + index * 4)), x, y, width, height, exceptCharacter);
 			if (character != null)
 			{
 				return character;
@@ -588,23 +588,23 @@ internal unsafe partial class Module1
 		if (background != null)
 		{
 			glDisable(GlBlend);
-			ikj(renderer, *(int*)((nint)background + 12), 0f, 0f);
-			ikg(renderer);
+			JRenderer_RenderTexture(renderer, *(int*)((nint)background + 12), 0f, 0f);
+			JRenderer_Flush(renderer);
 			glEnable(GlBlend);
 		}
 		else
 		{
-			ikg(renderer);
+			JRenderer_Flush(renderer);
 			glColor4f(0.46666667f, 0.8039216f, 0.92941177f, 1f);
-			ika(renderer, 0, 0, 480, 320);
-			ikg(renderer);
+			JRenderer_FillRect(renderer, 0, 0, 480, 320);
+			JRenderer_Flush(renderer);
 			glColor4f(1f, 1f, 1f, 1f);
 		}
 	}
 
 	internal static void GameStatePrototype_PlayEffect(GameStatePrototype* state, EffectAnimType effectAnimType, float x, float y)
 	{
-		fwc(*(int*)((nint)state + 16), effectAnimType, x, y);
+		AddPlayingEffect(*(int*)((nint)state + 16), effectAnimType, x, y);
 	}
 
 	internal static void GameStatePrototype_IncrementCounter(GameStatePrototype* state)
@@ -622,11 +622,11 @@ internal unsafe partial class Module1
 		int currentIndex = *(int*)((nint)state + 388);
 		if (currentIndex == 0)
 		{
-			return gbv((Player*)(nint)(*(int*)((nint)state + 324)));
+			return Player_IsDefeated((Player*)(nint)(*(int*)((nint)state + 324)));
 		}
 		if (currentIndex == 1)
 		{
-			return gbv((Player*)(nint)(*(int*)((nint)state + 320)));
+			return Player_IsDefeated((Player*)(nint)(*(int*)((nint)state + 320)));
 		}
 		return false;
 	}
@@ -642,7 +642,7 @@ internal unsafe partial class Module1
 		int row = *(int*)((nint)checkPointBrick + 104);
 		for (int upper = row; upper >= -20; upper--)
 		{
-			Brick* brick = hwu(state, col, upper);
+			Brick* brick = GameStatePrototype_FindBrick(state, col, upper);
 			if (brick != null && *(int*)((nint)brick + 108) == 3)
 			{
 				break;
@@ -651,7 +651,7 @@ internal unsafe partial class Module1
 		}
 		for (int lower = row; lower <= 20; lower++)
 		{
-			Brick* brick = hwu(state, col, lower);
+			Brick* brick = GameStatePrototype_FindBrick(state, col, lower);
 			if (brick != null && *(int*)((nint)brick + 108) == 3)
 			{
 				break;
@@ -673,7 +673,7 @@ internal unsafe partial class Module1
 		{
 			bulletType = (BulletType)WeaponBulletTypes[weaponIndex];
 		}
-		return iai((GameStatePrototype*)((nint)statePart - 36), bulletType);
+		return GameStatePrototype_HasAmmo((GameStatePrototype*)((nint)statePart - 36), bulletType);
 	}
 
 	internal static int GameStatePrototype_GetSelectedStage(GameStatePrototype* state)
@@ -726,7 +726,7 @@ internal unsafe partial class Module1
 		// An empty source empties this vector.
 		if (rightCount == 0)
 		{
-			idn(vector);
+			BulletVector_Clear(vector);
 			return vector;
 		}
 		int first = *(int*)((nint)vector + 12);
@@ -849,9 +849,9 @@ internal unsafe partial class Module1
 		// Above 0x3FFFFFFF elements, the byte size of count * 4 would not fit in 32 bits.
 		if (_Capacity > 0x3FFFFFFFu)
 		{
-			ies();
+			BulletVector_ThrowLengthError();
 		}
-		BulletBase** buffer = iet((std.oe*)((nint)vector + 8), _Capacity);
+		BulletBase** buffer = BulletAllocator_Allocate((std.oe*)((nint)vector + 8), _Capacity);
 		*(int*)((nint)vector + 12) = (int)(nint)buffer;
 		*(int*)((nint)vector + 16) = (int)(nint)buffer;
 		*(int*)((nint)vector + 20) = (int)((nint)buffer + (int)_Capacity * 4);

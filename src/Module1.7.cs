@@ -46,21 +46,21 @@ partial class Module1
 		{
 			_ENetPacket* eNetPacket = enet_packet_create((void*)buffer, length, (uint)packetFlag);
 			enet_peer_send((_ENetPeer*)(*((int*)networkManager + 2)), 0, eNetPacket);
-			// The host field at byte 40 gets the current timeGetTime minus eue before jbi runs.
+			// The host field at byte 40 gets the current timeGetTime minus ENetTimeBase before enet_protocol_send_outgoing_commands runs.
 			_ENetHost* eNetHost = (_ENetHost*)(*((int*)networkManager + 1));
-			*(int*)((byte*)eNetHost + 40) = (int)(timeGetTime() - eue);
-			jbi(eNetHost, 0, 0);
+			*(int*)((byte*)eNetHost + 40) = (int)(timeGetTime() - ENetTimeBase);
+			enet_protocol_send_outgoing_commands(eNetHost, 0, 0);
 		}
 	}
 
 	/// <summary>
 	/// Lazily creates the single file holder: int 0 is the C file handle and int 1 is the length.
 	/// The finally block frees the allocation only if an exception escapes before flag is set. A
-	/// null allocation leaves drn null, so the next call tries again.
+	/// null allocation leaves FileSystemInstance null, so the next call tries again.
 	/// </summary>
 	internal unsafe static JFileSystem* GetFileHandleInstance()
 	{
-		if (drn == null)
+		if (FileSystemInstance == null)
 		{
 			JFileSystem* ptr = (JFileSystem*)@new(8u);
 			bool flag = false;
@@ -87,9 +87,9 @@ partial class Module1
 					delete(ptr);
 				}
 			}
-			drn = result;
+			FileSystemInstance = result;
 		}
-		return(drn);
+		return(FileSystemInstance);
 	}
 
 	internal unsafe static int ReadFileData(JFileSystem* fileSystem, void* buffer, int size)
@@ -216,7 +216,7 @@ partial class Module1
 			*((float*)jQuad + 6) = *((float*)particle + 148);
 			*((float*)jQuad + 8) = *((float*)particle + 79);
 			float num = (float)((double)(*((float*)particle + 33)) * (double)(*((float*)particle + 8)));
-			iki(drv, (JQuad*)(*((int*)particle + 3)), *((float*)particle + 1), *((float*)particle + 2), *((float*)particle + 56), num, num);
+			JRenderer_RenderQuad(ParticleRenderer, (JQuad*)(*((int*)particle + 3)), *((float*)particle + 1), *((float*)particle + 2), *((float*)particle + 56), num, num);
 		}
 	}
 
@@ -247,7 +247,7 @@ partial class Module1
 				JParticleEmitter* jParticleEmitter = (JParticleEmitter*)(*ptr);
 				if (jParticleEmitter != null)
 				{
-					Module1.ihk(jParticleEmitter);
+					Module1.JParticleEmitter_Destruct(jParticleEmitter);
 					delete(jParticleEmitter);
 					*ptr = 0;
 				}
@@ -297,7 +297,7 @@ partial class Module1
 
 	/// <summary>
 	/// Sets the effect's running flag, then rearms each emitter and restarts its curve. The first
-	/// curve value, truncated to int, is passed to ihp when positive.
+	/// curve value, truncated to int, is passed to JParticleEmitter_EmitParticles when positive.
 	/// </summary>
 	internal unsafe static void StartParticleEffect(JParticleEffect* _this)
 	{
@@ -317,7 +317,7 @@ partial class Module1
 				int num = (int)(double)(*((float*)jParticleEmitter + 4));
 				if (num > 0)
 				{
-					Module1.ihp(jParticleEmitter, num);
+					Module1.JParticleEmitter_EmitParticles(jParticleEmitter, num);
 				}
 				i++;
 				ptr++;
@@ -338,7 +338,7 @@ partial class Module1
 		int num = (int)(double)(*((float*)ptr));
 		if (num > 0)
 		{
-			Module1.ihp(_this, num);
+			Module1.JParticleEmitter_EmitParticles(_this, num);
 		}
 	}
 
@@ -527,12 +527,12 @@ partial class Module1
 	}
 
 	/// <summary>
-	/// Lazily constructs the single 32-byte particle system through ijc. A null allocation is
+	/// Lazily constructs the single 32-byte particle system through JParticleSystem_Construct. A null allocation is
 	/// retried on the next call.
 	/// </summary>
 	internal unsafe static JParticleSystem* GetParticleSystemInstance()
 	{
-		if (dtq == null)
+		if (ParticleSystemInstance == null)
 		{
 			JParticleSystem* ptr = (JParticleSystem*)@new(32u);
 			bool flag = false;
@@ -541,7 +541,7 @@ partial class Module1
 			{
 				if (ptr != null)
 				{
-					result = Module1.ijc(ptr);
+					result = Module1.JParticleSystem_Construct(ptr);
 					flag = true;
 				}
 				else
@@ -557,9 +557,9 @@ partial class Module1
 					delete(ptr);
 				}
 			}
-			dtq = result;
+			ParticleSystemInstance = result;
 		}
-		return(dtq);
+		return(ParticleSystemInstance);
 	}
 
 	internal unsafe static void ReleasePhStorage(std.ph* _this)
@@ -608,7 +608,7 @@ partial class Module1
 	}
 
 	/// <summary>
-	/// Hot spot and base offset start at zero, floats 5 to 8 at 1 and both flags cleared. ijs
+	/// Hot spot and base offset start at zero, floats 5 to 8 at 1 and both flags cleared. JQuad_SetTextureRect
 	/// receives the source rectangle.
 	/// </summary>
 	internal unsafe static JQuad* InitQuadRegion(JQuad* _this, JTexture* tex, float x, float y, float width, float height)
@@ -628,7 +628,7 @@ partial class Module1
 		*((float*)_this + 5) = 1f;
 		*((sbyte*)_this + 60) = 0;
 		*((sbyte*)_this + 61) = 0;
-		Module1.ijs(_this, x, y, width, height);
+		Module1.JQuad_SetTextureRect(_this, x, y, width, height);
 		return(_this);
 	}
 
@@ -654,7 +654,7 @@ partial class Module1
 		*((float*)_this + 5) = 1f;
 		*((sbyte*)_this + 60) = 0;
 		*((sbyte*)_this + 61) = 0;
-		Module1.ijs(_this, 0f, 0f, num, num2);
+		Module1.JQuad_SetTextureRect(_this, 0f, 0f, num, num2);
 		return(_this);
 	}
 
@@ -690,7 +690,7 @@ partial class Module1
 	/// </summary>
 	internal unsafe static JRenderer* GetRenderer()
 	{
-		if (duc == null)
+		if (RendererInstance == null)
 		{
 			JRenderer* ptr = (JRenderer*)@new(20u);
 			bool flag = false;
@@ -720,10 +720,10 @@ partial class Module1
 					delete(ptr);
 				}
 			}
-			duc = result;
+			RendererInstance = result;
 			Module1.ConfigureRenderState(result);
 		}
-		return(duc);
+		return(RendererInstance);
 	}
 
 	/// <summary>
@@ -755,12 +755,12 @@ partial class Module1
 
 	/// <summary>
 	/// percentage must be non-zero. Example: 0.5 gives a 960x640 view from (-240,-160) to
-	/// (720,480), which zooms out around the screen centre. The bounds are also kept in dty, dtz,
-	/// dts and dtu.
+	/// (720,480), which zooms out around the screen centre. The bounds are also kept in ProjectionMinX, ProjectionMinY,
+	/// ProjectionMaxX and ProjectionMaxY.
 	/// </summary>
 	internal unsafe static void ApplyScreenScale(JRenderer* _this, float percentage)
 	{
-		Module1.ikg(_this);
+		Module1.JRenderer_Flush(_this);
 		float num = (float)(1.0 / percentage);
 		double num2 = num * (double)(480);
 		float num3 = (float)((num2 - 480.0) * -0.5);
@@ -770,11 +770,11 @@ partial class Module1
 		Module1.glLoadIdentity();
 		*((float*)_this + 3) = 0f;
 		*((float*)_this + 4) = 0f;
-		dty = num3;
-		dtz = num5;
-		dts = (float)((double)num3 + num2);
-		dtu = (float)((double)num5 + num4);
-		Module1.glOrthof(num3, dts, num5, dtu, 0f, 100f);
+		ProjectionMinX = num3;
+		ProjectionMinY = num5;
+		ProjectionMaxX = (float)((double)num3 + num2);
+		ProjectionMaxY = (float)((double)num5 + num4);
+		Module1.glOrthof(num3, ProjectionMaxX, num5, ProjectionMaxY, 0f, 100f);
 		Module1.glMatrixMode(5888u);
 		Module1.glLoadIdentity();
 		// Orientation 1, 2 and 3 rotate the 480x320 screen by -90, 90 and 180 degrees about a
@@ -809,7 +809,7 @@ partial class Module1
 	/// </summary>
 	internal unsafe static void ResetScreenProjection(JRenderer* _this)
 	{
-		Module1.ikg(_this);
+		Module1.JRenderer_Flush(_this);
 		Module1.glViewport(0, 0, 480, 320);
 		Module1.glMatrixMode(5889u);
 		Module1.glLoadIdentity();
@@ -857,7 +857,7 @@ partial class Module1
 	{
 		if (*(int*)_this != *((int*)texture + 4))
 		{
-			Module1.ikg(_this);
+			Module1.JRenderer_Flush(_this);
 			Module1.glBindTexture(3553u, (uint)(*((int*)texture + 4)));
 			*(int*)_this = *((int*)texture + 4);
 			// A non-zero byte 4 selects GL_LINEAR min/mag filtering; zero selects GL_NEAREST.
@@ -880,7 +880,7 @@ partial class Module1
 	/// </summary>
 	internal unsafe static void SetViewportSize(JRenderer* _this, int width, int height)
 	{
-		Module1.ikg(_this);
+		Module1.JRenderer_Flush(_this);
 		Module1.glViewport(0, 0, width, height);
 		Module1.glScissor(0, 0, width, height);
 		Module1.glMatrixMode(5889u);
@@ -898,7 +898,7 @@ partial class Module1
 
 	internal unsafe static JResourceManager* GetResourceManager()
 	{
-		if (duw == null)
+		if (ResourceManagerInstance == null)
 		{
 			JResourceManager* ptr = (JResourceManager*)@new(420u);
 			bool flag = false;
@@ -907,7 +907,7 @@ partial class Module1
 			{
 				if (ptr != null)
 				{
-					result = Module1.ikm(ptr);
+					result = Module1.JResourceManager_Construct(ptr);
 					flag = true;
 				}
 				else
@@ -923,9 +923,9 @@ partial class Module1
 					delete(ptr);
 				}
 			}
-			duw = result;
+			ResourceManagerInstance = result;
 		}
-		return(duw);
+		return(ResourceManagerInstance);
 	}
 
 	internal unsafe static std.pp* CreateTextureIterator(std.pu* _this, std.pp* result)
@@ -991,7 +991,7 @@ partial class Module1
 
 	internal unsafe static void DestroyNodeValue(std.px* _this)
 	{
-		Module1.jcl((std.BufferHandle*)_this);
+		Module1.StringDestruct((std.BufferHandle*)_this);
 	}
 
 	internal unsafe static void ReleaseQaStorage(std.qa* _this)
@@ -1047,7 +1047,7 @@ partial class Module1
 				// destroyed before the node memory is freed.
 				ptr = (std.qd._Node*)(*(int*)ptr);
 				std.px* ptr2 = (std.px*)((byte*)_Rootnode + 12);
-				Module1.jcl((std.BufferHandle*)ptr2);
+				Module1.StringDestruct((std.BufferHandle*)ptr2);
 				delete(_Rootnode);
 				_Rootnode = ptr;
 			}
@@ -1120,7 +1120,7 @@ partial class Module1
 	internal unsafe static void DestroyNodeValueAt(std.qf* _this, std.qd._Node* _Ptr)
 	{
 		std.px* ptr = (std.px*)((byte*)_Ptr + 12);
-		Module1.jcl((std.BufferHandle*)ptr);
+		Module1.StringDestruct((std.BufferHandle*)ptr);
 	}
 
 	internal unsafe static void FreeSpritePointers(std.qb* _this, JSprite** _Ptr, uint __unnamed001)
@@ -1130,13 +1130,13 @@ partial class Module1
 
 	internal unsafe static std.pr.const_iterator* IncrementIterator(std.pr.const_iterator* _this)
 	{
-		Module1.inm(_this);
+		Module1.ResourceNameMapIterator_Inc(_this);
 		return(_this);
 	}
 
 	internal unsafe static std.pr.const_iterator* DecrementIterator(std.pr.const_iterator* _this)
 	{
-		Module1.inl(_this);
+		Module1.ResourceNameMapIterator_Dec(_this);
 		return(_this);
 	}
 

@@ -79,7 +79,7 @@ internal partial class Module1
 		}
 		uint num17 = ntohs(*(ushort*)((byte*)command + 4));
 		// The returned command kind decides below whether a pending state change may complete.
-		ENetProtocolCommand eNetProtocolCommand = jas(peer, (ushort)num17, *(byte*)((byte*)command + 1));
+		ENetProtocolCommand eNetProtocolCommand = enet_protocol_remove_sent_reliable_command(peer, (ushort)num17, *(byte*)((byte*)command + 1));
 		switch (*(int*)((byte*)peer + 24))
 		{
 		// Only an acknowledged verify-connect finishes the handshake; any other command fails with
@@ -89,7 +89,7 @@ internal partial class Module1
 			{
 				return -1;
 			}
-			jap(host, peer, @event);
+			enet_protocol_notify_connect(host, peer, @event);
 			break;
 		case PeerStateDisconnectLater:
 		{
@@ -109,7 +109,7 @@ internal partial class Module1
 			{
 				return -1;
 			}
-			jaq(host, peer, @event);
+			enet_protocol_notify_disconnect(host, peer, @event);
 			break;
 		}
 		return 0;
@@ -126,7 +126,7 @@ internal partial class Module1
 		// zombie.
 		if ((int)ntohl((uint)(*(int*)((byte*)command + 12))) == *(int*)((byte*)peer + 32) && (int)ntohl((uint)(*(int*)((byte*)command + 24))) == *(int*)((byte*)peer + 120) && (int)ntohl((uint)(*(int*)((byte*)command + 28))) == *(int*)((byte*)peer + 112) && (int)ntohl((uint)(*(int*)((byte*)command + 32))) == *(int*)((byte*)peer + 116))
 		{
-			jas(peer, 1, 255);
+			enet_protocol_remove_sent_reliable_command(peer, 1, 255);
 			*(ushort*)((byte*)peer + 4) = ntohs(*(ushort*)((byte*)command + 4));
 			ushort num = ntohs(*(ushort*)((byte*)command + 6));
 			// MTU is clamped to 576..4096 and may only lower the peer's current value.
@@ -158,7 +158,7 @@ internal partial class Module1
 			}
 			*(int*)((byte*)peer + 36) = (int)ntohl((uint)(*(int*)((byte*)command + 16)));
 			*(int*)((byte*)peer + 40) = (int)ntohl((uint)(*(int*)((byte*)command + 20)));
-			jap(host, peer, @event);
+			enet_protocol_notify_connect(host, peer, @event);
 			return 0;
 		}
 		*(int*)((byte*)peer + 24) = PeerStateZombie;

@@ -19,162 +19,162 @@ internal unsafe partial class Module1
 		return action;
 	}
 
-	internal static ActionClientVersion* hjq(ActionClientVersion* _this, BaseGameState* state, int tick)
+	internal static ActionClientVersion* ActionClientVersion_Construct(ActionClientVersion* _this, BaseGameState* state, int tick)
 	{
 		return (ActionClientVersion*)ActionBaseConstruct((ActionBase*)_this, 84u, ActionType.ClientVersion, state, tick);
 	}
 
-	internal static ActionServerPlaygroundChosen* hgr(ActionServerPlaygroundChosen* _this, BaseGameState* state, int tick)
+	internal static ActionServerPlaygroundChosen* ActionServerPlaygroundChosen_Construct(ActionServerPlaygroundChosen* _this, BaseGameState* state, int tick)
 	{
 		return (ActionServerPlaygroundChosen*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.ServerPlaygroundChosen, state, tick);
 	}
 
-	internal static ActionPlayground* hjx(ActionPlayground* _this, BaseGameState* state, int tick)
+	internal static ActionPlayground* ActionPlayground_Construct(ActionPlayground* _this, BaseGameState* state, int tick)
 	{
 		return (ActionPlayground*)ActionBaseConstruct((ActionBase*)_this, 68u, ActionType.Playground, state, tick);
 	}
 
-	internal static ActionNotSameVersion* hjt(ActionNotSameVersion* _this, BaseGameState* state, int tick)
+	internal static ActionNotSameVersion* ActionNotSameVersion_Construct(ActionNotSameVersion* _this, BaseGameState* state, int tick)
 	{
 		return (ActionNotSameVersion*)ActionBaseConstruct((ActionBase*)_this, 20u, ActionType.NotSameVersion, state, tick);
 	}
 
-	internal static ActionRefused* hif(ActionRefused* _this, BaseGameState* state, int tick)
+	internal static ActionRefused* ActionRefused_Construct(ActionRefused* _this, BaseGameState* state, int tick)
 	{
 		return (ActionRefused*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.Refused, state, tick);
 	}
 
-	internal static ActionClientReady* hij(ActionClientReady* _this, BaseGameState* state, int tick)
+	internal static ActionClientReady* ActionClientReady_Construct(ActionClientReady* _this, BaseGameState* state, int tick)
 	{
 		return (ActionClientReady*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.ClientReady, state, tick);
 	}
 
-	internal static ActionClientPlaygroundLoaded* hin(ActionClientPlaygroundLoaded* _this, BaseGameState* state, int tick)
+	internal static ActionClientPlaygroundLoaded* ActionClientPlaygroundLoaded_Construct(ActionClientPlaygroundLoaded* _this, BaseGameState* state, int tick)
 	{
 		return (ActionClientPlaygroundLoaded*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.ClientPlaygroundLoaded, state, tick);
 	}
 
-	internal static ActionInitTreasureManager* hka(ActionInitTreasureManager* _this, BaseGameState* state, int tick)
+	internal static ActionInitTreasureManager* ActionInitTreasureManager_Construct(ActionInitTreasureManager* _this, BaseGameState* state, int tick)
 	{
 		return (ActionInitTreasureManager*)ActionBaseConstruct((ActionBase*)_this, 20u, ActionType.InitTreasureManager, state, tick);
 	}
 
-	internal static ActionSyncCurrentCharacter* hke(ActionSyncCurrentCharacter* _this, BaseGameState* state, int tick)
+	internal static ActionSyncCurrentCharacter* ActionSyncCurrentCharacter_Construct(ActionSyncCurrentCharacter* _this, BaseGameState* state, int tick)
 	{
 		return (ActionSyncCurrentCharacter*)ActionBaseConstruct((ActionBase*)_this, 64u, ActionType.SyncCurrentCharacter, state, tick);
 	}
 
-	internal static ActionSyncAllCharacter* hki(ActionSyncAllCharacter* _this, BaseGameState* state, int tick)
+	internal static ActionSyncAllCharacter* ActionSyncAllCharacter_Construct(ActionSyncAllCharacter* _this, BaseGameState* state, int tick)
 	{
 		return (ActionSyncAllCharacter*)ActionBaseConstruct((ActionBase*)_this, 64u, ActionType.SyncAllCharacter, state, tick);
 	}
 
-	internal static ActionWalkLeft* hgv(ActionWalkLeft* _this, BaseGameState* state, int tick)
+	internal static ActionWalkLeft* ActionWalkLeft_Construct(ActionWalkLeft* _this, BaseGameState* state, int tick)
 	{
 		return (ActionWalkLeft*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.WalkLeft, state, tick);
 	}
 
-	internal static ActionWalkRight* hgz(ActionWalkRight* _this, BaseGameState* state, int tick)
+	internal static ActionWalkRight* ActionWalkRight_Construct(ActionWalkRight* _this, BaseGameState* state, int tick)
 	{
 		return (ActionWalkRight*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.WalkRight, state, tick);
 	}
 
-	internal static ActionJump* hhd(ActionJump* _this, BaseGameState* state, int tick)
+	internal static ActionJump* ActionJump_Construct(ActionJump* _this, BaseGameState* state, int tick)
 	{
 		return (ActionJump*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.Jump, state, tick);
 	}
 
-	internal static ActionStop* hhh(ActionStop* _this, BaseGameState* state, int tick)
+	internal static ActionStop* ActionStop_Construct(ActionStop* _this, BaseGameState* state, int tick)
 	{
 		return (ActionStop*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.Stop, state, tick);
 	}
 
-	internal static ActionStopJump* hhl(ActionStopJump* _this, BaseGameState* state, int tick)
+	internal static ActionStopJump* ActionStopJump_Construct(ActionStopJump* _this, BaseGameState* state, int tick)
 	{
 		return (ActionStopJump*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.StopJump, state, tick);
 	}
 
-	internal static ActionChooseWeapon* hjd(ActionChooseWeapon* _this, BaseGameState* state, int tick)
+	internal static ActionChooseWeapon* ActionChooseWeapon_Construct(ActionChooseWeapon* _this, BaseGameState* state, int tick)
 	{
 		return (ActionChooseWeapon*)ActionBaseConstruct((ActionBase*)_this, 20u, ActionType.ChooseWeapon, state, tick);
 	}
 
-	internal static ActionAdjustTarget* hjh(ActionAdjustTarget* _this, BaseGameState* state, int tick)
+	internal static ActionAdjustTarget* ActionAdjustTarget_Construct(ActionAdjustTarget* _this, BaseGameState* state, int tick)
 	{
 		return (ActionAdjustTarget*)ActionBaseConstruct((ActionBase*)_this, 32u, ActionType.AdjustTarget, state, tick);
 	}
 
-	internal static ActionFire* hkm(ActionFire* _this, BaseGameState* state, int tick)
+	internal static ActionFire* ActionFire_Construct(ActionFire* _this, BaseGameState* state, int tick)
 	{
 		return (ActionFire*)ActionBaseConstruct((ActionBase*)_this, 68u, ActionType.Fire, state, tick);
 	}
 
-	internal static ActionSwitchToNextPlayer* hjm(ActionSwitchToNextPlayer* _this, BaseGameState* state, int tick)
+	internal static ActionSwitchToNextPlayer* ActionSwitchToNextPlayer_Construct(ActionSwitchToNextPlayer* _this, BaseGameState* state, int tick)
 	{
 		return (ActionSwitchToNextPlayer*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.SwitchToNextPlayer, state, tick);
 	}
 
-	internal static ActionResetTick* hhp(ActionResetTick* _this, BaseGameState* state, int tick)
+	internal static ActionResetTick* ActionResetTick_Construct(ActionResetTick* _this, BaseGameState* state, int tick)
 	{
 		return (ActionResetTick*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.ResetTick, state, tick);
 	}
 
-	internal static ActionPause* hht(ActionPause* _this, BaseGameState* state, int tick)
+	internal static ActionPause* ActionPause_Construct(ActionPause* _this, BaseGameState* state, int tick)
 	{
 		return (ActionPause*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.Pause, state, tick);
 	}
 
-	internal static ActionResume* hhx(ActionResume* _this, BaseGameState* state, int tick)
+	internal static ActionResume* ActionResume_Construct(ActionResume* _this, BaseGameState* state, int tick)
 	{
 		return (ActionResume*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.Resume, state, tick);
 	}
 
-	internal static ActionExitGame* hib(ActionExitGame* _this, BaseGameState* state, int tick)
+	internal static ActionExitGame* ActionExitGame_Construct(ActionExitGame* _this, BaseGameState* state, int tick)
 	{
 		return (ActionExitGame*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.ExitGame, state, tick);
 	}
 
-	internal static ActionServerChooingPlayground* hir(ActionServerChooingPlayground* _this, BaseGameState* state, int tick)
+	internal static ActionServerChooingPlayground* ActionServerChooingPlayground_Construct(ActionServerChooingPlayground* _this, BaseGameState* state, int tick)
 	{
 		return (ActionServerChooingPlayground*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.ServerChooingPlayground, state, tick);
 	}
 
-	internal static ActionWIFIServerReady* hmh(ActionWIFIServerReady* _this, BaseGameState* state, int tick)
+	internal static ActionWIFIServerReady* ActionWIFIServerReady_Construct(ActionWIFIServerReady* _this, BaseGameState* state, int tick)
 	{
 		return (ActionWIFIServerReady*)ActionBaseConstruct((ActionBase*)_this, 80u, ActionType.WIFIServerReady, state, tick);
 	}
 
-	internal static ActionRetryCurrentPlayground* hiv(ActionRetryCurrentPlayground* _this, BaseGameState* state, int tick)
+	internal static ActionRetryCurrentPlayground* ActionRetryCurrentPlayground_Construct(ActionRetryCurrentPlayground* _this, BaseGameState* state, int tick)
 	{
 		return (ActionRetryCurrentPlayground*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.RetryCurrentPlayground, state, tick);
 	}
 
-	internal static ActionResultDialogDisplayed* hiz(ActionResultDialogDisplayed* _this, BaseGameState* state, int tick)
+	internal static ActionResultDialogDisplayed* ActionResultDialogDisplayed_Construct(ActionResultDialogDisplayed* _this, BaseGameState* state, int tick)
 	{
 		return (ActionResultDialogDisplayed*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.ResultDialogDisplayed, state, tick);
 	}
 
-	internal static ActionWIFIDeviceIdREQ* hmd(ActionWIFIDeviceIdREQ* _this, BaseGameState* state, int tick)
+	internal static ActionWIFIDeviceIdREQ* ActionWIFIDeviceIdREQ_Construct(ActionWIFIDeviceIdREQ* _this, BaseGameState* state, int tick)
 	{
 		return (ActionWIFIDeviceIdREQ*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.WIFIDeviceIdREQ, state, tick);
 	}
 
-	internal static ActionWIFIDeviceIdACK* hlx(ActionWIFIDeviceIdACK* _this, BaseGameState* state, int tick)
+	internal static ActionWIFIDeviceIdACK* ActionWIFIDeviceIdACK_Construct(ActionWIFIDeviceIdACK* _this, BaseGameState* state, int tick)
 	{
 		return (ActionWIFIDeviceIdACK*)ActionBaseConstruct((ActionBase*)_this, 44u, ActionType.WIFIDeviceIdACK, state, tick);
 	}
 
-	internal static ActionResendOpponentScore* hmn(ActionResendOpponentScore* _this, BaseGameState* state, int tick)
+	internal static ActionResendOpponentScore* ActionResendOpponentScore_Construct(ActionResendOpponentScore* _this, BaseGameState* state, int tick)
 	{
 		return (ActionResendOpponentScore*)ActionBaseConstruct((ActionBase*)_this, 20u, ActionType.ResendOpponentScore, state, tick);
 	}
 
-	internal static ActionSetExplodePosition* hmt(ActionSetExplodePosition* _this, BaseGameState* state, int tick)
+	internal static ActionSetExplodePosition* ActionSetExplodePosition_Construct(ActionSetExplodePosition* _this, BaseGameState* state, int tick)
 	{
 		return (ActionSetExplodePosition*)ActionBaseConstruct((ActionBase*)_this, 24u, ActionType.SetExplodePosition, state, tick);
 	}
 
-	internal static ActionSetRemoteFire* hkq(ActionSetRemoteFire* _this, BaseGameState* state, int tick)
+	internal static ActionSetRemoteFire* ActionSetRemoteFire_Construct(ActionSetRemoteFire* _this, BaseGameState* state, int tick)
 	{
 		return (ActionSetRemoteFire*)ActionBaseConstruct((ActionBase*)_this, 16u, ActionType.SetRemoteFire, state, tick);
 	}
@@ -183,9 +183,9 @@ internal unsafe partial class Module1
 	/// Writes a string as its length (4 bytes) then its characters, at the end of the written data.
 	/// A buffer that cannot grow sets the failed byte and writes nothing.
 	/// </summary>
-	internal static void hsz(BinaryStream* stream, std.BufferHandle* text)
+	internal static void BinaryStream_WriteString(BinaryStream* stream, std.BufferHandle* text)
 	{
-		uint length = jcx(text);
+		uint length = StringLength(text);
 		uint end = (uint)*(int*)((nint)stream + 16);
 		if (!BinaryStream_Reserve(stream, end + 4 + length))
 		{
@@ -194,15 +194,15 @@ internal unsafe partial class Module1
 		}
 		byte* buffer = (byte*)(*(int*)((nint)stream + 8));
 		*(uint*)(buffer + end) = length;
-		Buffer.MemoryCopy(jcm(text), buffer + end + 4, length, length);
+		Buffer.MemoryCopy(StringCStr(text), buffer + end + 4, length, length);
 		*(int*)((nint)stream + 16) = (int)(end + 4 + length);
 	}
 
 	/// <summary>
-	/// Reads back what hsz wrote, from the read position. Reading past the written data sets the
+	/// Reads back what BinaryStream_WriteString wrote, from the read position. Reading past the written data sets the
 	/// failed byte and leaves the string as it was.
 	/// </summary>
-	internal static void hta(BinaryStream* stream, std.BufferHandle* text)
+	internal static void BinaryStream_ReadString(BinaryStream* stream, std.BufferHandle* text)
 	{
 		uint position = (uint)*(int*)((nint)stream + 20);
 		uint end = (uint)*(int*)((nint)stream + 16);
@@ -215,7 +215,7 @@ internal unsafe partial class Module1
 		uint length = *(uint*)(buffer + position);
 		sbyte* data = (sbyte*)@new(length + 1);
 		Buffer.MemoryCopy(buffer + position + 4, data, length, length);
-		jcv(text, data);
+		StringAssign(text, data);
 		delete(data);
 		*(int*)((nint)stream + 20) = (int)(position + 4 + length);
 	}
@@ -224,7 +224,7 @@ internal unsafe partial class Module1
 	/// The brick code at a cell of the AI's grid: None where the cell is empty, OutOfRange for a
 	/// cell outside the grid.
 	/// </summary>
-	internal static BrickType hog(AIBrickHelper* helper, int col, int row)
+	internal static BrickType AIBrickHelper_GetBrickType(AIBrickHelper* helper, int col, int row)
 	{
 		int column = col - *(int*)helper;
 		int line = row - *(int*)((nint)helper + 4);
@@ -243,7 +243,7 @@ internal unsafe partial class Module1
 	/// the point goes to a cell as in CheckBrick. <paramref name="info"/> (the shooter) is passed
 	/// over. The context is the generator's std::vector of per-side std::vector&lt;CharacterInfo*&gt;.
 	/// </summary>
-	internal static int hoj(int context, float x, float y, CharacterInfo* info)
+	internal static int FindCharacterSideAt(int context, float x, float y, CharacterInfo* info)
 	{
 		float column = (float)(x * 100.0 * 0.03125);
 		float row = (float)(y * 100.0 * 0.03125);
@@ -272,7 +272,7 @@ internal unsafe partial class Module1
 	/// highest is queued as an aim action and a fire action. Nothing is queued when every shot is
 	/// refused.
 	/// </summary>
-	internal static void hoy(ActionGeneratorAI* generator)
+	internal static void ActionGeneratorAI_GenerateShot(ActionGeneratorAI* generator)
 	{
 		*(int*)((nint)generator + 32) = *(int*)((nint)generator + 32) - 1;
 		int sides = *(int*)((nint)generator + 20);
@@ -377,12 +377,12 @@ internal unsafe partial class Module1
 	private const float AIMaxPower = 15f;
 
 	/// <summary>RateWeaponTestResult's weights: distance to the target, flight time, power.</summary>
-	internal static float dfv = 1f;
+	internal static float AIDistanceWeight = 1f;
 
-	internal static float dfo = 0.1f;
+	internal static float AIFlightTimeWeight = 0.1f;
 
-	internal static float dgc = 0.01f;
+	internal static float AIPowerWeight = 0.01f;
 
 	/// <summary>CheckIfRayHitsBrick's step: under a third of a 0.32 cell, so no cell is skipped.</summary>
-	internal static float dgy = 0.1f;
+	internal static float AIRayStepLength = 0.1f;
 }

@@ -8,7 +8,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The sound manager is made on first use: no music pending (-1), both volumes full.
 	/// </summary>
-	internal static SoundManager* ghs()
+	internal static SoundManager* GetSoundManager()
 	{
 		if (soundManager == null)
 		{
@@ -23,12 +23,12 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Each sound type has its own sample, which the device plays at the sample volume.
 	/// </summary>
-	internal static void ghv(SoundManager* manager, SoundType soundType)
+	internal static void SoundManager_PlaySound(SoundManager* manager, SoundType soundType)
 	{
 		AudioDevice.PlaySample((int)soundType);
 	}
 
-	internal static void ghw(SoundManager* manager, MusicType musicType, [MarshalAs(UnmanagedType.U1)] bool loop)
+	internal static void SoundManager_PlayMusic(SoundManager* manager, MusicType musicType, [MarshalAs(UnmanagedType.U1)] bool loop)
 	{
 		AudioDevice.PlayMusic((int)musicType, loop);
 	}
@@ -37,23 +37,23 @@ internal unsafe partial class Module1
 	/// Float 3 is the music volume and float 4 the sample volume; each setter hands the value on
 	/// to the device.
 	/// </summary>
-	internal static float ghz(SoundManager* manager)
+	internal static float SoundManager_GetMusicVolume(SoundManager* manager)
 	{
 		return *(float*)((nint)manager + 12);
 	}
 
-	internal static void gia(SoundManager* manager, float volume)
+	internal static void SoundManager_SetMusicVolume(SoundManager* manager, float volume)
 	{
 		*(float*)((nint)manager + 12) = volume;
 		AudioDevice.SetMusicVolume(volume);
 	}
 
-	internal static float gib(SoundManager* manager)
+	internal static float SoundManager_GetSampleVolume(SoundManager* manager)
 	{
 		return *(float*)((nint)manager + 16);
 	}
 
-	internal static void gic(SoundManager* manager, float volume)
+	internal static void SoundManager_SetSampleVolume(SoundManager* manager, float volume)
 	{
 		*(float*)((nint)manager + 16) = volume;
 		AudioDevice.SetSampleVolume(volume);
@@ -63,7 +63,7 @@ internal unsafe partial class Module1
 	/// The prickly ball's own step: the body is already kept awake by PricklyBallUpdate, and
 	/// nothing else of the ball changes on an update.
 	/// </summary>
-	internal static void foe(BulletPricklyBall* bullet)
+	internal static void BulletPricklyBall_Step(BulletPricklyBall* bullet)
 	{
 	}
 
@@ -71,7 +71,7 @@ internal unsafe partial class Module1
 	/// Keeps the target within the aim lengths of power 0 to 1 (0.3 to 1.5), scaling it along its
 	/// own direction. A zero target has no direction and is left as it is.
 	/// </summary>
-	internal static void fsl(Character* character)
+	internal static void Character_ClampTarget(Character* character)
 	{
 		float x = *(float*)((nint)character + 136);
 		float y = *(float*)((nint)character + 140);
@@ -97,7 +97,7 @@ internal unsafe partial class Module1
 	/// The floating life numbers are drawn by the renderer, which is not in this fragment; the
 	/// notice needs nothing from the game's own state.
 	/// </summary>
-	internal static void fxm(int owner, float lifeDelta)
+	internal static void NotifyLifeChange(int owner, float lifeDelta)
 	{
 	}
 
@@ -106,7 +106,7 @@ internal unsafe partial class Module1
 	/// needs the character free to act.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fsz(Character* character, [MarshalAs(UnmanagedType.U1)] bool bForRenderTargetLine)
+	internal static bool Character_IsFreeToShoot(Character* character, [MarshalAs(UnmanagedType.U1)] bool bForRenderTargetLine)
 	{
 		return CharacterIsAlive(character) && (bForRenderTargetLine || CharacterCanAct(character));
 	}
@@ -115,7 +115,7 @@ internal unsafe partial class Module1
 	/// The byte at 216 is set while the character is in its devil form.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fsw(Character* character)
+	internal static bool Character_IsDevilForm(Character* character)
 	{
 		return *(byte*)((nint)character + 216) != 0;
 	}
@@ -123,9 +123,9 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The renderer keeps one state a character in a list from its int 0: +0 the character, +4 the
 	/// next state. A character seen for the first time gets a new state, which starts on record 0
-	/// of aza (Stand).
+	/// of AnimationRecords (Stand).
 	/// </summary>
-	internal static CharacterRenderState* ftv(CharacterRenderer* renderer, Character* character)
+	internal static CharacterRenderState* CharacterRenderer_GetRenderState(CharacterRenderer* renderer, Character* character)
 	{
 		CharacterRenderState* state = *(CharacterRenderState**)renderer;
 		while (state != null && *(Character**)state != character)
@@ -145,11 +145,11 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Starts the animation again from frame 0 (int 3), even when it is already the current one.
 	/// </summary>
-	internal static void ftw(CharacterRenderer* renderer, CharacterRenderState* state, CharacterAnimType animType, [MarshalAs(UnmanagedType.U1)] bool loop)
+	internal static void CharacterRenderer_SetAnimation(CharacterRenderer* renderer, CharacterRenderState* state, CharacterAnimType animType, [MarshalAs(UnmanagedType.U1)] bool loop)
 	{
-		for (int index = 0; index < azaCount; index++)
+		for (int index = 0; index < AnimationRecordCount; index++)
 		{
-			if (*(int*)((nint)aza + index * 28) == (int)animType)
+			if (*(int*)((nint)AnimationRecords + index * 28) == (int)animType)
 			{
 				*(int*)((nint)state + 8) = index;
 				*(int*)((nint)state + 12) = 0;
@@ -159,19 +159,19 @@ internal unsafe partial class Module1
 		}
 	}
 
-	private static readonly int azaCount = Enum.GetValues(typeof(CharacterAnimType)).Length;
+	private static readonly int AnimationRecordCount = Enum.GetValues(typeof(CharacterAnimType)).Length;
 
 	/// <summary>
 	/// One 28-byte record a CharacterAnimType, in value order; int 0 of each is the type.
 	/// </summary>
-	internal static byte* aza = BuildAnimationTable();
+	internal static byte* AnimationRecords = BuildAnimationTable();
 
 	/// <summary>
 	/// The two shot effects of RendererAttack: sbyte 12 active, int 72 frame, sbyte 84 playing.
 	/// </summary>
-	internal static byte* azx = (byte*)@new(88);
+	internal static byte* ShotGunEffect = (byte*)@new(88);
 
-	internal static byte* aze = (byte*)@new(88);
+	internal static byte* ShotGunAEffect = (byte*)@new(88);
 
 	private static byte* BuildAnimationTable()
 	{

@@ -4,13 +4,13 @@ internal unsafe partial class Module1
 {
 	// The Editor's three vectors: BrickInfo records (24 bytes) at 212, CharacterInfo records (40 bytes)
 	// at 236 and BaseButton* at 260; each has +12 first, +16 last, +20 end. A grid cell is 32 world
-	// units; touch handlers pass world/100, snapped like gnf (columns -50..50, rows -20..20).
+	// units; touch handlers pass world/100, snapped like Editor_SelectAt (columns -50..50, rows -20..20).
 
 	/// <summary>
 	/// Camera set-up: a 480x320 screen centred at (240, 160) over the whole grid (half a cell past the
 	/// outer cells), centre (0, 0), zoom 1, no follow target.
 	/// </summary>
-	internal static void glz(Editor* editor)
+	internal static void Editor_InitCamera(Editor* editor)
 	{
 		float* camera = (float*)((nint)editor + 40);
 		camera[2] = 480f;
@@ -31,7 +31,7 @@ internal unsafe partial class Module1
 	/// One 32x32 button per edit mode (0..13) along the bottom of the screen; button i stands for mode i.
 	/// The list starts empty.
 	/// </summary>
-	internal static void gmc(Editor* editor)
+	internal static void Editor_CreateModeButtons(Editor* editor)
 	{
 		*(int*)((nint)editor + 276) = *(int*)((nint)editor + 272);
 		for (int mode = 0; mode < 14; mode++)
@@ -50,7 +50,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Empties the level: no bricks, no characters.
 	/// </summary>
-	internal static void gma(Editor* editor)
+	internal static void Editor_ClearLevel(Editor* editor)
 	{
 		*(int*)((nint)editor + 228) = *(int*)((nint)editor + 224);
 		*(int*)((nint)editor + 252) = *(int*)((nint)editor + 248);
@@ -59,7 +59,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Clears the gesture state: no drag, no selection rectangle, no press, no button.
 	/// </summary>
-	internal static void gnn(Editor* editor)
+	internal static void Editor_ResetGesture(Editor* editor)
 	{
 		editor->mDragging = false;
 		editor->mSelecting = false;
@@ -72,7 +72,7 @@ internal unsafe partial class Module1
 	/// Sets the edit mode. The selected brick and character belong to the old mode's gesture, so they
 	/// are dropped.
 	/// </summary>
-	internal static void gmw(Editor* editor, EditMode mode)
+	internal static void Editor_SetEditMode(Editor* editor, EditMode mode)
 	{
 		editor->mSelectedMode = (int)mode;
 		editor->mMinBrickInfo = null;
@@ -84,7 +84,7 @@ internal unsafe partial class Module1
 	/// Reads the grid points text: integers (an optional '-' then digits) separated by anything else,
 	/// taken three at a time as column, row and brick type. An incomplete last group is ignored.
 	/// </summary>
-	internal static void gmb(Editor* editor, sbyte* text)
+	internal static void Editor_LoadGridPoints(Editor* editor, sbyte* text)
 	{
 		int* values = stackalloc int[3];
 		int count = 0;
@@ -122,17 +122,17 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The editable area under the bricks.
 	/// </summary>
-	internal static void gmg(Editor* editor, JRenderer* renderer)
+	internal static void Editor_RenderEditArea(Editor* editor, JRenderer* renderer)
 	{
 		EditorColor(renderer, 1f, 1f, 1f, 0.5f);
-		ika(renderer, -1616f, -656f, 3232f, 1312f);
+		JRenderer_FillRect(renderer, -1616f, -656f, 3232f, 1312f);
 		EditorColor(renderer, 1f, 1f, 1f, 1f);
 	}
 
 	/// <summary>
 	/// Bricks as filled cells: rails blue, checkpoints yellow, the rest brown.
 	/// </summary>
-	internal static void gmh(Editor* editor, JRenderer* renderer)
+	internal static void Editor_RenderBricks(Editor* editor, JRenderer* renderer)
 	{
 		for (int brick = *(int*)((nint)editor + 224); brick != *(int*)((nint)editor + 228); brick += 24)
 		{
@@ -149,7 +149,7 @@ internal unsafe partial class Module1
 			{
 				EditorColor(renderer, 0.6f, 0.4f, 0.2f, 1f);
 			}
-			ika(renderer, (float)(*(int*)brick * 32 - 16), (float)(*(int*)(brick + 4) * 32 - 16), 32f, 32f);
+			JRenderer_FillRect(renderer, (float)(*(int*)brick * 32 - 16), (float)(*(int*)(brick + 4) * 32 - 16), 32f, 32f);
 		}
 		EditorColor(renderer, 1f, 1f, 1f, 1f);
 	}
@@ -157,7 +157,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Characters as 24x24 squares in their cells: removable red, explosive orange.
 	/// </summary>
-	internal static void gnu(Editor* editor, JRenderer* renderer)
+	internal static void Editor_RenderCharacters(Editor* editor, JRenderer* renderer)
 	{
 		for (int character = *(int*)((nint)editor + 248); character != *(int*)((nint)editor + 252); character += 40)
 		{
@@ -169,7 +169,7 @@ internal unsafe partial class Module1
 			{
 				EditorColor(renderer, 0.9f, 0.1f, 0.1f, 1f);
 			}
-			ika(renderer, (float)(*(int*)character * 32 - 12), (float)(*(int*)(character + 4) * 32 - 12), 24f, 24f);
+			JRenderer_FillRect(renderer, (float)(*(int*)character * 32 - 12), (float)(*(int*)(character + 4) * 32 - 12), 24f, 24f);
 		}
 		EditorColor(renderer, 1f, 1f, 1f, 1f);
 	}
@@ -177,24 +177,24 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Drag preview: the cells of the dragged brick and character, highlighted.
 	/// </summary>
-	internal static void gnv(Editor* editor, JRenderer* renderer)
+	internal static void Editor_RenderDragPreview(Editor* editor, JRenderer* renderer)
 	{
 		EditorColor(renderer, 1f, 1f, 0f, 0.5f);
 		if (editor->mMinBrickInfo != null)
 		{
-			ika(renderer, (float)(editor->mMinBrickInfo->mCol * 32 - 16), (float)(editor->mMinBrickInfo->mRow * 32 - 16), 32f, 32f);
+			JRenderer_FillRect(renderer, (float)(editor->mMinBrickInfo->mCol * 32 - 16), (float)(editor->mMinBrickInfo->mRow * 32 - 16), 32f, 32f);
 		}
 		if (editor->mMinCharInfo != null)
 		{
-			ika(renderer, (float)(editor->mMinCharInfo->mCol * 32 - 16), (float)(editor->mMinCharInfo->mRow * 32 - 16), 32f, 32f);
+			JRenderer_FillRect(renderer, (float)(editor->mMinCharInfo->mCol * 32 - 16), (float)(editor->mMinCharInfo->mRow * 32 - 16), 32f, 32f);
 		}
 		EditorColor(renderer, 1f, 1f, 1f, 1f);
 	}
 
 	/// <summary>
-	/// Each checkpoint's free column (gnw), shaded.
+	/// Each checkpoint's free column (Editor_GetCheckPointRowRange), shaded.
 	/// </summary>
-	internal static void gmj(Editor* editor, JRenderer* renderer)
+	internal static void Editor_RenderCheckPointColumns(Editor* editor, JRenderer* renderer)
 	{
 		EditorColor(renderer, 0.9f, 0.8f, 0.1f, 0.3f);
 		for (int brick = *(int*)((nint)editor + 224); brick != *(int*)((nint)editor + 228); brick += 24)
@@ -203,8 +203,8 @@ internal unsafe partial class Module1
 			{
 				int minRow = *(int*)(brick + 4);
 				int maxRow = minRow;
-				gnw(editor, (BrickInfo*)brick, &minRow, &maxRow);
-				ika(renderer, (float)(*(int*)brick * 32 - 16), (float)(minRow * 32 - 16), 32f, (float)((maxRow - minRow + 1) * 32));
+				Editor_GetCheckPointRowRange(editor, (BrickInfo*)brick, &minRow, &maxRow);
+				JRenderer_FillRect(renderer, (float)(*(int*)brick * 32 - 16), (float)(minRow * 32 - 16), 32f, (float)((maxRow - minRow + 1) * 32));
 			}
 		}
 		EditorColor(renderer, 1f, 1f, 1f, 1f);
@@ -213,7 +213,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Overlay in screen space: the visible mode buttons, the current mode's one white.
 	/// </summary>
-	internal static void gmk(Editor* editor, JRenderer* renderer)
+	internal static void Editor_RenderModeButtons(Editor* editor, JRenderer* renderer)
 	{
 		int first = *(int*)((nint)editor + 272);
 		for (int slot = first; slot != *(int*)((nint)editor + 276); slot += 4)
@@ -231,7 +231,7 @@ internal unsafe partial class Module1
 			{
 				EditorColor(renderer, 0.5f, 0.5f, 0.5f, 0.8f);
 			}
-			ika(renderer, button->mX, button->mY, button->mWidth, button->mHeight);
+			JRenderer_FillRect(renderer, button->mX, button->mY, button->mWidth, button->mHeight);
 		}
 		EditorColor(renderer, 1f, 1f, 1f, 1f);
 	}
@@ -239,19 +239,19 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The selection rectangle between its two corners, in screen space.
 	/// </summary>
-	internal static void gnr(Editor* editor, JRenderer* renderer)
+	internal static void Editor_RenderSelection(Editor* editor, JRenderer* renderer)
 	{
 		float left = Math.Min(editor->mSelectX0, editor->mSelectX1);
 		float top = Math.Min(editor->mSelectY0, editor->mSelectY1);
 		EditorColor(renderer, 0.2f, 0.4f, 1f, 0.3f);
-		ika(renderer, left, top, Math.Max(editor->mSelectX0, editor->mSelectX1) - left, Math.Max(editor->mSelectY0, editor->mSelectY1) - top);
+		JRenderer_FillRect(renderer, left, top, Math.Max(editor->mSelectX0, editor->mSelectX1) - left, Math.Max(editor->mSelectY0, editor->mSelectY1) - top);
 		EditorColor(renderer, 1f, 1f, 1f, 1f);
 	}
 
 	/// <summary>
 	/// The visible, enabled button whose rectangle holds the screen point, or null.
 	/// </summary>
-	internal static BaseButton* gml(Editor* editor, float x, float y)
+	internal static BaseButton* Editor_FindButtonAt(Editor* editor, float x, float y)
 	{
 		for (int slot = *(int*)((nint)editor + 272); slot != *(int*)((nint)editor + 276); slot += 4)
 		{
@@ -267,7 +267,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// A press while selecting: the rectangle spans the previous press and this one.
 	/// </summary>
-	internal static void gnq(Editor* editor, float x, float y)
+	internal static void Editor_UpdateSelection(Editor* editor, float x, float y)
 	{
 		editor->mSelectX0 = editor->mSelectX1;
 		editor->mSelectY0 = editor->mSelectY1;
@@ -279,26 +279,26 @@ internal unsafe partial class Module1
 	/// Erases the brick at the point's cell. The records behind it move down, so the selected brick is
 	/// dropped. Every caller passes 0 for the last argument.
 	/// </summary>
-	internal static void gmz(Editor* editor, float x, float y, int unused)
+	internal static void Editor_EraseBrick(Editor* editor, float x, float y, int unused)
 	{
-		BrickInfo* brick = gmy(editor, EditorSnap(x, 50), EditorSnap(y, 20), 0);
+		BrickInfo* brick = Editor_FindBrick(editor, EditorSnap(x, 50), EditorSnap(y, 20), 0);
 		if (brick != null)
 		{
-			brick = gpz(*(BrickInfo**)((nint)editor + 224), *(BrickInfo**)((nint)editor + 228), brick);
+			brick = FindBrickInfo(*(BrickInfo**)((nint)editor + 224), *(BrickInfo**)((nint)editor + 228), brick);
 			EditorRemove(editor, 212, 24u, brick);
 			editor->mMinBrickInfo = null;
 		}
 	}
 
 	/// <summary>
-	/// Erases the character at the point's cell, as gmz does for bricks.
+	/// Erases the character at the point's cell, as Editor_EraseBrick does for bricks.
 	/// </summary>
-	internal static void gna(Editor* editor, float x, float y, int unused)
+	internal static void Editor_EraseCharacter(Editor* editor, float x, float y, int unused)
 	{
-		CharacterInfo* character = gnb(editor, EditorSnap(x, 50), EditorSnap(y, 20), 0);
+		CharacterInfo* character = Editor_FindCharacter(editor, EditorSnap(x, 50), EditorSnap(y, 20), 0);
 		if (character != null)
 		{
-			character = gqa(*(CharacterInfo**)((nint)editor + 248), *(CharacterInfo**)((nint)editor + 252), character);
+			character = FindCharacterInfo(*(CharacterInfo**)((nint)editor + 248), *(CharacterInfo**)((nint)editor + 252), character);
 			EditorRemove(editor, 236, 40u, character);
 			editor->mMinCharInfo = null;
 		}
@@ -307,7 +307,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Places a brick of the type at the point's cell (EditorPutBrick).
 	/// </summary>
-	internal static void gmx(Editor* editor, float x, float y, BrickType type)
+	internal static void Editor_PlaceBrick(Editor* editor, float x, float y, BrickType type)
 	{
 		EditorPutBrick(editor, EditorSnap(x, 50), EditorSnap(y, 20), type);
 	}
@@ -316,11 +316,11 @@ internal unsafe partial class Module1
 	/// Places a character of the type at the point's cell; one already there takes the type instead.
 	/// A new one starts at rail index 0.
 	/// </summary>
-	internal static void gnc(Editor* editor, float x, float y, CharacterType type)
+	internal static void Editor_PlaceCharacter(Editor* editor, float x, float y, CharacterType type)
 	{
 		int col = EditorSnap(x, 50);
 		int row = EditorSnap(y, 20);
-		CharacterInfo* character = gnb(editor, col, row, 0);
+		CharacterInfo* character = Editor_FindCharacter(editor, col, row, 0);
 		if (character != null)
 		{
 			character->mCharacterType = (int)type;
@@ -338,18 +338,18 @@ internal unsafe partial class Module1
 	/// Moves the selected brick and character to the point's cell when no other brick (or character)
 	/// is there. The drag preview is on while something is selected.
 	/// </summary>
-	internal static void gng(Editor* editor, float x, float y)
+	internal static void Editor_MoveSelected(Editor* editor, float x, float y)
 	{
 		int col = EditorSnap(x, 50);
 		int row = EditorSnap(y, 20);
 		BrickInfo* brick = editor->mMinBrickInfo;
-		if (brick != null && gmy(editor, col, row, 0) == null)
+		if (brick != null && Editor_FindBrick(editor, col, row, 0) == null)
 		{
 			brick->mCol = col;
 			brick->mRow = row;
 		}
 		CharacterInfo* character = editor->mMinCharInfo;
-		if (character != null && gnb(editor, col, row, 0) == null)
+		if (character != null && Editor_FindCharacter(editor, col, row, 0) == null)
 		{
 			character->mCol = col;
 			character->mRow = row;
@@ -360,7 +360,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The brick at a cell, or null. Every caller passes 0 for the last argument.
 	/// </summary>
-	internal static BrickInfo* gmy(Editor* editor, int col, int row, int unused)
+	internal static BrickInfo* Editor_FindBrick(Editor* editor, int col, int row, int unused)
 	{
 		for (int brick = *(int*)((nint)editor + 224); brick != *(int*)((nint)editor + 228); brick += 24)
 		{
@@ -375,7 +375,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The character at a cell, or null. Every caller passes 0 for the last argument.
 	/// </summary>
-	internal static CharacterInfo* gnb(Editor* editor, int col, int row, int unused)
+	internal static CharacterInfo* Editor_FindCharacter(Editor* editor, int col, int row, int unused)
 	{
 		for (int character = *(int*)((nint)editor + 248); character != *(int*)((nint)editor + 252); character += 40)
 		{
@@ -390,7 +390,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The number of rail bricks (codes 20..33).
 	/// </summary>
-	internal static int gns(Editor* editor)
+	internal static int Editor_CountRailBricks(Editor* editor)
 	{
 		int count = 0;
 		for (int brick = *(int*)((nint)editor + 224); brick != *(int*)((nint)editor + 228); brick += 24)
@@ -404,7 +404,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Snaps a world/100 coordinate to a cell as gnf does: 100/32 scale, half away from zero, clamped to
+	/// Snaps a world/100 coordinate to a cell as Editor_SelectAt does: 100/32 scale, half away from zero, clamped to
 	/// [-limit, limit].
 	/// </summary>
 	internal static int EditorSnap(float p, int limit)
@@ -432,7 +432,7 @@ internal unsafe partial class Module1
 				}
 			}
 		}
-		BrickInfo* brick = gmy(editor, col, row, 0);
+		BrickInfo* brick = Editor_FindBrick(editor, col, row, 0);
 		if (brick != null)
 		{
 			if (brick->mBrickType != (int)type)
@@ -456,7 +456,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void EditorColor(JRenderer* renderer, float red, float green, float blue, float alpha)
 	{
-		ikg(renderer);
+		JRenderer_Flush(renderer);
 		glColor4f(red, green, blue, alpha);
 	}
 

@@ -2,27 +2,27 @@ using System;
 
 internal unsafe partial class Module1
 {
-	internal static JFileSystem* drn;
+	internal static JFileSystem* FileSystemInstance;
 
-	internal static JRenderer* drv;
+	internal static JRenderer* ParticleRenderer;
 
-	internal static JRenderer* duc;
+	internal static JRenderer* RendererInstance;
 
-	internal static JParticleSystem* dtq;
+	internal static JParticleSystem* ParticleSystemInstance;
 
-	internal static JResourceManager* duw;
+	internal static JResourceManager* ResourceManagerInstance;
 
-	internal static float dty;
+	internal static float ProjectionMinX;
 
-	internal static float dtz;
+	internal static float ProjectionMinY;
 
-	internal static float dts;
+	internal static float ProjectionMaxX;
 
-	internal static float dtu;
+	internal static float ProjectionMaxY;
 
-	internal static float dtv = 480f;
+	internal static float ScreenWidth = 480f;
 
-	internal static float dud = 320f;
+	internal static float ScreenHeight = 320f;
 
-	internal static JTTFont* cwv;
+	internal static JTTFont* TrueTypeFont;
 }

@@ -5,10 +5,10 @@ internal unsafe partial class Module1
 {
 	/// <summary>
 	/// Base view Init. Counts the refreshable items (type 3) of the item table at offset 8 into
-	/// offset 32, so the update (hgf) walks the table only when it has some.
+	/// offset 32, so the update (ViewBase_Update) walks the table only when it has some.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool hgb(ViewBase* view)
+	internal static bool ViewBase_Init(ViewBase* view)
 	{
 		int refreshable = 0;
 		uint items;
@@ -30,7 +30,7 @@ internal unsafe partial class Module1
 	/// Base view Release: the item table is the view's static data, so only the refresh count is
 	/// dropped and later updates leave the items alone.
 	/// </summary>
-	internal static void hgc(ViewBase* view)
+	internal static void ViewBase_Release(ViewBase* view)
 	{
 		*(int*)((int)view + 32) = 0;
 	}
@@ -38,7 +38,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Base view Render: every item with a quad (offset 24) is drawn at its position (offsets 12, 16).
 	/// </summary>
-	internal static void hgg(ViewBase* view)
+	internal static void ViewBase_Render(ViewBase* view)
 	{
 		JRenderer* renderer = GetRenderer();
 		uint items;
@@ -49,7 +49,7 @@ internal unsafe partial class Module1
 				int quad = *(int*)((int)item + 24);
 				if (quad != 0)
 				{
-					iki(renderer, quad, *(float*)((int)item + 12), *(float*)((int)item + 16), 0f, 1f, 1f);
+					JRenderer_RenderQuad(renderer, quad, *(float*)((int)item + 12), *(float*)((int)item + 16), 0f, 1f, 1f);
 				}
 			}
 		}
@@ -58,7 +58,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The view on screen is held at offset 52 (null while none).
 	/// </summary>
-	internal static ViewBase* gst(GameStateMenuMain* menu)
+	internal static ViewBase* GameStateMenuMain_GetCurrentView(GameStateMenuMain* menu)
 	{
 		return *(ViewBase**)((int)menu + 52);
 	}
@@ -66,7 +66,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The menu's per-frame hook handed to a prototype view: the prototype's idle hook.
 	/// </summary>
-	internal static void ibp(GameStatePrototype* state)
+	internal static void GameStatePrototype_OnMenuFrame(GameStatePrototype* state)
 	{
 		GameStatePrototype_OnIdle(state);
 	}
@@ -75,7 +75,7 @@ internal unsafe partial class Module1
 	/// The byte at offset 288 is set when this device joins a game rather than hosts it.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool gve(GameStateMenuMain* menu)
+	internal static bool GameStateMenuMain_IsClient(GameStateMenuMain* menu)
 	{
 		return *(byte*)((int)menu + 288) != 0;
 	}
@@ -101,19 +101,19 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Refills the list with the names of the shipped playgrounds whose category bit is in mask.
 	/// </summary>
-	internal static void gqt(std.jt* list, int mask)
+	internal static void FillPlaygroundNames(std.jt* list, int mask)
 	{
-		grv(list);
+		StringVector_Clear(list);
 		for (int index = 0; index < PlaygroundNames.Length; index++)
 		{
 			if ((mask & (1 << (index / 3))) != 0)
 			{
 				std.BufferHandle name = default;
 				IntPtr text = Marshal.StringToHGlobalAnsi(PlaygroundNames[index]);
-				jcv(&name, (sbyte*)text);
+				StringAssign(&name, (sbyte*)text);
 				Marshal.FreeHGlobal(text);
-				gld(list, &name);
-				jcl(&name);
+				StringVector_PushBack(list, &name);
+				StringDestruct(&name);
 			}
 		}
 	}
@@ -122,7 +122,7 @@ internal unsafe partial class Module1
 	/// A joining device may pick among the numbered level's playgrounds only up to the index opened
 	/// so far (offset 224).
 	/// </summary>
-	internal static void gut(GameStateMenuMain* menu, int* lastIndex)
+	internal static void GameStateMenuMain_ClampToOpenedIndex(GameStateMenuMain* menu, int* lastIndex)
 	{
 		int opened = *(int*)((int)menu + 224);
 		if (*lastIndex > opened)
@@ -134,7 +134,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Levels are numbered by their index, so a given index resolves to itself.
 	/// </summary>
-	internal static int guw(GameStateMenuMain* menu, int levelIndex)
+	internal static int GameStateMenuMain_ResolveLevelIndex(GameStateMenuMain* menu, int levelIndex)
 	{
 		return levelIndex;
 	}
@@ -143,7 +143,7 @@ internal unsafe partial class Module1
 	/// Sets the count of thumbnails on the current page (offset 104) from the total (100), the page
 	/// size (108) and the page (112).
 	/// </summary>
-	internal static void gyy(MenuChoosePlaygroundByThumbnail* view)
+	internal static void MenuChoosePlaygroundByThumbnail_UpdatePageCount(MenuChoosePlaygroundByThumbnail* view)
 	{
 		int count = *(int*)((int)view + 100) - *(int*)((int)view + 108) * *(int*)((int)view + 112);
 		if (count > *(int*)((int)view + 108))
@@ -157,7 +157,7 @@ internal unsafe partial class Module1
 	/// Selects the first thumbnail of the current page, or clears the selection (-1) when select is
 	/// false or the page is empty.
 	/// </summary>
-	internal static void gyw(MenuChoosePlaygroundByThumbnail* view, [MarshalAs(UnmanagedType.U1)] bool select)
+	internal static void MenuChoosePlaygroundByThumbnail_ResetSelection(MenuChoosePlaygroundByThumbnail* view, [MarshalAs(UnmanagedType.U1)] bool select)
 	{
 		int selected = -1;
 		if (select && *(int*)((int)view + 104) > 0)
@@ -171,9 +171,9 @@ internal unsafe partial class Module1
 	/// The text offset (36) scrolls up by the speed at offset 40 (units a second) and starts over
 	/// from 0 once it has passed the end offset (44).
 	/// </summary>
-	internal static void hcs(MenuScrollView* view, float dt)
+	internal static void MenuScrollView_Update(MenuScrollView* view, float dt)
 	{
-		hgf((ViewBase*)view, dt);
+		ViewBase_Update((ViewBase*)view, dt);
 		float offset = *(float*)((int)view + 36) - *(float*)((int)view + 40) * dt;
 		if (offset < *(float*)((int)view + 44))
 		{
@@ -186,13 +186,13 @@ internal unsafe partial class Module1
 	/// The help pages lie side by side on one sheet: the quad at offset 40 is moved to the page's
 	/// cell, one quad width per page.
 	/// </summary>
-	internal static void hah(MenuHelpView* view)
+	internal static void MenuHelpView_UpdatePageQuad(MenuHelpView* view)
 	{
 		int quad = *(int*)((int)view + 40);
 		if (quad != 0)
 		{
 			float width = *(float*)(quad + 44);
-			ijs(quad, *(int*)((int)view + 36) * width, *(float*)(quad + 40), width, *(float*)(quad + 48));
+			JQuad_SetTextureRect(quad, *(int*)((int)view + 36) * width, *(float*)(quad + 40), width, *(float*)(quad + 48));
 		}
 	}
 
@@ -202,7 +202,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	private static int valueTable;
 
-	internal static int fww()
+	internal static int GetValueTable()
 	{
 		if (valueTable == 0)
 		{
@@ -211,7 +211,7 @@ internal unsafe partial class Module1
 		return valueTable;
 	}
 
-	internal static int fxe(int manager, int key, int defaultValue)
+	internal static int ValueTable_GetValue(int manager, int key, int defaultValue)
 	{
 		if (key >= 0 && key < *(int*)(manager + 4))
 		{
@@ -224,7 +224,7 @@ internal unsafe partial class Module1
 	/// Touch-down on a button: a visible, enabled button eats a touch inside its rectangle
 	/// (left/top edges in, right/bottom edges out).
 	/// </summary>
-	internal static HandleResultType ffq(BaseButton* button, JTouch* touch)
+	internal static HandleResultType BaseButton_HandleTouchDown(BaseButton* button, JTouch* touch)
 	{
 		if (button->isVisible && button->mEnabled && touch->mX >= button->mX && touch->mX < button->mX + button->mWidth && touch->mY >= button->mY && touch->mY < button->mY + button->mHeight)
 		{
@@ -235,44 +235,44 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// The touch centres the thumb: its offset along the bar, less half the thumb, is mapped to a
-	/// value by gho.
+	/// value by ScrollBar_PositionToValue.
 	/// </summary>
-	internal static void ghn(ScrollBar* bar, float x, float y)
+	internal static void ScrollBar_SetValueFromTouch(ScrollBar* bar, float x, float y)
 	{
 		float along = bar->mMode == ScrollMode.SM_VERTICAL ? y - bar->mY : x - bar->mX;
-		bar->mValue = gho(bar, along - bar->mThumbHeight * 0.5f);
+		bar->mValue = ScrollBar_PositionToValue(bar, along - bar->mThumbHeight * 0.5f);
 	}
 
 	/// <summary>
 	/// Thumbnail half width and half height; the column and row centres below are set from them
-	/// by gyf..gyk, as the game's static initialisers did.
+	/// by InitThumbnail0CenterX..InitThumbnail2CenterY, as the game's static initialisers did.
 	/// </summary>
-	internal static float cfc = 50f;
+	internal static float ThumbnailHalfWidth = 50f;
 
-	internal static float cew = 33f;
+	internal static float ThumbnailHalfHeight = 33f;
 
-	internal static float cfg;
+	internal static float Thumbnail0CenterX;
 
-	internal static float cfi;
+	internal static float Thumbnail1CenterX;
 
-	internal static float ceu;
+	internal static float Thumbnail2CenterX;
 
-	internal static float ces;
+	internal static float Thumbnail0CenterY;
 
-	internal static float cey;
+	internal static float Thumbnail1CenterY;
 
-	internal static float cfd;
+	internal static float Thumbnail2CenterY;
 
 	internal static readonly bool thumbnailLayoutSet = SetThumbnailLayout();
 
 	private static bool SetThumbnailLayout()
 	{
-		gyf();
-		gyg();
-		gyh();
-		gyi();
-		gyj();
-		gyk();
+		InitThumbnail0CenterX();
+		InitThumbnail0CenterY();
+		InitThumbnail1CenterX();
+		InitThumbnail1CenterY();
+		InitThumbnail2CenterX();
+		InitThumbnail2CenterY();
 		return true;
 	}
 }

@@ -3,7 +3,7 @@ using System.Text;
 /// <summary>
 /// The battle-server lobby client's wire format (little-endian, as the BinaryStream writes it):
 /// a request is its 4-byte code, and a create (1101) or join (1102) then carries the room name,
-/// password, user name and country code, each written by hsz (4-byte length, then the
+/// password, user name and country code, each written by BinaryStream_WriteString (4-byte length, then the
 /// characters); a keep-alive (1201..1204) is its code alone. The server answers a create or join
 /// with 8 bytes: the request's code and a result, 0 when the client is in the room.
 /// </summary>
@@ -14,7 +14,7 @@ internal unsafe partial class Module1
 
 	internal static ushort BattleServerPort = 1236;
 
-	internal static void hsk(BattleServerManager* manager, int code, sbyte* roomName, sbyte* roomPassword, sbyte* userName, sbyte* countryCode)
+	internal static void BattleServerManager_SendRoomRequest(BattleServerManager* manager, int code, sbyte* roomName, sbyte* roomPassword, sbyte* userName, sbyte* countryCode)
 	{
 		BinaryStream* stream = stackalloc BinaryStream[1];
 		std.BufferHandle* text = stackalloc std.BufferHandle[1];
@@ -24,14 +24,14 @@ internal unsafe partial class Module1
 		sbyte** fields = stackalloc sbyte*[4] { roomName, roomPassword, userName, countryCode };
 		for (int i = 0; i < 4; i++)
 		{
-			jcv(text, fields[i]);
-			hsz(stream, text);
+			StringAssign(text, fields[i]);
+			BinaryStream_WriteString(stream, text);
 		}
-		jcl(text);
+		StringDestruct(text);
 		BattleServerSendMessage(manager, stream);
 	}
 
-	internal static void hsm(BattleServerManager* manager, int code)
+	internal static void BattleServerManager_SendCode(BattleServerManager* manager, int code)
 	{
 		BinaryStream* stream = stackalloc BinaryStream[1];
 		BattleServerBeginMessage(stream, code);
@@ -43,7 +43,7 @@ internal unsafe partial class Module1
 	/// the awaited create or join ends the wait and keeps its result at 252; a result of 0 puts
 	/// the manager in the room, with the keep-alive counter at 6 so the next Update sends one.
 	/// </summary>
-	internal static void hsg(uint managerAddress)
+	internal static void BattleServerManager_ReceiveReplies(uint managerAddress)
 	{
 		BattleServerManager* manager = (BattleServerManager*)managerAddress;
 		uint socket = (uint)*(int*)((nint)manager + 52);

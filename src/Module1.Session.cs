@@ -14,7 +14,7 @@ internal unsafe partial class Module1
 	/// GameManager: +0 owning state, +4 the state's context int, +16 started, +20 notice pending,
 	/// +48 session name, +76 NetworkManager*, +84 owned block.
 	/// </summary>
-	internal static GameManager* htn(GameManager* manager, BaseGameState* state, int context)
+	internal static GameManager* GameManager_Construct(GameManager* manager, BaseGameState* state, int context)
 	{
 		*(int*)manager = (int)(nint)state;
 		*(int*)((nint)manager + 4) = context;
@@ -31,7 +31,7 @@ internal unsafe partial class Module1
 	/// Starts disabled with nothing to plan for: no brick helper or side lists yet, own id -1,
 	/// count 0. It fills the state's action queue (+44).
 	/// </summary>
-	internal static ActionGeneratorAI* hok(ActionGeneratorAI* generator, BaseGameState* state)
+	internal static ActionGeneratorAI* ActionGeneratorAI_Construct(ActionGeneratorAI* generator, BaseGameState* state)
 	{
 		*(int*)((nint)generator + 4) = (int)(nint)state;
 		*(int*)((nint)generator + 8) = *(int*)((nint)state + 44);
@@ -43,30 +43,30 @@ internal unsafe partial class Module1
 		return generator;
 	}
 
-	internal static void hud(GameManager* manager)
+	internal static void GameManager_ClearSession(GameManager* manager)
 	{
 		*(int*)((nint)manager + 20) = 0;
-		jcl((std.BufferHandle*)((nint)manager + 48));
+		StringDestruct((std.BufferHandle*)((nint)manager + 48));
 	}
 
 	/// <summary>
 	/// Queues a disconnect to the peer and sends it at once, as SendNetworkPacket sends, then
 	/// forgets the host and the peer.
 	/// </summary>
-	internal static void ift(NetworkManager* network)
+	internal static void NetworkManager_Disconnect(NetworkManager* network)
 	{
 		if (*(int*)((nint)network + 4) != 0 && *(int*)((nint)network + 8) != 0)
 		{
 			enet_peer_disconnect((_ENetPeer*)(nint)(*(int*)((nint)network + 8)), 0u);
 			_ENetHost* host = (_ENetHost*)(nint)(*(int*)((nint)network + 4));
-			*(int*)((nint)host + 40) = (int)(timeGetTime() - eue);
-			jbi(host, 0, 0);
+			*(int*)((nint)host + 40) = (int)(timeGetTime() - ENetTimeBase);
+			enet_protocol_send_outgoing_commands(host, 0, 0);
 		}
 		*(int*)((nint)network + 4) = 0;
 		*(int*)((nint)network + 8) = 0;
 	}
 
-	internal static void hvb(GameStatePrototype* state)
+	internal static void GameStatePrototype_DeleteBricks(GameStatePrototype* state)
 	{
 		std.ny* bricks = (std.ny*)((nint)state + 412);
 		for (int first = *(int*)((nint)bricks + 12); first != *(int*)((nint)bricks + 16); first += 4)
@@ -76,7 +76,7 @@ internal unsafe partial class Module1
 		*(int*)((nint)bricks + 16) = *(int*)((nint)bricks + 12);
 	}
 
-	internal static void huy(GameStatePrototype* state)
+	internal static void GameStatePrototype_DeletePlayers(GameStatePrototype* state)
 	{
 		for (int index = 0; index < *(int*)((nint)state + 384); index++)
 		{
@@ -92,7 +92,7 @@ internal unsafe partial class Module1
 		*(int*)((nint)state + 388) = -1;
 	}
 
-	internal static void hva(GameStatePrototype* state)
+	internal static void GameStatePrototype_DeleteBullets(GameStatePrototype* state)
 	{
 		std.oa* bullets = (std.oa*)(nint)(*(int*)((nint)state + 48) + 4);
 		for (int first = *(int*)((nint)bullets + 12); first != *(int*)((nint)bullets + 16); first += 4)
@@ -105,7 +105,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Drops every queued action of the ActionManager (vector of ActionBase* at +8).
 	/// </summary>
-	internal static void hri(int actionManager)
+	internal static void ActionManager_Clear(int actionManager)
 	{
 		int actions = actionManager + 8;
 		for (int first = *(int*)(nint)(actions + 12); first != *(int*)(nint)(actions + 16); first += 4)
@@ -118,46 +118,46 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The session runs under the uid it is given: it becomes the session name.
 	/// </summary>
-	internal static void huh(GameManager* manager, sbyte* uid)
+	internal static void GameManager_SetSessionName(GameManager* manager, sbyte* uid)
 	{
-		jcv((std.BufferHandle*)((nint)manager + 48), uid);
+		StringAssign((std.BufferHandle*)((nint)manager + 48), uid);
 	}
 
-	internal static void hui(GameManager* manager)
+	internal static void GameManager_Notify(GameManager* manager)
 	{
 		*(int*)((nint)manager + 20) = 1;
 	}
 
-	internal static void htw(GameManager* manager)
+	internal static void GameManager_Start(GameManager* manager)
 	{
 		*(int*)((nint)manager + 16) = 1;
 	}
 
-	internal static void htx(GameManager* manager)
+	internal static void GameManager_Stop(GameManager* manager)
 	{
 		*(int*)((nint)manager + 16) = 0;
 	}
 
 	/// <summary>
-	/// A new round: full life again, then the turn state is cleared as in fsq.
+	/// A new round: full life again, then the turn state is cleared as in Character_ResetForTurn.
 	/// </summary>
-	internal static void frn(Character* character)
+	internal static void Character_ResetForRound(Character* character)
 	{
 		*(float*)((nint)character + 120) = *(float*)((nint)character + 116);
-		fsq(character);
+		Character_ResetForTurn(character);
 	}
 
 	/// <summary>
 	/// A new turn: no walking either way and no aiming handle held.
 	/// </summary>
-	internal static void fsq(Character* character)
+	internal static void Character_ResetForTurn(Character* character)
 	{
 		*(sbyte*)((nint)character + 128) = 0;
 		*(sbyte*)((nint)character + 129) = 0;
 		*(sbyte*)((nint)character + 144) = 0;
 	}
 
-	internal static void gbx(Player* player)
+	internal static void Player_Reset(Player* player)
 	{
 		*(int*)((nint)player + 8) = 0;
 		*(int*)((nint)player + 108) = 0;
@@ -167,7 +167,7 @@ internal unsafe partial class Module1
 	/// Defeated when no character of the player is alive.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool gbv(Player* player)
+	internal static bool Player_IsDefeated(Player* player)
 	{
 		for (int index = 0; index < *(int*)((nint)player + 104); index++)
 		{
@@ -180,7 +180,7 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool gbu(Player* player, int character)
+	internal static bool Player_IsCharacterAlive(Player* player, int character)
 	{
 		return CharacterIsAlive((Character*)(nint)character);
 	}
@@ -189,7 +189,7 @@ internal unsafe partial class Module1
 	/// CharacterSyncInfo (48 bytes): +0/+4 body position, +8 life, +12 max life, +16/+20 target,
 	/// +24 attack kind, +28 facing left; the rest zero.
 	/// </summary>
-	internal static void fsu(int character, int record)
+	internal static void Character_WriteSyncInfo(int character, int record)
 	{
 		int body = *(int*)(nint)(character + 76);
 		for (int offset = 0; offset < 48; offset += 4)
@@ -210,7 +210,7 @@ internal unsafe partial class Module1
 	/// The body position (b2Body +8/+12, physics units) lies in the rectangle, edges included.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fsy(Character* character, float x, float y, float width, float height)
+	internal static bool Character_IsInRect(Character* character, float x, float y, float width, float height)
 	{
 		int body = *(int*)((nint)character + 76);
 		float bodyX = *(float*)(nint)(body + 8);
@@ -218,13 +218,13 @@ internal unsafe partial class Module1
 		return bodyX >= x && bodyX <= x + width && bodyY >= y && bodyY <= y + height;
 	}
 
-	internal static void hzy(GameStatePrototype* state, sbyte* text, DialogType dialogType)
+	internal static void GameStatePrototype_ShowDialog(GameStatePrototype* state, sbyte* text, DialogType dialogType)
 	{
 		*(int*)((nint)state + 920) = (int)dialogType;
-		jcv((std.BufferHandle*)((nint)state + 924), text);
+		StringAssign((std.BufferHandle*)((nint)state + 924), text);
 	}
 
-	internal static void fra(Camera* camera, float zoom)
+	internal static void Camera_SetZoom(Camera* camera, float zoom)
 	{
 		*(float*)((nint)camera + 48) = zoom;
 		CameraClamp(camera);
@@ -234,7 +234,7 @@ internal unsafe partial class Module1
 	/// True when every bullet in flight is done.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fuo(int bulletHolder)
+	internal static bool AreAllBulletsDone(int bulletHolder)
 	{
 		std.oa* bullets = (std.oa*)(nint)(bulletHolder + 4);
 		for (int first = *(int*)((nint)bullets + 12); first != *(int*)((nint)bullets + 16); first += 4)
@@ -250,7 +250,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The weapon panel is folded (+836): only its first cell, the tab, takes a touch, and opens it.
 	/// </summary>
-	internal static HandleResultType ibv(GameStatePrototype* state, float x, float y)
+	internal static HandleResultType GameStatePrototype_HandleWeaponTabTouch(GameStatePrototype* state, float x, float y)
 	{
 		if (x >= 0f && x < 64f && y >= 0f && y < 64f)
 		{
@@ -264,7 +264,7 @@ internal unsafe partial class Module1
 	/// Physics position to brick cell: 100 / 32 cells a unit, rounded half away from zero, as
 	/// CheckBrick does.
 	/// </summary>
-	internal static void fgm(float x, float y, int* col, int* row)
+	internal static void PhysicsToCell(float x, float y, int* col, int* row)
 	{
 		float column = (float)(x * 100.0 * 0.03125);
 		float line = (float)(y * 100.0 * 0.03125);
@@ -276,7 +276,7 @@ internal unsafe partial class Module1
 	/// Binary search of the sorted brick vector with a dummy brick holding the cell. The map's rows
 	/// run from -20 to 20; other cells simply find nothing.
 	/// </summary>
-	internal static Brick* hwu(GameStatePrototype* state, int col, int row)
+	internal static Brick* GameStatePrototype_FindBrick(GameStatePrototype* state, int col, int row)
 	{
 		std.ny* bricks = (std.ny*)((nint)state + 412);
 		byte* dummy = stackalloc byte[116];
@@ -312,7 +312,7 @@ internal unsafe partial class Module1
 	/// player ints at +116 count it for bullet types 20 to 33.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool iai(GameStatePrototype* state, BulletType bulletType)
+	internal static bool GameStatePrototype_HasAmmo(GameStatePrototype* state, BulletType bulletType)
 	{
 		Player* player = GameStatePrototype_GetCurrentPlayer(state);
 		int index = (int)bulletType - 20;
@@ -327,7 +327,7 @@ internal unsafe partial class Module1
 	/// Appends a playing effect (44 bytes: +0 type, +4/+8 position, the rest zero) to the owner's
 	/// vector at +4, doubling its storage when full.
 	/// </summary>
-	internal static void fwc(int owner, EffectAnimType effectAnimType, float x, float y)
+	internal static void AddPlayingEffect(int owner, EffectAnimType effectAnimType, float x, float y)
 	{
 		int* record = stackalloc int[11];
 		record[0] = (int)effectAnimType;

@@ -77,34 +77,34 @@ internal partial class Module1
 			switch (*((int*)bullet + 25))
 			{
 			case 0:
-				ghv(ghs(), SoundType.BulletFlying);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BulletFlying);
 				break;
 			case 1:
-				ghv(ghs(), SoundType.BallFlying);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BallFlying);
 				break;
 			case 2:
-				ghv(ghs(), SoundType.BombFlying);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BombFlying);
 				break;
 			case 3:
-				ghv(ghs(), SoundType.SpikeFlying);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.SpikeFlying);
 				break;
 			case 5:
-				ghv(ghs(), SoundType.CannonFlying);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.CannonFlying);
 				break;
 			case 6:
-				ghv(ghs(), SoundType.GrenadeFlying);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.GrenadeFlying);
 				break;
 			case 9:
-				ghv(ghs(), SoundType.BallFlying);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BallFlying);
 				break;
 			case 11:
-				ghv(ghs(), SoundType.BallFlying);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BallFlying);
 				break;
 			case 12:
-				ghv(ghs(), SoundType.BallFlying);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BallFlying);
 				break;
 			case 13:
-				ghv(ghs(), SoundType.BallFlying);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BallFlying);
 				break;
 			}
 		}
@@ -118,52 +118,52 @@ internal partial class Module1
 			switch (*((int*)bullet + 25))
 			{
 			case 0:
-				ghv(ghs(), SoundType.BulletHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BulletHit);
 				break;
 			case 1:
-				ghv(ghs(), SoundType.BallHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BallHit);
 				break;
 			case 2:
-				ghv(ghs(), SoundType.BombHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BombHit);
 				break;
 			case 3:
-				ghv(ghs(), SoundType.SpikeHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.SpikeHit);
 				break;
 			case 5:
-				ghv(ghs(), SoundType.CannonHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.CannonHit);
 				break;
 			case 6:
-				ghv(ghs(), SoundType.GrenadeHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.GrenadeHit);
 				break;
 			case 7:
-				ghv(ghs(), SoundType.NailHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.NailHit);
 				break;
 			case 8:
-				ghv(ghs(), SoundType.StickHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.StickHit);
 				break;
 			case 9:
-				ghv(ghs(), SoundType.BallHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BallHit);
 				break;
 			case 11:
-				ghv(ghs(), SoundType.BallHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BallHit);
 				break;
 			case 12:
-				ghv(ghs(), SoundType.BallHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BallHit);
 				break;
 			case 13:
-				ghv(ghs(), SoundType.BallHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BallHit);
 				break;
 			case 15:
-				ghv(ghs(), SoundType.BrickHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BrickHit);
 				break;
 			case 16:
-				ghv(ghs(), SoundType.BrickHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BrickHit);
 				break;
 			case 17:
-				ghv(ghs(), SoundType.BrickHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BrickHit);
 				break;
 			case 18:
-				ghv(ghs(), SoundType.BrickHit);
+				SoundManager_PlaySound(GetSoundManager(), SoundType.BrickHit);
 				break;
 			}
 		}
@@ -288,7 +288,7 @@ internal partial class Module1
 
 	internal unsafe static std.ew.const_iterator* PreIncrementEwIterator(std.ew.const_iterator* iterator)
 	{
-		fkj(iterator);
+		PhysicalObjectMapIterator_Inc(iterator);
 		return iterator;
 	}
 
@@ -360,13 +360,13 @@ internal partial class Module1
 
 	internal unsafe static std.el.const_iterator* PreIncrementCharacterIterator(std.el.const_iterator* iterator)
 	{
-		fky(iterator);
+		CharacterSetIterator_Inc(iterator);
 		return iterator;
 	}
 
 	internal unsafe static std.em.const_iterator* PreIncrementBrickIterator(std.em.const_iterator* iterator)
 	{
-		fkz(iterator);
+		BrickSetIterator_Inc(iterator);
 		return iterator;
 	}
 
@@ -569,7 +569,7 @@ internal partial class Module1
 		bool flag = *((byte*)bullet + 140) == 0;
 		if (flag)
 		{
-			ghv(ghs(), SoundType.BallFlying);
+			SoundManager_PlaySound(GetSoundManager(), SoundType.BallFlying);
 		}
 	}
 
@@ -582,7 +582,7 @@ internal partial class Module1
 		b2Body* ptr = (b2Body*)(*((int*)bullet + 19));
 		*(short*)ptr = (short)((ushort)(*(short*)ptr) & 65527);
 		*((float*)ptr + 37) = 0f;
-		foe(bullet);
+		BulletPricklyBall_Step(bullet);
 		*((int*)bullet + 31) = *((int*)bullet + 31) - 1;
 		bool flag = *((int*)bullet + 31) <= 0;
 		if (flag)
@@ -612,7 +612,7 @@ internal partial class Module1
 		bool flag = *((byte*)bullet + 140) == 0;
 		if (flag)
 		{
-			ghv(ghs(), SoundType.TreasureAppear);
+			SoundManager_PlaySound(GetSoundManager(), SoundType.TreasureAppear);
 		}
 	}
 
@@ -802,7 +802,7 @@ internal partial class Module1
 	{
 		*((float*)character + 34) = targetX;
 		*((float*)character + 35) = targetY;
-		fsl(character);
+		Character_ClampTarget(character);
 		bool flag = *((float*)character + 34) > 0f && *((byte*)character + 156) != 0;
 		if (flag)
 		{
@@ -873,7 +873,7 @@ internal partial class Module1
 	/// <summary>
 	/// Dead characters gain nothing and get no sound. Life is capped at the maximum at float 29 but
 	/// not floored, so a negative amount can take life to 0 or below. The raw amount, not the
-	/// capped gain, is passed on to fxm.
+	/// capped gain, is passed on to NotifyLifeChange.
 	/// </summary>
 	internal unsafe static void CharacterAddLife(Character* character, float life)
 	{
@@ -897,8 +897,8 @@ internal partial class Module1
 			{
 				*((float*)character + 30) = *((float*)character + 29);
 			}
-			fxm(*((int*)character + 72), life);
-			ghv(ghs(), SoundType.Get);
+			NotifyLifeChange(*((int*)character + 72), life);
+			SoundManager_PlaySound(GetSoundManager(), SoundType.Get);
 		}
 	}
 
@@ -944,7 +944,7 @@ internal partial class Module1
 	internal unsafe static bool CharacterCanShoot(Character* character, [MarshalAs(UnmanagedType.U1)] bool bForRenderTargetLine)
 	{
 		int result;
-		bool flag = *((int*)character + 41) > 0 && fsz(character, bForRenderTargetLine);
+		bool flag = *((int*)character + 41) > 0 && Character_IsFreeToShoot(character, bForRenderTargetLine);
 		if (flag)
 		{
 			result = 1;
@@ -982,61 +982,61 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void RendererEquipWeapon(CharacterRenderer* renderer, Character* character, WeaponType weaponType)
 	{
-		CharacterRenderState* ptr = ftv(renderer, character);
+		CharacterRenderState* ptr = CharacterRenderer_GetRenderState(renderer, character);
 		switch (weaponType)
 		{
 		case WeaponType.Gun:
-			ftw(renderer, ptr, CharacterAnimType.EquipGun, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipGun, false);
 			break;
 		case WeaponType.Stick:
-			ftw(renderer, ptr, CharacterAnimType.EquipStick, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipStick, false);
 			break;
 		case WeaponType.BouncingBomb:
-			ftw(renderer, ptr, CharacterAnimType.EquipBomb, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipBomb, false);
 			break;
 		case WeaponType.PricklyBall:
-			ftw(renderer, ptr, CharacterAnimType.EquipPricklyball, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipPricklyball, false);
 			break;
 		case WeaponType.Exchange:
-			ftw(renderer, ptr, CharacterAnimType.EquipExchange, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipExchange, false);
 			break;
 		case WeaponType.Nail:
-			ftw(renderer, ptr, CharacterAnimType.EquipNail, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipNail, false);
 			break;
 		case WeaponType.Cannon:
-			ftw(renderer, ptr, CharacterAnimType.EquipCannon, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipCannon, false);
 			break;
 		case WeaponType.Grenade:
-			ftw(renderer, ptr, CharacterAnimType.EquipGrenade, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipGrenade, false);
 			break;
 		case WeaponType.Treasure:
-			ftw(renderer, ptr, CharacterAnimType.EquipTreasure, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipTreasure, false);
 			break;
 		case WeaponType.BloodSucker:
-			ftw(renderer, ptr, CharacterAnimType.EquipBloodSucker, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipBloodSucker, false);
 			break;
 		case WeaponType.Food:
-			ftw(renderer, ptr, CharacterAnimType.EquipFood, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipFood, false);
 			break;
 		case WeaponType.Hadouken:
-			ftw(renderer, ptr, CharacterAnimType.EquipHadouken, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipHadouken, false);
 			break;
 		case WeaponType.Shoryuken:
-			ftw(renderer, ptr, CharacterAnimType.EquipShoryuken, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipShoryuken, false);
 			break;
 		case WeaponType.BrickCreator:
-			ftw(renderer, ptr, CharacterAnimType.EquipBrickCreator, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipBrickCreator, false);
 			break;
 		}
 	}
 
 	internal unsafe static void RendererUpdateDevilWalk(CharacterRenderer* renderer, Character* character)
 	{
-		CharacterRenderState* ptr = ftv(renderer, character);
+		CharacterRenderState* ptr = CharacterRenderer_GetRenderState(renderer, character);
 		int num;
-		// The devil walk is chosen when fsw holds and int 52 is negative. Its sound plays on every
+		// The devil walk is chosen when Character_IsDevilForm holds and int 52 is negative. Its sound plays on every
 		// such call, while the animation restarts only if it is not already current.
-		bool flag = fsw(character) && *((int*)character + 52) < 0;
+		bool flag = Character_IsDevilForm(character) && *((int*)character + 52) < 0;
 		if (flag)
 		{
 			num = 0;
@@ -1048,19 +1048,19 @@ internal partial class Module1
 		bool flag2 = (byte)num == 0;
 		if (flag2)
 		{
-			ghv(ghs(), SoundType.BrickDestroy);
-			bool flag3 = *(int*)(*((int*)ptr + 2) * 28 + (nint)aza) != (int)CharacterAnimType.WalkDevil;
+			SoundManager_PlaySound(GetSoundManager(), SoundType.BrickDestroy);
+			bool flag3 = *(int*)(*((int*)ptr + 2) * 28 + (nint)AnimationRecords) != (int)CharacterAnimType.WalkDevil;
 			if (flag3)
 			{
-				ftw(renderer, ptr, CharacterAnimType.WalkDevil, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.WalkDevil, false);
 			}
 		}
 		else
 		{
-			bool flag4 = !fsw(character);
+			bool flag4 = !Character_IsDevilForm(character);
 			if (flag4)
 			{
-				ftw(renderer, ptr, CharacterAnimType.WalkAngleToDevil, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.WalkAngleToDevil, false);
 			}
 		}
 	}
@@ -1071,8 +1071,8 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void RendererStand(CharacterRenderer* renderer, Character* character)
 	{
-		CharacterRenderState* ptr = ftv(renderer, character);
-		CharacterAnimType characterAnimType = (CharacterAnimType)(*(int*)(*((int*)ptr + 2) * 28 + (nint)aza));
+		CharacterRenderState* ptr = CharacterRenderer_GetRenderState(renderer, character);
+		CharacterAnimType characterAnimType = (CharacterAnimType)(*(int*)(*((int*)ptr + 2) * 28 + (nint)AnimationRecords));
 		switch (characterAnimType)
 		{
 		case CharacterAnimType.WalkDevilToAngle:
@@ -1080,131 +1080,131 @@ internal partial class Module1
 		case CharacterAnimType.WalkDevilAngleToNormal:
 			break;
 		default:
-			ftw(renderer, ptr, CharacterAnimType.Stand, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.Stand, false);
 			break;
 		}
 	}
 
 	/// <summary>
-	/// For kinds 0 and 3, fun picks one of nine shot frames. A result outside 0 to 8 plays nothing,
+	/// For kinds 0 and 3, CharacterRenderer_GetDirectionFrame picks one of nine shot frames. A result outside 0 to 8 plays nothing,
 	/// but the flags below are still set.
 	/// </summary>
 	internal unsafe static void RendererAttack(CharacterRenderer* renderer, Character* character)
 	{
-		CharacterRenderState* ptr = ftv(renderer, character);
+		CharacterRenderState* ptr = CharacterRenderer_GetRenderState(renderer, character);
 		switch (*((int*)character + 33))
 		{
 		case 0:
 		{
-			int num = fun(renderer, character, 9);
+			int num = CharacterRenderer_GetDirectionFrame(renderer, character, 9);
 			switch (num)
 			{
 			case 0:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun8Again, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun8Again, false);
 				break;
 			case 1:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun8, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun8, false);
 				break;
 			case 2:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun7, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun7, false);
 				break;
 			case 3:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun6, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun6, false);
 				break;
 			case 4:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun5, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun5, false);
 				break;
 			case 5:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun4, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun4, false);
 				break;
 			case 6:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun3, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun3, false);
 				break;
 			case 7:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun2, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun2, false);
 				break;
 			case 8:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun1, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun1, false);
 				break;
 			}
-			*(sbyte*)((nint)azx + 12) = 1;
-			*(sbyte*)((nint)azx + 84) = 1;
-			*(int*)((nint)azx + 72) = 0;
+			*(sbyte*)((nint)ShotGunEffect + 12) = 1;
+			*(sbyte*)((nint)ShotGunEffect + 84) = 1;
+			*(int*)((nint)ShotGunEffect + 72) = 0;
 			break;
 		}
 		case 1:
-			ftw(renderer, ptr, CharacterAnimType.AttackStick, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackStick, false);
 			break;
 		case 2:
-			ftw(renderer, ptr, CharacterAnimType.AttackHandSign, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackHandSign, false);
 			break;
 		case 3:
 		{
-			int num = fun(renderer, character, 9);
+			int num = CharacterRenderer_GetDirectionFrame(renderer, character, 9);
 			switch (num)
 			{
 			case 0:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun8A, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun8A, false);
 				break;
 			case 1:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun8a, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun8a, false);
 				break;
 			case 2:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun7a, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun7a, false);
 				break;
 			case 3:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun6a, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun6a, false);
 				break;
 			case 4:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun5a, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun5a, false);
 				break;
 			case 5:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun4a, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun4a, false);
 				break;
 			case 6:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun3a, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun3a, false);
 				break;
 			case 7:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun2a, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun2a, false);
 				break;
 			case 8:
-				ftw(renderer, ptr, CharacterAnimType.AttackShotGun1a, false);
+				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun1a, false);
 				break;
 			}
-			*(sbyte*)((nint)aze + 12) = 1;
-			*(sbyte*)((nint)aze + 84) = 1;
-			*(int*)((nint)aze + 72) = 0;
+			*(sbyte*)((nint)ShotGunAEffect + 12) = 1;
+			*(sbyte*)((nint)ShotGunAEffect + 84) = 1;
+			*(int*)((nint)ShotGunAEffect + 72) = 0;
 			break;
 		}
 		case 4:
-			ftw(renderer, ptr, CharacterAnimType.AttackShotGunA, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGunA, false);
 			break;
 		case 5:
-			ftw(renderer, ptr, CharacterAnimType.AttackShotGun2A, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun2A, false);
 			break;
 		case 6:
-			ftw(renderer, ptr, CharacterAnimType.AttackCannon, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackCannon, false);
 			break;
 		case 7:
-			ftw(renderer, ptr, CharacterAnimType.AttackBomb, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackBomb, false);
 			break;
 		case 8:
-			ftw(renderer, ptr, CharacterAnimType.AttackShotGun3A, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun3A, false);
 			break;
 		case 9:
-			ftw(renderer, ptr, CharacterAnimType.AttackCannonA, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackCannonA, false);
 			break;
 		case 10:
-			ftw(renderer, ptr, CharacterAnimType.AttackBombA, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackBombA, false);
 			break;
 		case 11:
-			ftw(renderer, ptr, CharacterAnimType.AttackSlashSword, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackSlashSword, false);
 			break;
 		case 12:
-			ftw(renderer, ptr, CharacterAnimType.AttackShotGunCross, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGunCross, false);
 			break;
 		case 13:
-			ftw(renderer, ptr, CharacterAnimType.AttackSnakeHand, false);
+			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackSnakeHand, false);
 			break;
 		}
 	}
@@ -1216,7 +1216,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool RendererIsEquipAnim(CharacterRenderer* renderer, CharacterRenderState* renderState)
 	{
-		CharacterAnimType characterAnimType = (CharacterAnimType)(*(int*)(*((int*)renderState + 2) * 28 + (nint)aza));
+		CharacterAnimType characterAnimType = (CharacterAnimType)(*(int*)(*((int*)renderState + 2) * 28 + (nint)AnimationRecords));
 		int result = ((characterAnimType > CharacterAnimType.WalkAngleToAcrobat && characterAnimType < CharacterAnimType.DevilStand) || (uint)(characterAnimType - CharacterAnimType.EquipStick) <= 13u) ? 1 : 0;
 		return (byte)result != 0;
 	}
@@ -1227,7 +1227,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool RendererIsStandAnim(CharacterRenderer* renderer, CharacterRenderState* renderState)
 	{
-		CharacterAnimType characterAnimType = (CharacterAnimType)(*(int*)(*((int*)renderState + 2) * 28 + (nint)aza));
+		CharacterAnimType characterAnimType = (CharacterAnimType)(*(int*)(*((int*)renderState + 2) * 28 + (nint)AnimationRecords));
 		int result = ((characterAnimType >= CharacterAnimType.Stand && characterAnimType < CharacterAnimType.WalkAngleToAcrobat) || (uint)(characterAnimType - CharacterAnimType.StandBundle) <= 13u) ? 1 : 0;
 		return (byte)result != 0;
 	}

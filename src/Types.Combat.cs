@@ -129,7 +129,7 @@ internal unsafe struct Character
 }
 
 /// <summary>
-/// +0 Character*, +4 next state, +8 index of the animation record in aza, +12 frame, +16 loop flag.
+/// +0 Character*, +4 next state, +8 index of the animation record in AnimationRecords, +12 frame, +16 loop flag.
 /// </summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 20)]

@@ -4,7 +4,7 @@ using Microsoft.VisualC;
 
 /// <summary>
 /// Derives ViewBase at 0. mCameraRatio is the camera's own zoom (mCamera + 48), so the render scale
-/// follows gmt/gmu and matches the touch-to-grid conversion. Three vectors (24 bytes each: +12 first,
+/// follows Editor_ZoomIn/Editor_ZoomOut and matches the touch-to-grid conversion. Three vectors (24 bytes each: +12 first,
 /// +16 last, +20 end) follow the grid points text: BrickInfo records at 212, CharacterInfo records at
 /// 236, BaseButton* (one per edit mode) at 260; then the selection rectangle's two corners (screen).
 /// </summary>
@@ -96,8 +96,8 @@ internal enum CharacterType
 }
 
 /// <summary>
-/// Codes 0, 1, 2 and 4 turn through four orientations (gni), 3, 5, 18 and 19 have one, and the rail
-/// is the first of fourteen pieces 20..33. A solid brick (3) ends a checkpoint's column (gnw), so the
+/// Codes 0, 1, 2 and 4 turn through four orientations (Editor_RotateBrickAt), 3, 5, 18 and 19 have one, and the rail
+/// is the first of fourteen pieces 20..33. A solid brick (3) ends a checkpoint's column (Editor_GetCheckPointRowRange), so the
 /// checkpoint itself is another code.
 /// </summary>
 internal enum BrickType

@@ -30,14 +30,14 @@ internal unsafe struct JParticleEffect
 {
 }
 
-/// <summary>+4 JQuad*, +16 quantity curve (JParticleData), ten JParticleData from +108, int 269 repeat times, float 272 emit timer, int 273 repeats left, int 274 live particles, byte +1085 active, byte +1112 enabled, vector&lt;JParticle*&gt; at +1116 (the particles ihp emits); +0 is its JParticleEffect.</summary>
+/// <summary>+4 JQuad*, +16 quantity curve (JParticleData), ten JParticleData from +108, int 269 repeat times, float 272 emit timer, int 273 repeats left, int 274 live particles, byte +1085 active, byte +1112 enabled, vector&lt;JParticle*&gt; at +1116 (the particles JParticleEmitter_EmitParticles emits); +0 is its JParticleEffect.</summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 1140)]
 internal unsafe struct JParticleEmitter
 {
 }
 
-/// <summary>Held by the dtq singleton.</summary>
+/// <summary>Held by the ParticleSystemInstance singleton.</summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 internal unsafe struct JParticleSystem

@@ -61,8 +61,8 @@ internal unsafe struct MenuClient
 }
 
 /// <summary>
-/// Derives MenuScrollView at 0. gzk..gzn are its overrides of hcj..hcm; its update (gzs) hands the
-/// scroll view its line height (gzl) as the speed, a line a second, and its end (gzn).
+/// Derives MenuScrollView at 0. MenuCreditView_GetLineCount..MenuCreditView_GetEndOffset are its overrides of MenuScrollView_GetLineCount..MenuScrollView_GetEndOffset; its update (MenuCreditView_Update) hands the
+/// scroll view its line height (MenuCreditView_GetLineHeight) as the speed, a line a second, and its end (MenuCreditView_GetEndOffset).
 /// </summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 48)]

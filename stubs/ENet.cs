@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// Stands in for the ENet 1.2 library that was compiled into the game: only the functions the
 /// first commit calls, working on the same _ENetPeer/_ENetHost layouts (see Types.Network.cs).
-/// Commands queue on the peer's lists as ENet's do. Sending datagrams is left out: jbi hands each
+/// Commands queue on the peer's lists as ENet's do. Sending datagrams is left out: enet_protocol_send_outgoing_commands hands each
 /// queued packet to the stand-in host, which keeps a copy of its bytes in enetSentPackets.
 /// An outgoing command is ENet's: +0 next, +4 previous, +8 reliable sequence number, +12 sent
 /// time, +28 fragment length, +32 its ENetProtocol (40 bytes), +72 packet; 76 bytes.
@@ -22,7 +22,7 @@ internal unsafe partial class Module1
 
 	internal static readonly List<byte[]> enetSentPackets = new List<byte[]>();
 
-	internal static uint eue;
+	internal static uint ENetTimeBase;
 
 	private static void ENetListInsert(byte* position, byte* node)
 	{
@@ -128,7 +128,7 @@ internal unsafe partial class Module1
 	/// enet_protocol_remove_sent_reliable_command: takes the sent reliable command with this
 	/// sequence number and channel off the peer's list and returns its command number, or NONE.
 	/// </summary>
-	internal static ENetProtocolCommand jas(_ENetPeer* peer, ushort reliableSequenceNumber, byte channelID)
+	internal static ENetProtocolCommand enet_protocol_remove_sent_reliable_command(_ENetPeer* peer, ushort reliableSequenceNumber, byte channelID)
 	{
 		byte* list = (byte*)peer + 172;
 		for (byte* node = *(byte**)list; node != list; node = *(byte**)node)
@@ -151,7 +151,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>enet_protocol_notify_connect: CONNECTED with a connect event, or CONNECTION_PENDING without one.</summary>
-	internal static void jap(_ENetHost* host, _ENetPeer* peer, _ENetEvent* @event)
+	internal static void enet_protocol_notify_connect(_ENetHost* host, _ENetPeer* peer, _ENetEvent* @event)
 	{
 		*(int*)((byte*)host + 28) = 1;
 		if (@event == null)
@@ -168,7 +168,7 @@ internal unsafe partial class Module1
 	/// enet_protocol_notify_disconnect: a peer that never got connected is just reset; otherwise a
 	/// disconnect event is given and the peer reset, or without an event it becomes a zombie.
 	/// </summary>
-	internal static void jaq(_ENetHost* host, _ENetPeer* peer, _ENetEvent* @event)
+	internal static void enet_protocol_notify_disconnect(_ENetHost* host, _ENetPeer* peer, _ENetEvent* @event)
 	{
 		int* state = (int*)((byte*)peer + 24);
 		if (*state >= PeerStateConnectionPending)
@@ -232,7 +232,7 @@ internal unsafe partial class Module1
 	/// on the sent reliable list (stamped with the service time) for their acknowledgement, the
 	/// others are done with.
 	/// </summary>
-	internal static int jbi(_ENetHost* host, int @event, int checkForTimeouts)
+	internal static int enet_protocol_send_outgoing_commands(_ENetHost* host, int @event, int checkForTimeouts)
 	{
 		byte* peers = *(byte**)((byte*)host + 32);
 		for (uint i = 0; i < *(uint*)((byte*)host + 36); i++)

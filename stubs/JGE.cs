@@ -3,11 +3,11 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Stands in for the JGE engine the game was built on. The renderer draws nothing: RenderQuad
-/// (iki), FillRect (ika), RenderTexture (ikj) and the font's DrawString (ipr) are kept in
+/// (JRenderer_RenderQuad), FillRect (JRenderer_FillRect), RenderTexture (JRenderer_RenderTexture) and the font's DrawString (JTTFont_DrawString) are kept in
 /// <see cref="Jge.Draws"/> with the colour they were drawn in (a quad's own colour, else the GL
-/// colour), and flushes (ikg) are counted. JQuad::SetTextureRect (ijs) and
-/// JParticleEmitter::EmitParticles (ihp) do their work on the layouts the game reads. The particle
-/// system (ijc) is a zeroed block. The resource manager (ikm, ikx, iky) loads no files: it hands
+/// colour), and flushes (JRenderer_Flush) are counted. JQuad::SetTextureRect (JQuad_SetTextureRect) and
+/// JParticleEmitter::EmitParticles (JParticleEmitter_EmitParticles) do their work on the layouts the game reads. The particle
+/// system (JParticleSystem_Construct) is a zeroed block. The resource manager (JResourceManager_Construct, JResourceManager_GetQuad, JResourceManager_RetrieveQuad) loads no files: it hands
 /// out quads over blank textures, one per name it is given.
 /// </summary>
 internal unsafe partial class Module1
@@ -53,9 +53,9 @@ internal unsafe partial class Module1
 			return (JTexture*)texture;
 		}
 	}
-	internal static void ihk(JParticleEmitter* emitter)
+	internal static void JParticleEmitter_Destruct(JParticleEmitter* emitter)
 	{
-		// ~JParticleEmitter: frees the particles ihp emitted and the vector that held them.
+		// ~JParticleEmitter: frees the particles JParticleEmitter_EmitParticles emitted and the vector that held them.
 		int* particles = (int*)((byte*)emitter + 1116);
 		for (int* p = (int*)particles[3]; p < (int*)particles[4]; p++)
 		{
@@ -65,17 +65,17 @@ internal unsafe partial class Module1
 		particles[3] = particles[4] = particles[5] = 0;
 	}
 
-	internal static void ihp(JParticleEmitter* emitter, int count)
+	internal static void JParticleEmitter_EmitParticles(JParticleEmitter* emitter, int count)
 	{
 		// JParticleEmitter::EmitParticles: each particle takes the emitter's quad, its effect's
 		// position (emitter +0 is the effect) and a restarted copy of the emitter's ten curves, is
 		// pushed onto the vector<JParticle*> at +1116 and counted in int 274. An emit that finds the
-		// count at 0 starts from an empty vector. Particles draw through the renderer singleton (drv).
+		// count at 0 starts from an empty vector. Particles draw through the renderer singleton (ParticleRenderer).
 		if (*((int*)emitter + 274) == 0)
 		{
-			ihk(emitter);
+			JParticleEmitter_Destruct(emitter);
 		}
-		drv = GetRenderer();
+		ParticleRenderer = GetRenderer();
 		int* particles = (int*)((byte*)emitter + 1116);
 		JParticleEffect* effect = *(JParticleEffect**)emitter;
 		for (int i = 0; i < count; i++)
@@ -113,12 +113,12 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static JParticleSystem* ijc(JParticleSystem* system)
+	internal static JParticleSystem* JParticleSystem_Construct(JParticleSystem* system)
 	{
 		return system;
 	}
 
-	internal static void ijs(JQuad* quad, float x, float y, float width, float height)
+	internal static void JQuad_SetTextureRect(JQuad* quad, float x, float y, float width, float height)
 	{
 		// JQuad: +0 texture, floats 1-4 texture coordinates, 9-12 x, y, width, height.
 		// JTexture: ints 2 and 3 are the stored (padded) width and height.
@@ -133,47 +133,47 @@ internal unsafe partial class Module1
 		*((float*)quad + 4) = (y + height) / *((int*)texture + 3);
 	}
 
-	internal static void ijs(int quad, float x, float y, float width, float height)
+	internal static void JQuad_SetTextureRect(int quad, float x, float y, float width, float height)
 	{
-		ijs((JQuad*)quad, x, y, width, height);
+		JQuad_SetTextureRect((JQuad*)quad, x, y, width, height);
 	}
 
-	internal static void iki(JRenderer* renderer, JQuad* quad, float x, float y, float angle, float xScale, float yScale)
+	internal static void JRenderer_RenderQuad(JRenderer* renderer, JQuad* quad, float x, float y, float angle, float xScale, float yScale)
 	{
 		Jge.Draws.Add(new Jge.Draw { Call = "RenderQuad", Renderer = (nint)renderer, Target = (nint)quad, X = x, Y = y, Width = *((float*)quad + 11), Height = *((float*)quad + 12), Angle = angle, XScale = xScale, YScale = yScale, Color = new[] { *((float*)quad + 5), *((float*)quad + 6), *((float*)quad + 7), *((float*)quad + 8) } });
 	}
 
-	internal static void iki(JRenderer* renderer, int quad, float x, float y, float angle, float xScale, float yScale)
+	internal static void JRenderer_RenderQuad(JRenderer* renderer, int quad, float x, float y, float angle, float xScale, float yScale)
 	{
-		iki(renderer, (JQuad*)quad, x, y, angle, xScale, yScale);
+		JRenderer_RenderQuad(renderer, (JQuad*)quad, x, y, angle, xScale, yScale);
 	}
 
-	internal static void ikg(JRenderer* renderer)
+	internal static void JRenderer_Flush(JRenderer* renderer)
 	{
 		Jge.Flushes++;
 	}
 
-	internal static void ika(JRenderer* renderer, float x, float y, float width, float height)
+	internal static void JRenderer_FillRect(JRenderer* renderer, float x, float y, float width, float height)
 	{
 		Jge.Draws.Add(new Jge.Draw { Call = "FillRect", Renderer = (nint)renderer, X = x, Y = y, Width = width, Height = height, Color = (float[])Gl.Color.Clone() });
 	}
 
-	internal static void ikj(JRenderer* renderer, uint texture, float x, float y)
+	internal static void JRenderer_RenderTexture(JRenderer* renderer, uint texture, float x, float y)
 	{
 		Jge.Draws.Add(new Jge.Draw { Call = "RenderTexture", Renderer = (nint)renderer, Target = (nint)texture, X = x, Y = y, Color = (float[])Gl.Color.Clone() });
 	}
 
-	internal static void ikj(JRenderer* renderer, int texture, float x, float y)
+	internal static void JRenderer_RenderTexture(JRenderer* renderer, int texture, float x, float y)
 	{
-		ikj(renderer, (uint)texture, x, y);
+		JRenderer_RenderTexture(renderer, (uint)texture, x, y);
 	}
 
-	internal static void ipr(JTTFont* font, float x, float y, int align, sbyte* text)
+	internal static void JTTFont_DrawString(JTTFont* font, float x, float y, int align, sbyte* text)
 	{
 		Jge.Draws.Add(new Jge.Draw { Call = "DrawString", Renderer = (nint)font, X = x, Y = y, Align = align, Text = new string(text), Color = (float[])Gl.Color.Clone() });
 	}
 
-	internal static JResourceManager* ikm(JResourceManager* manager)
+	internal static JResourceManager* JResourceManager_Construct(JResourceManager* manager)
 	{
 		foreach (var key in new List<(nint, string)>(Jge.Quads.Keys))
 		{
@@ -185,10 +185,10 @@ internal unsafe partial class Module1
 		return manager;
 	}
 
-	internal static JQuad* ikx(JResourceManager* manager, std.BufferHandle* name)
+	internal static JQuad* JResourceManager_GetQuad(JResourceManager* manager, std.BufferHandle* name)
 	{
 		// A name the manager has not seen gets a quad over the whole of a blank texture.
-		var key = ((nint)manager, new string(jcm(name)));
+		var key = ((nint)manager, new string(StringCStr(name)));
 		if (!Jge.Quads.TryGetValue(key, out nint quad))
 		{
 			quad = (nint)InitQuad((JQuad*)@new(72u), Jge.BlankTexture());
@@ -197,10 +197,10 @@ internal unsafe partial class Module1
 		return (JQuad*)quad;
 	}
 
-	internal static JQuad* iky(JResourceManager* manager, std.BufferHandle* textureName, float x, float y, float width, float height)
+	internal static JQuad* JResourceManager_RetrieveQuad(JResourceManager* manager, std.BufferHandle* textureName, float x, float y, float width, float height)
 	{
 		// One quad per texture name and rectangle; the texture is a blank one.
-		var key = ((nint)manager, $"{new string(jcm(textureName))}|{x}|{y}|{width}|{height}");
+		var key = ((nint)manager, $"{new string(StringCStr(textureName))}|{x}|{y}|{width}|{height}");
 		if (!Jge.Quads.TryGetValue(key, out nint quad))
 		{
 			quad = (nint)InitQuadRegion((JQuad*)@new(72u), Jge.BlankTexture(), x, y, width, height);

@@ -9,7 +9,7 @@ using System.Threading;
 /// <summary>
 /// Stands in for the battle-server lobby, a game's server elsewhere: a small local server on the
 /// address of the client's setting (Module1.BattleServerAddress). It accepts up to four clients,
-/// reads their requests in the wire format of Module1.hsk/hsm and keeps them in Requests. It
+/// reads their requests in the wire format of Module1.BattleServerManager_SendRoomRequest/BattleServerManager_SendCode and keeps them in Requests. It
 /// answers a create (1101) with 0 when the room name is free (1 when taken) and a join (1102)
 /// with 0 when the room exists with that password (1 otherwise); keep-alives are not answered.
 /// A client that stays silent for ten seconds is dropped, and Dispose stops it all.

@@ -21,15 +21,15 @@ internal unsafe partial class Module1
 		*((uint*)_this + 1) = length;
 	}
 
-	internal static void jcv(std.BufferHandle* _this, std.BufferHandle* right)
+	internal static void StringAssign(std.BufferHandle* _this, std.BufferHandle* right)
 	{
 		if (_this != right)
 		{
-			StringSet(_this, jcm(right), jcx(right));
+			StringSet(_this, StringCStr(right), StringLength(right));
 		}
 	}
 
-	internal static void jcv(std.BufferHandle* _this, sbyte* text)
+	internal static void StringAssign(std.BufferHandle* _this, sbyte* text)
 	{
 		uint length = 0;
 		while (text[length] != 0)
@@ -39,52 +39,52 @@ internal unsafe partial class Module1
 		StringSet(_this, text, length);
 	}
 
-	internal static void jck(std.BufferHandle* _this, std.BufferHandle* right)
+	internal static void StringCopyConstruct(std.BufferHandle* _this, std.BufferHandle* right)
 	{
 		*(int*)_this = 0;
 		*((uint*)_this + 1) = 0;
-		jcv(_this, right);
+		StringAssign(_this, right);
 	}
 
-	internal static void jcl(std.BufferHandle* _this)
+	internal static void StringDestruct(std.BufferHandle* _this)
 	{
 		delete(*(void**)_this);
 		*(int*)_this = 0;
 		*((uint*)_this + 1) = 0;
 	}
 
-	internal static sbyte* jcm(std.BufferHandle* _this)
+	internal static sbyte* StringCStr(std.BufferHandle* _this)
 	{
 		sbyte* data = *(sbyte**)_this;
 		return data != null ? data : EmptyString;
 	}
 
-	internal static void jcw(std.BufferHandle* _this, sbyte* text)
+	internal static void StringAppend(std.BufferHandle* _this, sbyte* text)
 	{
 		uint length = 0;
 		while (text[length] != 0)
 		{
 			length++;
 		}
-		uint oldLength = jcx(_this);
+		uint oldLength = StringLength(_this);
 		sbyte* data = (sbyte*)@new(oldLength + length + 1);
-		Buffer.MemoryCopy(jcm(_this), data, oldLength, oldLength);
+		Buffer.MemoryCopy(StringCStr(_this), data, oldLength, oldLength);
 		Buffer.MemoryCopy(text, data + oldLength, length, length);
 		StringSet(_this, data, oldLength + length);
 		delete(data);
 	}
 
-	internal static uint jcx(std.BufferHandle* _this)
+	internal static uint StringLength(std.BufferHandle* _this)
 	{
 		return *((uint*)_this + 1);
 	}
 
 	private static int StringCompare(std.BufferHandle* left, std.BufferHandle* right)
 	{
-		uint leftLength = jcx(left);
-		uint rightLength = jcx(right);
-		byte* a = (byte*)jcm(left);
-		byte* b = (byte*)jcm(right);
+		uint leftLength = StringLength(left);
+		uint rightLength = StringLength(right);
+		byte* a = (byte*)StringCStr(left);
+		byte* b = (byte*)StringCStr(right);
 		for (uint i = 0; i < leftLength && i < rightLength; i++)
 		{
 			if (a[i] != b[i])
@@ -95,17 +95,17 @@ internal unsafe partial class Module1
 		return leftLength.CompareTo(rightLength);
 	}
 
-	internal static bool jcy(std.BufferHandle* left, std.BufferHandle* right)
+	internal static bool StringLess(std.BufferHandle* left, std.BufferHandle* right)
 	{
 		return StringCompare(left, right) < 0;
 	}
 
-	internal static void jdc(std.BufferHandle* _this, std.BufferHandle* right)
+	internal static void StringCopyAssign(std.BufferHandle* _this, std.BufferHandle* right)
 	{
-		jcv(_this, right);
+		StringAssign(_this, right);
 	}
 
-	internal static bool jdd(std.BufferHandle* left, std.BufferHandle* right)
+	internal static bool StringEquals(std.BufferHandle* left, std.BufferHandle* right)
 	{
 		return StringCompare(left, right) == 0;
 	}

@@ -66,57 +66,57 @@ internal unsafe partial class Module1
 		*(byte**)((byte*)iterator + 4) = next;
 	}
 
-	internal static void fkj(std.ew.const_iterator* iterator)
+	internal static void PhysicalObjectMapIterator_Inc(std.ew.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 21);
 	}
 
-	internal static void fky(std.el.const_iterator* iterator)
+	internal static void CharacterSetIterator_Inc(std.el.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 21);
 	}
 
-	internal static void fkz(std.em.const_iterator* iterator)
+	internal static void BrickSetIterator_Inc(std.em.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 21);
 	}
 
-	internal static void fvq(std.gb.const_iterator* iterator)
+	internal static void CharacterMapIterator_Inc(std.gb.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 21);
 	}
 
-	internal static void fvw(std.gb.const_iterator* iterator)
+	internal static void CharacterMapIterator_PostfixInc(std.gb.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 21);
 	}
 
-	internal static void gkl(std.jj.const_iterator* iterator)
+	internal static void StringIntMapIterator_Dec(std.jj.const_iterator* iterator)
 	{
 		TreeDecrement(iterator, 45);
 	}
 
-	internal static void gkm(std.jj.const_iterator* iterator)
+	internal static void StringIntMapIterator_Inc(std.jj.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 45);
 	}
 
-	internal static void hfe(std.ly.const_iterator* iterator)
+	internal static void StringStringMapIterator_Dec(std.ly.const_iterator* iterator)
 	{
 		TreeDecrement(iterator, 69);
 	}
 
-	internal static void hff(std.ly.const_iterator* iterator)
+	internal static void StringStringMapIterator_Inc(std.ly.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 69);
 	}
 
-	internal static void inl(std.pr.const_iterator* iterator)
+	internal static void ResourceNameMapIterator_Dec(std.pr.const_iterator* iterator)
 	{
 		TreeDecrement(iterator, 45);
 	}
 
-	internal static void inm(std.pr.const_iterator* iterator)
+	internal static void ResourceNameMapIterator_Inc(std.pr.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 45);
 	}

@@ -20,17 +20,17 @@ internal unsafe partial class Module1
 	/// vector&lt;BulletBase*&gt;::clear: the elements are pointers, so the end moves back to the start
 	/// and the buffer is kept.
 	/// </summary>
-	internal static void idn(std.oa* vector)
+	internal static void BulletVector_Clear(std.oa* vector)
 	{
 		*(int*)((byte*)vector + 16) = *(int*)((byte*)vector + 12);
 	}
 
-	internal static void ies()
+	internal static void BulletVector_ThrowLengthError()
 	{
 		throw new LengthErrorException();
 	}
 
-	internal static BulletBase** iet(std.oe* allocator, uint count)
+	internal static BulletBase** BulletAllocator_Allocate(std.oe* allocator, uint count)
 	{
 		return (BulletBase**)@new(count * 4);
 	}
@@ -64,7 +64,7 @@ internal unsafe partial class Module1
 	/// vector&lt;string&gt;::push_back. A full buffer grows by half (at least one slot); the new
 	/// element is copied first, then the old elements are copied over and destroyed.
 	/// </summary>
-	internal static void gld(std.jt* vector, std.BufferHandle* value)
+	internal static void StringVector_PushBack(std.jt* vector, std.BufferHandle* value)
 	{
 		uint size = (vector->_Mylast - vector->_Myfirst) / 28;
 		if (vector->_Mylast == vector->_Myend)
@@ -76,12 +76,12 @@ internal unsafe partial class Module1
 				capacity = size + 1;
 			}
 			byte* buffer = (byte*)@new(capacity * 28);
-			jck((std.BufferHandle*)(buffer + size * 28), value);
+			StringCopyConstruct((std.BufferHandle*)(buffer + size * 28), value);
 			for (uint i = 0; i < size; i++)
 			{
 				std.BufferHandle* old = (std.BufferHandle*)(vector->_Myfirst + i * 28);
-				jck((std.BufferHandle*)(buffer + i * 28), old);
-				jcl(old);
+				StringCopyConstruct((std.BufferHandle*)(buffer + i * 28), old);
+				StringDestruct(old);
 			}
 			delete(vector->_Myfirst);
 			vector->_Myfirst = (uint)buffer;
@@ -90,7 +90,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			jck((std.BufferHandle*)vector->_Mylast, value);
+			StringCopyConstruct((std.BufferHandle*)vector->_Mylast, value);
 		}
 		vector->_Mylast += 28;
 	}
@@ -98,11 +98,11 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// vector&lt;string&gt;::clear: destroys every string and keeps the buffer.
 	/// </summary>
-	internal static void grv(std.jt* vector)
+	internal static void StringVector_Clear(std.jt* vector)
 	{
 		for (uint item = vector->_Myfirst; item != vector->_Mylast; item += 28)
 		{
-			jcl((std.BufferHandle*)item);
+			StringDestruct((std.BufferHandle*)item);
 		}
 		vector->_Mylast = vector->_Myfirst;
 	}
@@ -111,7 +111,7 @@ internal unsafe partial class Module1
 	/// Destroys each handle in [_First, _Last): its RCObject loses one count at +4 and is freed when
 	/// the count reaches zero. Null handles are skipped.
 	/// </summary>
-	internal static void gqc(RefCountedHandle* _First, RefCountedHandle* _Last, std.kn* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal static void DestroyRefCountedHandleRange(RefCountedHandle* _First, RefCountedHandle* _Last, std.kn* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++)
 		{

@@ -8,7 +8,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Returns the first child whose value equals the given text, or null.
 	/// </summary>
-	internal static TiXmlNode* jfg(TiXmlNode* node, sbyte* value)
+	internal static TiXmlNode* TiXmlNode_FirstChildConst(TiXmlNode* node, sbyte* value)
 	{
 		for (byte* child = *(byte**)((byte*)node + 24); child != null; child = *(byte**)(child + 40))
 		{

@@ -78,19 +78,19 @@ public unsafe class ActionsTests
 	{
 		var ack = (ActionWIFIDeviceIdACK*)M.CreateAction(ActionType.WIFIDeviceIdACK, null, 0);
 		var text = Marshal.StringToHGlobalAnsi("device-7");
-		M.jcv(&ack->mDeviceId, (sbyte*)text);
+		M.StringAssign(&ack->mDeviceId, (sbyte*)text);
 		var stream = (byte*)M.@new(24);
 		*(int*)(stream + 8) = (int)M.@new(4);
 		*(int*)(stream + 12) = 4;
 		M.ActionWIFIDeviceIdAckStreamOut(ack, (BinaryOutputStream*)stream);
 		var back = (ActionWIFIDeviceIdACK*)M.CreateAction(ActionType.WIFIDeviceIdACK, null, 0);
-		Assert.Equal(0u, M.jcx(&back->mDeviceId));
+		Assert.Equal(0u, M.StringLength(&back->mDeviceId));
 		M.ActionWIFIDeviceIdAckStreamIn(back, (BinaryInputStream*)stream);
 		Assert.Equal(0, stream[4]);
-		Assert.Equal("device-7", Marshal.PtrToStringAnsi((IntPtr)M.jcm(&back->mDeviceId)));
+		Assert.Equal("device-7", Marshal.PtrToStringAnsi((IntPtr)M.StringCStr(&back->mDeviceId)));
 		M.ActionWIFIDeviceIdAckStreamIn(back, (BinaryInputStream*)stream);
 		Assert.Equal(1, stream[4]);
-		Assert.Equal("device-7", Marshal.PtrToStringAnsi((IntPtr)M.jcm(&back->mDeviceId)));
+		Assert.Equal("device-7", Marshal.PtrToStringAnsi((IntPtr)M.StringCStr(&back->mDeviceId)));
 	}
 
 	[Theory]

@@ -17,7 +17,7 @@ public unsafe class CombatTests
 		return c;
 	}
 
-	static CharacterAnimType Anim(byte* state) => (CharacterAnimType)(*(int*)(Module1.aza + *(int*)(state + 8) * 28));
+	static CharacterAnimType Anim(byte* state) => (CharacterAnimType)(*(int*)(Module1.AnimationRecords + *(int*)(state + 8) * 28));
 
 	[Theory]
 	[InlineData(0, (int)SoundType.BulletFlying, (int)SoundType.BulletHit)]
@@ -239,10 +239,10 @@ public unsafe class CombatTests
 		var r = (CharacterRenderer*)Mem(4);
 		byte* c = NewCharacter(50f);
 		Module1.RendererEquipWeapon(r, (Character*)c, weapon);
-		var s = Module1.ftv(r, (Character*)c);
+		var s = Module1.CharacterRenderer_GetRenderState(r, (Character*)c);
 		Assert.Equal(expected, Anim((byte*)s));
 		Assert.True(weapon == WeaponType.None ? Module1.RendererIsStandAnim(r, s) : Module1.RendererIsEquipAnim(r, s));
-		Assert.NotEqual((nint)s, (nint)Module1.ftv(r, (Character*)NewCharacter(50f)));
+		Assert.NotEqual((nint)s, (nint)Module1.CharacterRenderer_GetRenderState(r, (Character*)NewCharacter(50f)));
 	}
 
 	[Theory]
@@ -257,9 +257,9 @@ public unsafe class CombatTests
 	{
 		var r = (CharacterRenderer*)Mem(4);
 		var c = (Character*)NewCharacter(50f);
-		var s = Module1.ftv(r, c);
-		Module1.ftw(r, s, (CharacterAnimType)anim, false);
-		Assert.Equal(job, Module1.fuk(r, c));
+		var s = Module1.CharacterRenderer_GetRenderState(r, c);
+		Module1.CharacterRenderer_SetAnimation(r, s, (CharacterAnimType)anim, false);
+		Assert.Equal(job, Module1.CharacterRenderer_IsJobActionAnimation(r, c));
 		Assert.Equal(stand, Module1.RendererIsStandAnim(r, s));
 		Module1.RendererStand(r, c);
 		Assert.Equal(CharacterAnimType.Stand, Anim((byte*)s));
@@ -270,7 +270,7 @@ public unsafe class CombatTests
 	{
 		var r = (CharacterRenderer*)Mem(4);
 		var c = (Character*)NewCharacter(50f);
-		var s = Module1.ftv(r, c);
+		var s = Module1.CharacterRenderer_GetRenderState(r, c);
 		Module1.RendererUpdateDevilWalk(r, c);
 		Assert.Equal(CharacterAnimType.WalkAngleToDevil, Anim((byte*)s));
 		Module1.RendererStand(r, c);
@@ -289,17 +289,17 @@ public unsafe class CombatTests
 		var r = (CharacterRenderer*)Mem(4);
 		byte* c = NewCharacter(50f);
 		*(float*)(c + 136) = -1f;
-		var s = Module1.ftv(r, (Character*)c);
-		*(int*)(Module1.azx + 72) = 5;
+		var s = Module1.CharacterRenderer_GetRenderState(r, (Character*)c);
+		*(int*)(Module1.ShotGunEffect + 72) = 5;
 		Module1.RendererAttack(r, (Character*)c);
 		Assert.Equal(CharacterAnimType.AttackShotGun5, Anim((byte*)s));
-		Assert.Equal(1, Module1.azx[12] & Module1.azx[84]);
-		Assert.Equal(0, *(int*)(Module1.azx + 72));
-		Module1.ftw(r, s, CharacterAnimType.CharacterAnimType_RunL, false);
-		Assert.True(Module1.fuf(r, s));
-		Assert.False(Module1.fug(r, s));
+		Assert.Equal(1, Module1.ShotGunEffect[12] & Module1.ShotGunEffect[84]);
+		Assert.Equal(0, *(int*)(Module1.ShotGunEffect + 72));
+		Module1.CharacterRenderer_SetAnimation(r, s, CharacterAnimType.CharacterAnimType_RunL, false);
+		Assert.True(Module1.CharacterRenderer_IsRunAnimation(r, s));
+		Assert.False(Module1.CharacterRenderer_IsCarryRunAnimation(r, s));
 		*(float*)(c + 140) = 5f;
-		Module1.ful(r, (Character*)c, s);
+		Module1.CharacterRenderer_OverrideCharacterAnimType(r, (Character*)c, s);
 		Assert.Equal(CharacterAnimType.CharacterAnimType_RunD, Anim((byte*)s));
 	}
 }

@@ -39,10 +39,10 @@ public unsafe class ContainerTests
 			case "ew": Module1.PreIncrementEwIterator((std.ew.const_iterator*)it); break;
 			case "el": Module1.PreIncrementCharacterIterator((std.el.const_iterator*)it); break;
 			case "em": Module1.PreIncrementBrickIterator((std.em.const_iterator*)it); break;
-			case "gb": Module1.fve((std.gb.const_iterator*)it); break;
-			case "gb2": Module1.fvp((std.gb.const_iterator*)it); break;
-			case "jj": Module1.gke((std.jj.const_iterator*)it); break;
-			case "ly": Module1.hey((std.ly.const_iterator*)it); break;
+			case "gb": Module1.CharacterMapIterator_PreIncrement((std.gb.const_iterator*)it); break;
+			case "gb2": Module1.CharacterMapIterator_PostIncrement((std.gb.const_iterator*)it); break;
+			case "jj": Module1.StringIntMapIterator_Increment((std.jj.const_iterator*)it); break;
+			case "ly": Module1.StringStringMapIterator_PreIncrement((std.ly.const_iterator*)it); break;
 			default: Module1.IncrementIterator((std.pr.const_iterator*)it); break;
 		}
 	}
@@ -51,8 +51,8 @@ public unsafe class ContainerTests
 	{
 		switch (m)
 		{
-			case "jj": Module1.gkf((std.jj.const_iterator*)it); return true;
-			case "ly": Module1.hez((std.ly.const_iterator*)it); return true;
+			case "jj": Module1.StringIntMapIterator_Decrement((std.jj.const_iterator*)it); return true;
+			case "ly": Module1.StringStringMapIterator_PreDecrement((std.ly.const_iterator*)it); return true;
 			case "pr": Module1.DecrementIterator((std.pr.const_iterator*)it); return true;
 			default: return false;
 		}
@@ -71,8 +71,8 @@ public unsafe class ContainerTests
 	{
 		var n = new byte*[6];
 		var map = Map(nil, n);
-		if (m == "gb") Assert.Equal((int)n[2], *(int*)Module1.fvb((std.gb*)map));
-		if (m == "ew") Assert.Equal((int)n[2], *(int*)Module1.gao((std.ew*)map));
+		if (m == "gb") Assert.Equal((int)n[2], *(int*)Module1.CharacterMap_Root((std.gb*)map));
+		if (m == "ew") Assert.Equal((int)n[2], *(int*)Module1.PhysicalObjectMap_Root((std.ew*)map));
 		var it = (int*)Module1.@new(8);
 		it[0] = *(int*)map;
 		it[1] = (int)n[1];
@@ -108,7 +108,7 @@ public unsafe class ContainerTests
 		Module1.DestroyTree((std.pr*)map, (std.qd._Node*)n[0]);
 		Module1.DestroyTree((std.pr*)map, (std.qd._Node*)n[4]);
 		*(byte**)(n[2] + 8) = n[0];
-		Assert.Equal("key2", new string(Module1.jcm((std.BufferHandle*)(n[2] + 12))));
+		Assert.Equal("key2", new string(Module1.StringCStr((std.BufferHandle*)(n[2] + 12))));
 		Module1.DestroyTree((std.pr*)map, (std.qd._Node*)n[2]);
 	}
 
@@ -147,15 +147,15 @@ public unsafe class ContainerTests
 		Assert.Empty(Items(v));
 		Assert.Equal(first, ((int*)v)[3]);
 		Assert.Throws<Module1.LengthErrorException>(() => Module1.BulletVector_Allocate(v, 0x40000000));
-		Module1.gle((std.jw*)Vec(7, 8, 9));
+		Module1.FreeVectorBuffer((std.jw*)Vec(7, 8, 9));
 	}
 
-	static void Str(byte* s, string v) => Module1.jcv((std.BufferHandle*)s, (sbyte*)Marshal.StringToHGlobalAnsi(v));
+	static void Str(byte* s, string v) => Module1.StringAssign((std.BufferHandle*)s, (sbyte*)Marshal.StringToHGlobalAnsi(v));
 
 	static string[] Strings(std.jt* v)
 	{
 		var r = new string[(v->_Mylast - v->_Myfirst) / 28];
-		for (int i = 0; i < r.Length; i++) r[i] = new string(Module1.jcm((std.BufferHandle*)(v->_Myfirst + i * 28)));
+		for (int i = 0; i < r.Length; i++) r[i] = new string(Module1.StringCStr((std.BufferHandle*)(v->_Myfirst + i * 28)));
 		return r;
 	}
 
@@ -168,27 +168,27 @@ public unsafe class ContainerTests
 		for (int i = 0; i < 6; i++)
 		{
 			Str(name, "n" + i);
-			Module1.gld(names, (std.BufferHandle*)name);
+			Module1.StringVector_PushBack(names, (std.BufferHandle*)name);
 		}
 		Str(menu + 124, "n3");
 		*(int*)(menu + 88) = 1;
 		*(int*)(menu + 92) = 5;
 		var list = (std.jt*)Module1.@new(24);
-		Module1.gld(list, (std.BufferHandle*)(menu + 124));
+		Module1.StringVector_PushBack(list, (std.BufferHandle*)(menu + 124));
 		int highlight;
-		Module1.gth((GameStateMenuMain*)menu, list, &highlight);
+		Module1.GameStateMenuMain_GetVisiblePlaygrounds((GameStateMenuMain*)menu, list, &highlight);
 		Assert.Equal(new[] { "n1", "n2", "n3", "n4" }, Strings(list));
 		Assert.Equal(2, highlight);
 		*(int*)(menu + 88) = 4;
-		Module1.gth((GameStateMenuMain*)menu, list, &highlight);
+		Module1.GameStateMenuMain_GetVisiblePlaygrounds((GameStateMenuMain*)menu, list, &highlight);
 		Assert.Equal(new[] { "n4", "n5" }, Strings(list));
 		Assert.Equal(-1, highlight);
 		var copy = (std.jt*)Module1.@new(24);
-		for (int i = 0; i < 2; i++) Module1.gld(copy, (std.BufferHandle*)(menu + 124));
-		Module1.grw((std.BufferHandle*)list->_Myfirst, (std.BufferHandle*)list->_Mylast, (std.BufferHandle*)copy->_Myfirst);
+		for (int i = 0; i < 2; i++) Module1.StringVector_PushBack(copy, (std.BufferHandle*)(menu + 124));
+		Module1.CopyStrings((std.BufferHandle*)list->_Myfirst, (std.BufferHandle*)list->_Mylast, (std.BufferHandle*)copy->_Myfirst);
 		Assert.Equal(new[] { "n4", "n5" }, Strings(copy));
-		Assert.True(Module1.gjr(null, (std.BufferHandle*)copy->_Myfirst, (std.BufferHandle*)(copy->_Myfirst + 28)));
-		Assert.False(Module1.gjr(null, (std.BufferHandle*)(copy->_Myfirst + 28), (std.BufferHandle*)copy->_Myfirst));
+		Assert.True(Module1.StringLess_Compare(null, (std.BufferHandle*)copy->_Myfirst, (std.BufferHandle*)(copy->_Myfirst + 28)));
+		Assert.False(Module1.StringLess_Compare(null, (std.BufferHandle*)(copy->_Myfirst + 28), (std.BufferHandle*)copy->_Myfirst));
 	}
 
 	[Fact]
@@ -204,7 +204,7 @@ public unsafe class ContainerTests
 		buf[2] = (int)freed;
 		v[3] = (uint)buf;
 		v[4] = v[5] = (uint)(buf + 3);
-		Module1.gow((std.ki*)v);
+		Module1.RefCountedHandleVector_Tidy((std.ki*)v);
 		Assert.Equal(1, kept[1]);
 		Assert.Equal(new uint[] { 0, 0, 0 }, new[] { v[3], v[4], v[5] });
 	}

@@ -7,8 +7,8 @@ public unsafe class EditorTests
 	static Editor* New(int mode)
 	{
 		var e = (Editor*)Module1.@new(300);
-		Module1.glz(e);
-		Module1.gmc(e);
+		Module1.Editor_InitCamera(e);
+		Module1.Editor_CreateModeButtons(e);
 		e->mSelectedMode = mode;
 		return e;
 	}
@@ -16,12 +16,12 @@ public unsafe class EditorTests
 	static void Press(Editor* e, int mode, int col, int row)
 	{
 		e->mSelectedMode = mode;
-		Module1.gmm(e, 240 + col * 32, 160 + row * 32);
+		Module1.Editor_OnTouchDown(e, 240 + col * 32, 160 + row * 32);
 	}
 
 	static int Type(Editor* e, int col, int row)
 	{
-		var b = Module1.gmy(e, col, row, 0);
+		var b = Module1.Editor_FindBrick(e, col, row, 0);
 		return b == null ? -1 : b->mBrickType;
 	}
 
@@ -44,7 +44,7 @@ public unsafe class EditorTests
 		Assert.Equal(code, Type(e, 2, -1));
 		Assert.Equal(1, Count(e));
 		Press(e, 1, 2, -1);
-		Assert.True(e->mMinBrickInfo == Module1.gmy(e, 2, -1, 0));
+		Assert.True(e->mMinBrickInfo == Module1.Editor_FindBrick(e, 2, -1, 0));
 		Assert.True(e->mIsMove);
 	}
 
@@ -52,7 +52,7 @@ public unsafe class EditorTests
 	public void PressOnAButtonOrInPanModePlacesNothing()
 	{
 		var e = New(4);
-		Module1.gmm(e, 20, 300);
+		Module1.Editor_OnTouchDown(e, 20, 300);
 		Assert.True(e->mSelectedButton != null && e->mSelectedButton->mX == 16);
 		Press(e, 0, 1, 1);
 		Assert.True(e->mSelectedButton == null);
@@ -72,10 +72,10 @@ public unsafe class EditorTests
 		Press(e, 4, 1, 0);
 		Press(e, 10, 1, 0);
 		Assert.Equal(3, Count(e));
-		Assert.Equal(new[] { 0, 3, 2 }, new[] { 0, 1, 2 }.Select(c => Module1.gmy(e, c, 0, 0)->mCheckPointIndex));
+		Assert.Equal(new[] { 0, 3, 2 }, new[] { 0, 1, 2 }.Select(c => Module1.Editor_FindBrick(e, c, 0, 0)->mCheckPointIndex));
 		Press(e, 12, 5, 5);
 		Press(e, 13, 5, 5);
-		Assert.Equal(1, Module1.gnb(e, 5, 5, 0)->mCharacterType);
+		Assert.Equal(1, Module1.Editor_FindCharacter(e, 5, 5, 0)->mCharacterType);
 	}
 
 	[Fact]
@@ -88,17 +88,17 @@ public unsafe class EditorTests
 		Press(e, 12, 4, 0);
 		Press(e, 2, 3, 0);
 		Assert.Equal(new[] { 3, 3, 3, -1, 3, 3 }, Enumerable.Range(0, 6).Select(c => Type(e, c, 0)));
-		Assert.True(Module1.gnb(e, 3, 0, 0) == null && Module1.gnb(e, 4, 0, 0) != null);
-		Module1.gmn(e, 240 + 4 * 32, 160);
+		Assert.True(Module1.Editor_FindCharacter(e, 3, 0, 0) == null && Module1.Editor_FindCharacter(e, 4, 0, 0) != null);
+		Module1.Editor_OnTouchMove(e, 240 + 4 * 32, 160);
 		Assert.Equal(4, Count(e));
-		Assert.True(Module1.gnb(e, 4, 0, 0) == null);
+		Assert.True(Module1.Editor_FindCharacter(e, 4, 0, 0) == null);
 	}
 
 	[Fact]
 	public void MoveWithoutAPressDoesNothing()
 	{
 		var e = New(4);
-		Module1.gmn(e, 300, 200);
+		Module1.Editor_OnTouchMove(e, 300, 200);
 		Assert.Equal(0, Count(e));
 		Assert.False(e->mIsScale);
 	}
@@ -108,25 +108,25 @@ public unsafe class EditorTests
 	{
 		var e = New(0);
 		e->mCamera.mRatio = 0.5f;
-		Module1.gmm(e, 240, 160);
-		Module1.gmn(e, 250, 160);
-		Module1.gmn(e, 260, 150);
+		Module1.Editor_OnTouchDown(e, 240, 160);
+		Module1.Editor_OnTouchMove(e, 250, 160);
+		Module1.Editor_OnTouchMove(e, 260, 150);
 		Assert.Equal(-40f, e->mCamera.mOffsetWidth);
 		Assert.Equal(20f, e->mCamera.mOffsetHeight);
 		Assert.True(e->mIsScale);
-		Module1.gms(e);
+		Module1.Editor_StopCamera(e);
 		Assert.Equal((-40f, 20f, 0f), (e->mCamera.mBoundsLeft, e->mCamera.mBoundsTop, e->mCamera.mMoveWidth));
 		e = New(0);
 		Press(e, 11, 0, 0);
 		for (int c = 1; c < 5; c++)
-			Module1.gmn(e, 240 + c * 32, 160);
-		Assert.Equal(5, Module1.gns(e));
+			Module1.Editor_OnTouchMove(e, 240 + c * 32, 160);
+		Assert.Equal(5, Module1.Editor_CountRailBricks(e));
 		Press(e, 1, 0, 0);
-		Module1.gmn(e, 240, 160 + 64);
+		Module1.Editor_OnTouchMove(e, 240, 160 + 64);
 		Assert.True(e->mDragging);
 		Assert.Equal(20, Type(e, 0, 2));
 		Assert.Equal(-1, Type(e, 0, 0));
-		Module1.gmn(e, 240 + 32, 160);
+		Module1.Editor_OnTouchMove(e, 240 + 32, 160);
 		Assert.Equal(20, Type(e, 0, 2));
 	}
 
@@ -138,15 +138,15 @@ public unsafe class EditorTests
 	{
 		var e = New(4);
 		Press(e, 4, 1, 2);
-		Module1.gmy(e, 1, 2, 0)->mBrickType = start;
+		Module1.Editor_FindBrick(e, 1, 2, 0)->mBrickType = start;
 		var seen = new int[4];
 		for (int i = 0; i < 4; i++)
 		{
-			Assert.True(Module1.gni(e, 0.32f, 0.64f));
+			Assert.True(Module1.Editor_RotateBrickAt(e, 0.32f, 0.64f));
 			seen[i] = Type(e, 1, 2);
 		}
 		Assert.Equal(new[] { a, b, c, d }, seen);
-		Assert.False(Module1.gni(e, -0.32f, 0.64f));
+		Assert.False(Module1.Editor_RotateBrickAt(e, -0.32f, 0.64f));
 	}
 
 	[Theory]
@@ -159,7 +159,7 @@ public unsafe class EditorTests
 		var e = New(0);
 		e->mCamera.mRatio = ratio;
 		e->mCamera.mOffsetWidth = 5000f;
-		if (zoomIn) Module1.gmt(e); else Module1.gmu(e);
+		if (zoomIn) Module1.Editor_ZoomIn(e); else Module1.Editor_ZoomOut(e);
 		Assert.Equal(expected, e->mCamera.mRatio, 5);
 		Assert.Equal(1616f - 240f / expected, e->mCamera.mOffsetWidth, 2);
 		Assert.Equal(e->mCamera.mRatio, e->mCameraRatio);
@@ -170,19 +170,19 @@ public unsafe class EditorTests
 	{
 		var e = New(10);
 		Press(e, 10, 0, 0);
-		var cp = Module1.gmy(e, 0, 0, 0);
+		var cp = Module1.Editor_FindBrick(e, 0, 0, 0);
 		int min = 99, max = 99;
-		Module1.gnw(e, cp, &min, &max);
+		Module1.Editor_GetCheckPointRowRange(e, cp, &min, &max);
 		Assert.Equal((-20, 20), (min, max));
 		Press(e, 4, 0, -3);
 		Press(e, 9, 0, 1);
 		Press(e, 4, 0, 3);
-		cp = Module1.gmy(e, 0, 0, 0);
-		Module1.gnw(e, cp, &min, &max);
+		cp = Module1.Editor_FindBrick(e, 0, 0, 0);
+		Module1.Editor_GetCheckPointRowRange(e, cp, &min, &max);
 		Assert.Equal((-2, 2), (min, max));
 		cp->mBrickType = 3;
 		min = max = 99;
-		Module1.gnw(e, cp, &min, &max);
+		Module1.Editor_GetCheckPointRowRange(e, cp, &min, &max);
 		Assert.Equal((99, 99), (min, max));
 	}
 
@@ -196,11 +196,11 @@ public unsafe class EditorTests
 		var seen = new int[3];
 		for (int i = 0; i < 3; i++)
 		{
-			Assert.True(Module1.gnj(e, 0.96f, 0.96f));
-			seen[i] = Module1.gnb(e, 3, 3, 0)->mRailBrickIndex;
+			Assert.True(Module1.Editor_CycleRailIndexAt(e, 0.96f, 0.96f));
+			seen[i] = Module1.Editor_FindCharacter(e, 3, 3, 0)->mRailBrickIndex;
 		}
 		Assert.Equal(new[] { 1, 2, 0 }, seen);
-		Assert.False(Module1.gnj(e, 0f, 0f));
+		Assert.False(Module1.Editor_CycleRailIndexAt(e, 0f, 0f));
 	}
 
 	[Fact]
@@ -208,20 +208,20 @@ public unsafe class EditorTests
 	{
 		int* p = stackalloc int[8];
 		int v = 7;
-		Assert.True(Module1.gpa(null, (BrickInfo**)p, 3, (BrickInfo**)&v) == (BrickInfo**)(p + 3));
-		Assert.True(Module1.got(null, (BaseButton**)p + 3, 0, (BaseButton**)&v) == (BaseButton**)(p + 3));
+		Assert.True(Module1.BrickInfoPointerVector_Fill(null, (BrickInfo**)p, 3, (BrickInfo**)&v) == (BrickInfo**)(p + 3));
+		Assert.True(Module1.BaseButtonPointerVector_Fill(null, (BaseButton**)p + 3, 0, (BaseButton**)&v) == (BaseButton**)(p + 3));
 		p[3] = 8;
-		Assert.True(Module1.gpx((BrickInfo**)p + 2, (BrickInfo**)p + 4, (BrickInfo**)p + 5) == (BrickInfo**)(p + 3));
+		Assert.True(Module1.CopyBrickInfoPointersBackward((BrickInfo**)p + 2, (BrickInfo**)p + 4, (BrickInfo**)p + 5) == (BrickInfo**)(p + 3));
 		Assert.Equal(new[] { 7, 7, 7, 7, 8 }, new[] { p[0], p[1], p[2], p[3], p[4] });
-		Assert.True(Module1.ggl(null, (PlayerInfo**)p + 3, (PlayerInfo**)p + 5, (PlayerInfo**)p) == (PlayerInfo**)(p + 2));
+		Assert.True(Module1.PlayerInfoPointerVector_CopyUninitialized(null, (PlayerInfo**)p + 3, (PlayerInfo**)p + 5, (PlayerInfo**)p) == (PlayerInfo**)(p + 2));
 		Assert.Equal(8, p[1]);
 		BrickInfo* b = stackalloc BrickInfo[3];
 		b[1].mCol = 1;
 		b[1].mCheckPointIndex = 2;
 		BrickInfo key = b[1];
-		Assert.True(Module1.gpz(b, b + 2, &key) == b + 1);
+		Assert.True(Module1.FindBrickInfo(b, b + 2, &key) == b + 1);
 		key.mBrickType = 5;
-		Assert.True(Module1.gpz(b, b + 2, &key) == b + 2);
+		Assert.True(Module1.FindBrickInfo(b, b + 2, &key) == b + 2);
 		Assert.True(Module1._CompareBrickInfoByCheckPointIndex_(b, b + 1));
 		Assert.False(Module1._CompareBrickInfoByCheckPointIndex_(b + 1, b + 1));
 	}
@@ -235,22 +235,22 @@ public unsafe class EditorTests
 		Press(e, 4, 0, -3);
 		e->mCamera.mRatio = 0.5f;
 		Module1.Jge.Reset();
-		Module1.gmf(e);
+		Module1.Editor_Render(e);
 		var d = Module1.Jge.Draws;
 		Assert.Equal(new[] { 0.7921569f, 0.8392157f, 0.89411765f, 1f }, d[0].Color);
 		Assert.Equal((0f, 0f, 480f, 320f), (d[0].X, d[0].Y, d[0].Width, d[0].Height));
-		Assert.Equal(-240f, Module1.dty);
+		Assert.Equal(-240f, Module1.ProjectionMinX);
 		Assert.Contains(d, r => r.X == 48 && r.Y == -48 && r.Width == 32);
 		Assert.Contains(d, r => r.X == -16 && r.Y == -80 && r.Height == 736);
 		Assert.Equal(new[] { 1f, 1f, 1f, 1f }, d.Single(r => r.Y == 288 && r.X == 144).Color);
 		Assert.Equal(20, d.Count);
 		e->mCamera.mRatio = 1f;
 		Press(e, 1, 2, -1);
-		Module1.gmn(e, 240 + 96, 160 - 32);
+		Module1.Editor_OnTouchMove(e, 240 + 96, 160 - 32);
 		e->mSelecting = true;
-		Module1.gmm(e, 100, 100);
+		Module1.Editor_OnTouchDown(e, 100, 100);
 		Module1.Jge.Reset();
-		Module1.gmf(e);
+		Module1.Editor_Render(e);
 		d = Module1.Jge.Draws;
 		Assert.Equal(22, d.Count);
 		Assert.Contains(d, r => r.X == 80 && r.Y == -48 && r.Color[3] == 0.5f);
@@ -262,14 +262,14 @@ public unsafe class EditorTests
 	{
 		var e = (Editor*)Module1.@new(300);
 		fixed (byte* t = System.Text.Encoding.ASCII.GetBytes("1,2,3; -4 5 18 7\0"))
-			Module1.jcv(&e->mEditGridPoints, (sbyte*)t);
+			Module1.StringAssign(&e->mEditGridPoints, (sbyte*)t);
 		e->mDragging = true;
-		Assert.True(Module1.gly(e));
+		Assert.True(Module1.Editor_Init(e));
 		Assert.Equal((1, 3, 18, 2, false), (e->mSelectedMode, Type(e, 1, 2), Type(e, -4, 5), Count(e), e->mDragging));
 		Assert.Equal(1f, e->mCameraRatio);
-		Assert.True(Module1.gly(e));
+		Assert.True(Module1.Editor_Init(e));
 		Module1.Jge.Reset();
-		Module1.gmf(e);
+		Module1.Editor_Render(e);
 		Assert.Equal(19, Module1.Jge.Draws.Count);
 	}
 }

@@ -86,7 +86,7 @@ public unsafe class EngineTests
 	[Fact]
 	public void EmittedParticleIsDrawnByTheRendererInItsCurveColours()
 	{
-		drv = null;
+		ParticleRenderer = null;
 		StartParticleEffect(Effect(out var em, out var q));
 		var p = **(JParticle***)((byte*)em + 1128);
 		float[] cur = { 0f, 2f, 0.7f, 0.5f, 0.1f, 0.2f, 0.3f };
@@ -151,7 +151,7 @@ public unsafe class EngineTests
 	[Fact]
 	public void RendererIsCreatedOnceAndConfigured()
 	{
-		duc = null;
+		RendererInstance = null;
 		var r = GetRenderer();
 		Assert.True(r == GetRenderer());
 		Assert.Equal(1, Gl.Calls.Count(c => c == "glViewport"));
@@ -189,7 +189,7 @@ public unsafe class EngineTests
 	public void ScreenScaleWidensTheViewAroundTheCentre()
 	{
 		ApplyScreenScale((JRenderer*)@new(20), 0.5f);
-		Assert.Equal((-240f, -160f, 720f, 480f), (dty, dtz, dts, dtu));
+		Assert.Equal((-240f, -160f, 720f, 480f), (ProjectionMinX, ProjectionMinY, ProjectionMaxX, ProjectionMaxY));
 		Assert.Equal(2f / 960, Gl.Matrices[Gl.Projection][0], 6);
 	}
 
@@ -211,16 +211,16 @@ public unsafe class EngineTests
 	[Fact]
 	public void ResourceManagerIsOneAndHandsOutQuadsByName()
 	{
-		duw = null;
+		ResourceManagerInstance = null;
 		var m = GetResourceManager();
 		Assert.True(m == GetResourceManager());
 		std.BufferHandle a = default, b = default;
-		jcv(&a, (sbyte*)Marshal.StringToHGlobalAnsi("a"));
-		jcv(&b, (sbyte*)Marshal.StringToHGlobalAnsi("b"));
-		var q = fxb(null, &a);
-		Assert.True(q == fxb(null, &a) && q != fxb(null, &b));
+		StringAssign(&a, (sbyte*)Marshal.StringToHGlobalAnsi("a"));
+		StringAssign(&b, (sbyte*)Marshal.StringToHGlobalAnsi("b"));
+		var q = ResourceManager_GetQuad(null, &a);
+		Assert.True(q == ResourceManager_GetQuad(null, &a) && q != ResourceManager_GetQuad(null, &b));
 		Assert.Equal(1f, F(q)[11]);
-		var r = fxc(null, &a, 1f, 2f, 3f, 4f);
+		var r = ResourceManager_GetQuadWithRect(null, &a, 1f, 2f, 3f, 4f);
 		Assert.Equal((1f, 2f, 3f, 4f), (F(r)[9], F(r)[10], F(r)[11], F(r)[12]));
 	}
 
@@ -229,7 +229,7 @@ public unsafe class EngineTests
 	{
 		var path = Path.GetTempFileName();
 		File.WriteAllBytes(path, new byte[] { 1, 2, 3, 4, 5 });
-		drn = null;
+		FileSystemInstance = null;
 		var fs = GetFileHandleInstance();
 		Assert.True(fs == GetFileHandleInstance());
 		((int*)fs)[0] = fopen(path, "rb");

@@ -9,7 +9,7 @@ public unsafe class NetworkTests
 {
 	static byte* Mem(int n) => (byte*)Module1.@new((uint)n);
 	static sbyte* S(string s) => (sbyte*)Marshal.StringToHGlobalAnsi(s);
-	static std.BufferHandle* Str(string s) { var h = (std.BufferHandle*)Mem(28); Module1.jcv(h, S(s)); return h; }
+	static std.BufferHandle* Str(string s) { var h = (std.BufferHandle*)Mem(28); Module1.StringAssign(h, S(s)); return h; }
 	static bool Wait(Func<bool> done) { for (int i = 0; i < 300 && !done(); i++) Thread.Sleep(10); return done(); }
 
 	[Fact]
@@ -18,20 +18,20 @@ public unsafe class NetworkTests
 		var st = (BinaryStream*)Mem(24);
 		*(int*)((byte*)st + 8) = (int)Module1.realloc(null, 16);
 		*(int*)((byte*)st + 12) = 16;
-		Module1.hsz(st, Str("abcdefgh"));
-		Module1.hsz(st, Str(new string('x', 24)));
+		Module1.BinaryStream_WriteString(st, Str("abcdefgh"));
+		Module1.BinaryStream_WriteString(st, Str(new string('x', 24)));
 		Assert.Equal(64, *(int*)((byte*)st + 12));
 		Assert.Equal(40, *(int*)((byte*)st + 16));
 		var r = Str("");
 		Module1.BinaryStream_Rewind(st);
-		Module1.hta(st, r);
-		Assert.Equal("abcdefgh", new string(Module1.jcm(r)));
-		Module1.hta(st, r);
-		Assert.Equal(new string('x', 24), new string(Module1.jcm(r)));
+		Module1.BinaryStream_ReadString(st, r);
+		Assert.Equal("abcdefgh", new string(Module1.StringCStr(r)));
+		Module1.BinaryStream_ReadString(st, r);
+		Assert.Equal(new string('x', 24), new string(Module1.StringCStr(r)));
 		Assert.False(Module1.BinaryInputStream_IsFailed((BinaryInputStream*)st));
 		Module1.BinaryStream_Clear(st);
 		Assert.Equal(64, *(int*)((byte*)st + 12));
-		Module1.hta(st, r);
+		Module1.BinaryStream_ReadString(st, r);
 		Assert.True(Module1.BinaryInputStream_IsFailed((BinaryInputStream*)st));
 		Assert.True(Module1.BinaryOutputStream_IsFailed((BinaryOutputStream*)st));
 	}
@@ -47,7 +47,7 @@ public unsafe class NetworkTests
 	{
 		var view = Mem(44);
 		*(int*)(view + 40) = (int)m;
-		return Wait(() => { Module1.gwl((MenuBattleServer*)view, 0.02f); return m[248] == 0; });
+		return Wait(() => { Module1.MenuBattleServer_Update((MenuBattleServer*)view, 0.02f); return m[248] == 0; });
 	}
 
 	[Fact]

@@ -15,7 +15,7 @@ public unsafe class SessionTests
 		*I(v, 12) = b; *I(v, 16) = *I(v, 20) = b + count * stride; *(int*)b = (int)first;
 	}
 	static sbyte* Text(string s) => (sbyte*)Marshal.StringToHGlobalAnsi(s);
-	static string Str(std.BufferHandle* h) => new string(jcm(h));
+	static string Str(std.BufferHandle* h) => new string(StringCStr(h));
 	static GameStatePrototype* St(byte* s) => (GameStatePrototype*)s;
 	static GameStatePrototype* Part(byte* s) => (GameStatePrototype*)(s + 36);
 	static Player* P(byte* s, int p) => (Player*)At(s, 320 + 4 * p);
@@ -108,7 +108,7 @@ public unsafe class SessionTests
 		*I(Pb(s, 0), 8) = phase;
 		Assert.Equal(alive, GameStatePrototype_IsCurrentPlayerAlive(Part(s)));
 		Assert.Equal(ready, GameStatePrototype_IsCurrentPlayerReady(St(s)));
-		Assert.Equal(battle, gby(P(s, 0)));
+		Assert.Equal(battle, Player_IsBattlePartenPhaseType(P(s, 0)));
 	}
 
 	[Theory]
@@ -142,10 +142,10 @@ public unsafe class SessionTests
 		byte* s = State(), ch = (byte*)C(s, 1, 0);
 		*I(Pb(s, 1), 8) = 3; *I(Pb(s, 1), 108) = 1;
 		*F(ch, 120) = 0; ch[128] = ch[144] = 1; ch[217] = 1;
-		Assert.Equal(0, gci(P(s, 1)));
+		Assert.Equal(0, Player_SearchCharacterDeadCount(P(s, 1)));
 		GameStatePrototype_ResetPlayers(Part(s));
 		GameStatePrototype_ResetCharacters(St(s));
-		Assert.Equal((0, 0, 10f, 1), (*I(Pb(s, 1), 8), *I(Pb(s, 1), 108), *F(ch, 120), gci(P(s, 1))));
+		Assert.Equal((0, 0, 10f, 1), (*I(Pb(s, 1), 8), *I(Pb(s, 1), 108), *F(ch, 120), Player_SearchCharacterDeadCount(P(s, 1))));
 		ch[129] = 1;
 		GameStatePrototype_RefreshCharacters(St(s));
 		Assert.Equal(0, ch[128] | ch[129] | ch[144]);
@@ -194,7 +194,7 @@ public unsafe class SessionTests
 		GameStatePrototype_ShowPendingDialog(Part(s));
 		Assert.Equal(-1, *I(s, 920));
 		s[884] = 0; *I(s, 916) = 2;
-		jcv((std.BufferHandle*)(s + 888), Text("retry?"));
+		StringAssign((std.BufferHandle*)(s + 888), Text("retry?"));
 		GameStatePrototype_ShowPendingDialog(Part(s));
 		*I(s, 916) = 4;
 		GameStatePrototype_ShowPendingDialog(Part(s));

@@ -32,12 +32,12 @@ public unsafe class XmlTests
 		var first = Node("items", root);
 		var second = Node("item", root);
 		var third = Node("it", root);
-		Assert.True(Module1.fyj(root, Text("item")) == second);
-		Assert.True(Module1.fyj(root, Text("it")) == third);
-		Assert.True(Module1.fyj(root, Text("brick")) == null);
-		Assert.True(Module1.fyj(second, Text("item")) == null);
-		Assert.True(Module1.fyj(root) == first);
-		Assert.True(Module1.gdp(root) == third);
+		Assert.True(Module1.TiXmlNode_FirstChild(root, Text("item")) == second);
+		Assert.True(Module1.TiXmlNode_FirstChild(root, Text("it")) == third);
+		Assert.True(Module1.TiXmlNode_FirstChild(root, Text("brick")) == null);
+		Assert.True(Module1.TiXmlNode_FirstChild(second, Text("item")) == null);
+		Assert.True(Module1.TiXmlNode_FirstChild(root) == first);
+		Assert.True(Module1.TiXmlNode_LastChild(root) == third);
 	}
 
 	[Theory]

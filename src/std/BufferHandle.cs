@@ -17,12 +17,12 @@ internal struct BufferHandle
 	[SpecialName]
 	public unsafe static void CopyFrom(BufferHandle* destination, BufferHandle* source)
 	{
-		Module1.jck(destination, source);
+		Module1.StringCopyConstruct(destination, source);
 	}
 
 	[SpecialName]
 	public unsafe static void Destroy(BufferHandle* handle)
 	{
-		Module1.jcl(handle);
+		Module1.StringDestruct(handle);
 	}
 }
