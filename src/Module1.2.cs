@@ -245,7 +245,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,std::allocator<std::pair<unsigned int const,Character *> >,0> >::const_iterator::const_iterator(
     //     std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,std::allocator<std::pair<unsigned int const,Character *> >,0> const*,bool>)
 
-    internal static unsafe std.gb.iterator* CharacterMapIterator_Construct(std.gb* tree, std.gb.iterator* result)
+    internal static unsafe std.CharacterMap.iterator* CharacterMapIterator_Construct(std.CharacterMap* tree, std.CharacterMap.iterator* result)
     {
         *(int*)((int)result + 4) = *(int*)((int)tree + 24);
         *(int*)result = *(int*)tree;
@@ -256,7 +256,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,std::allocator<std::pair<unsigned int const,Character *> >,0> >::const_iterator::operator==(
     //     std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,std::allocator<std::pair<unsigned int const,Character *> >,0> const*,bool> const&)
 
-    internal static unsafe bool CharacterMapIterator_Equals(std.gb.const_iterator* iterator, std.gb.const_iterator* _Right)
+    internal static unsafe bool CharacterMapIterator_Equals(std.CharacterMap.const_iterator* iterator, std.CharacterMap.const_iterator* _Right)
     {
         uint container = *(uint*)iterator;
         // Both iterators must belong to the same non-null container, otherwise the
@@ -270,7 +270,7 @@ internal partial class Module1
     #region Helper method std::allocator<std::pair<unsigned int const,Character *> >::deallocate(
     // std::pair<unsigned int const,Character *>*,unsigned int)
 
-    internal static unsafe void CharacterMap_DeallocatePair(std.ge* storage)
+    internal static unsafe void CharacterMap_DeallocatePair(std.CharacterMapAuxBase* storage)
     {
         delete(*(int*)storage);
     }
@@ -281,7 +281,7 @@ internal partial class Module1
     //      std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //          std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node*)
 
-    internal static unsafe Character** CharacterMapNode_Value(std.gf._Node* _Pnode)
+    internal static unsafe Character** CharacterMapNode_Value(std.CharacterMapNodeBase._Node* _Pnode)
     {
         // The node's value starts at offset 12, which is just after the three links.
         return (Character**)((int)_Pnode + 12);
@@ -293,7 +293,7 @@ internal partial class Module1
     //          std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //             std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node*)
 
-    internal static unsafe void CharacterMap_Erase(std.gb* tree, std.gf._Node* _Rootnode)
+    internal static unsafe void CharacterMap_Erase(std.CharacterMap* tree, std.CharacterMapNodeBase._Node* _Rootnode)
     {
         var node = _Rootnode;
 
@@ -304,8 +304,8 @@ internal partial class Module1
         {
             do
             {
-                CharacterMap_Erase(tree, (std.gf._Node*)*(int*)((int)node + 8));
-                node = (std.gf._Node*)*(int*)node;
+                CharacterMap_Erase(tree, (std.CharacterMapNodeBase._Node*)*(int*)((int)node + 8));
+                node = (std.CharacterMapNodeBase._Node*)*(int*)node;
                 delete(_Rootnode);
                 _Rootnode = node;
             }
@@ -319,11 +319,11 @@ internal partial class Module1
     //          std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //             std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node**) const
 
-    internal static unsafe std.gf._Node** CharacterMap_Root(std.gb* tree)
+    internal static unsafe std.CharacterMapNodeBase._Node** CharacterMap_Root(std.CharacterMap* tree)
     {
         // The head node pointer sits at offset 24 of the tree, and the root is the head's parent
         // link at offset 4.
-        return (std.gf._Node**)(*(int*)((int)tree + 24) + 4);
+        return (std.CharacterMapNodeBase._Node**)(*(int*)((int)tree + 24) + 4);
     }
     #endregion
 
@@ -332,18 +332,18 @@ internal partial class Module1
     //             std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //                 std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node**) const
 
-    internal static unsafe std.gf._Node** CharacterMap_RootSlot(std.gb* tree)
+    internal static unsafe std.CharacterMapNodeBase._Node** CharacterMap_RootSlot(std.CharacterMap* tree)
     {
         // Returns the address of the head node's parent slot at offset 4, the root slot that CharacterMap_Root
         // also returns.
-        return (std.gf._Node**)(*(int*)((int)tree + 24) + 4);
+        return (std.CharacterMapNodeBase._Node**)(*(int*)((int)tree + 24) + 4);
     }
     #endregion
 
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //      std::allocator<std::pair<unsigned int const,Character *> >,0> >::const_iterator::operator++(void)
 
-    internal static unsafe std.gb.const_iterator* CharacterMapIterator_PreIncrement(std.gb.const_iterator* iterator)
+    internal static unsafe std.CharacterMap.const_iterator* CharacterMapIterator_PreIncrement(std.CharacterMap.const_iterator* iterator)
     {
         CharacterMapIterator_Inc(iterator);
         return iterator;
@@ -353,16 +353,16 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //      std::allocator<std::pair<unsigned int const,Character *> >,0> >::const_iterator::_Mycont(void)
 
-    internal static unsafe std.gf._Node* CharacterMapIterator_Node(std.gb.const_iterator* iterator)
+    internal static unsafe std.CharacterMapNodeBase._Node* CharacterMapIterator_Node(std.CharacterMap.const_iterator* iterator)
     {
-        return (std.gf._Node*)*(int*)((int)iterator + 4);
+        return (std.CharacterMapNodeBase._Node*)*(int*)((int)iterator + 4);
     }
     #endregion
 
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //     std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node::_Isnil(void)
 
-    internal static unsafe sbyte* CharacterMapNode_IsNil(std.gf._Node* _Pnode)
+    internal static unsafe sbyte* CharacterMapNode_IsNil(std.CharacterMapNodeBase._Node* _Pnode)
     {
         return (sbyte*)((int)_Pnode + 21);
     }
@@ -371,34 +371,34 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //    std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node::_Left(void)
 
-    internal static unsafe std.gf._Node** CharacterMapNode_Left(std.gf._Node* _Pnode)
+    internal static unsafe std.CharacterMapNodeBase._Node** CharacterMapNode_Left(std.CharacterMapNodeBase._Node* _Pnode)
     {
-        return (std.gf._Node**)_Pnode;
+        return (std.CharacterMapNodeBase._Node**)_Pnode;
     }
     #endregion
 
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //      std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node::_Parent(void)
 
-    internal static unsafe std.gf._Node** CharacterMapNode_Parent(std.gf._Node* _Pnode)
+    internal static unsafe std.CharacterMapNodeBase._Node** CharacterMapNode_Parent(std.CharacterMapNodeBase._Node* _Pnode)
     {
-        return (std.gf._Node**)((int)_Pnode + 4);
+        return (std.CharacterMapNodeBase._Node**)((int)_Pnode + 4);
     }
     #endregion
 
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //       std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node::_Right(void)
 
-    internal static unsafe std.gf._Node** CharacterMapNode_Right(std.gf._Node* _Pnode)
+    internal static unsafe std.CharacterMapNodeBase._Node** CharacterMapNode_Right(std.CharacterMapNodeBase._Node* _Pnode)
     {
-        return (std.gf._Node**)((int)_Pnode + 8);
+        return (std.CharacterMapNodeBase._Node**)((int)_Pnode + 8);
     }
     #endregion
 
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //    std::allocator<std::pair<unsigned int const,Character *> >,0> >::value_type::second(void)
 
-    internal static unsafe Character** CharacterMapPair_Second(std.gd* _Val)
+    internal static unsafe Character** CharacterMapPair_Second(std.CharacterMapValue* _Val)
     {
         return (Character**)_Val;
     }
@@ -409,7 +409,7 @@ internal partial class Module1
     //         std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //             std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node*,unsigned int)
 
-    internal static unsafe void CharacterMap_DeallocateNode(std.gh* allocator, std.gf._Node* _Ptr, uint count)
+    internal static unsafe void CharacterMap_DeallocateNode(std.CharacterMapNodeAllocator* allocator, std.CharacterMapNodeBase._Node* _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -418,7 +418,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //     std::allocator<std::pair<unsigned int const,Character *> >,0> >::const_iterator::operator++(int)
 
-    internal static unsafe std.gb.const_iterator* CharacterMapIterator_PostIncrement(std.gb.const_iterator* iterator)
+    internal static unsafe std.CharacterMap.const_iterator* CharacterMapIterator_PostIncrement(std.CharacterMap.const_iterator* iterator)
     {
         CharacterMapIterator_PostfixInc(iterator);
         return iterator;
@@ -428,7 +428,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<unsigned int,Character *,std::less<unsigned int>,
     //    std::allocator<std::pair<unsigned int const,Character *> >,0> >::_Node::_Myhead(void)
 
-    internal static unsafe sbyte* CharacterMapNode_Color(std.gf._Node* _Pnode)
+    internal static unsafe sbyte* CharacterMapNode_Color(std.CharacterMapNodeBase._Node* _Pnode)
     {
         return (sbyte*)((int)_Pnode + 20);
     }
@@ -437,7 +437,7 @@ internal partial class Module1
     #region Helper method std::allocator<std::pair<unsigned int const,float> >::deallocate(
     //      std::pair<unsigned int const,float>*,unsigned int)
 
-    internal static unsafe void FloatMap_DeallocatePair(std.gp* storage)
+    internal static unsafe void FloatMap_DeallocatePair(std.UIntFloatMapAuxBase* storage)
     {
         delete(*(int*)storage);
     }
@@ -445,7 +445,7 @@ internal partial class Module1
 
     #region Helper method std::allocator<PlayingEffectDefine>::deallocate(PlayingEffectDefine*, unsigned int)
 
-    internal static unsafe void DeallocatePlayingEffectDefines(std.go* allocator, PlayingEffectDefine* _Ptr, uint count)
+    internal static unsafe void DeallocatePlayingEffectDefines(std.PlayingEffectDefineAllocator* allocator, PlayingEffectDefine* _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -453,7 +453,7 @@ internal partial class Module1
 
     #region Helper method jc::rm::ResourceManager::GetQuad(std::basic_string<char,std::char_traits<char>,std::allocator<char> >*)
 
-    internal static unsafe JQuad* ResourceManager_GetQuad(GameResourceManager* resourceManager, std.BufferHandle* quadName)
+    internal static unsafe JQuad* ResourceManager_GetQuad(GameResourceManager* resourceManager, std.basic_string* quadName)
     {
         // ResourceManagerInstance is created lazily on first use and shared by ResourceManager_GetQuad and ResourceManager_GetQuadWithRect, and the resourceManager
         // argument is not used. The 0x1A4 bytes are freed only if construction throws before the
@@ -489,7 +489,7 @@ internal partial class Module1
     #region Helper method jc::rm::ResourceManager::GetQuad(
     //     std::basic_string<char,std::char_traits<char>,std::allocator<char> >*,float,float,float,float)
 
-    internal static unsafe JQuad* ResourceManager_GetQuadWithRect(GameResourceManager* resourceManager, std.BufferHandle* quadName, float x, float y, float width, float height)
+    internal static unsafe JQuad* ResourceManager_GetQuadWithRect(GameResourceManager* resourceManager, std.basic_string* quadName, float x, float y, float width, float height)
     {
         if (ResourceManagerInstance == null)
         {
@@ -520,7 +520,7 @@ internal partial class Module1
     #region Helper method std::allocator<vl::HurtValueItem>::destroy(HurtValueItem*)
     internal static unsafe void DestroyHurtValueItem(HurtValueItem* item)
     {
-        StringDestruct((std.BufferHandle*)item);
+        StringDestruct((std.basic_string*)item);
     }
     #endregion
     #region Helper method std::allocator<std::_Tree<std::_Tmap_traits<BattleItemUserEffectEntry,
@@ -531,7 +531,7 @@ internal partial class Module1
     //                     std::allocator<std::pair<BattleItemUserEffectEntry const,
     //                         BattleItemUserEffectData *> >,0> >::_Node*)
 
-    internal static unsafe void BattleItemUserEffectMap_DestroyNode(std.gw* storage)
+    internal static unsafe void BattleItemUserEffectMap_DestroyNode(std.BattleItemUserEffectMapAuxBase* storage)
     {
         delete(*(int*)storage);
     }
@@ -540,7 +540,7 @@ internal partial class Module1
     #region Helper method std::vector<vl::HurtValueItem,std::allocator<vl::HurtValueItem> >::_Destroy(
     //              vl::HurtValueItem*,vl::HurtValueItem*)
 
-    internal static unsafe void HurtValueItemVector_DestroyRange(std.gt* vector, HurtValueItem* _First, HurtValueItem* _Last)
+    internal static unsafe void HurtValueItemVector_DestroyRange(std.HurtValueItemVector* vector, HurtValueItem* _First, HurtValueItem* _Last)
     {
         var item = _First;
 
@@ -548,7 +548,7 @@ internal partial class Module1
         {
             do
             {
-                StringDestruct((std.BufferHandle*)item);
+                StringDestruct((std.basic_string*)item);
                 // Items are 32 bytes. Only the string part is released through StringDestruct, and the
                 // storage stays allocated.
                 item = (HurtValueItem*)((int)item + 32);
@@ -560,7 +560,7 @@ internal partial class Module1
 
     #region Helper method std::vector<vl::HurtValueItem,std::allocator<vl::HurtValueItem> >::_Tidy(void)
 
-    internal static unsafe void HurtValueItemVector_Tidy(std.gt* vector)
+    internal static unsafe void HurtValueItemVector_Tidy(std.HurtValueItemVector* vector)
     {
         HurtValueItem* last;
         uint first;
@@ -578,7 +578,7 @@ internal partial class Module1
             {
                 do
                 {
-                    StringDestruct((std.BufferHandle*)item);
+                    StringDestruct((std.basic_string*)item);
                     item = (HurtValueItem*)((int)item + 32);
                 }
                 while (item != last);
@@ -594,7 +594,7 @@ internal partial class Module1
 
     #region Helper method std::allocator<vl::HurtValueItem>::deallocate(vl::HurtValueItem*,unsigned int)
 
-    internal static unsafe void DeallocateHurtValueItems(std.gv* allocator, HurtValueItem* _Ptr, uint count)
+    internal static unsafe void DeallocateHurtValueItems(std.HurtValueItemAllocator* allocator, HurtValueItem* _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -624,7 +624,7 @@ internal partial class Module1
             {
                 // StringAssign copies the string part of each item, and the int at offset 28 is copied on
                 // its own.
-                StringAssign((std.BufferHandle*)((int)destOffset + (int)source), (std.BufferHandle*)source);
+                StringAssign((std.basic_string*)((int)destOffset + (int)source), (std.basic_string*)source);
                 *(int*)((int)destOffset + 28 + (int)source) = *(int*)((int)source + 28);
                 source = (HurtValueItem*)((int)source + 32);
             }
@@ -655,7 +655,7 @@ internal partial class Module1
             do
             {
                 source = (HurtValueItem*)((int)source - 32);
-                StringAssign((std.BufferHandle*)((int)destOffset + (int)source), (std.BufferHandle*)source);
+                StringAssign((std.basic_string*)((int)destOffset + (int)source), (std.basic_string*)source);
                 *(int*)((int)destOffset + 28 + (int)source) = *(int*)((int)source + 28);
             }
             while (source != _First);
@@ -772,7 +772,7 @@ internal partial class Module1
     #region Helper method std::allocator<PhysicalObjectSyncGroup>::deallocate(
     //          PhysicalObjectSyncGroup*,unsigned int)
 
-    internal static unsafe void DeallocatePhysicalObjectSyncGroups(std.hn* storage)
+    internal static unsafe void DeallocatePhysicalObjectSyncGroups(std.PhysicalObjectSyncGroupVectorAuxBase* storage)
     {
         delete(*(int*)storage);
     }
@@ -780,7 +780,7 @@ internal partial class Module1
 
     #region Helper method std::allocator<Character *>::deallocate(Character**,unsigned int)
 
-    internal static unsafe void CharacterPointerVector_DeallocateStorage(std.hp* storage)
+    internal static unsafe void CharacterPointerVector_DeallocateStorage(std.CharacterPointerVectorAuxBase* storage)
     {
         delete(*(int*)storage);
     }
@@ -789,7 +789,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //      std::allocator<std::pair<float const,PhysicalObject *> >,0> >::_Node::_Myhead(void)
 
-    internal static unsafe sbyte* PhysicalObjectMapNode_Color(std.fa._Node* _Pnode)
+    internal static unsafe sbyte* PhysicalObjectMapNode_Color(std.PhysicalObjectMapNodeBase._Node* _Pnode)
     {
         return (sbyte*)((int)_Pnode + 20);
     }
@@ -800,7 +800,7 @@ internal partial class Module1
     //              std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //                std::allocator<std::pair<float const,PhysicalObject *> >,0> >::_Node*)
 
-    internal static unsafe PhysicalObject** PhysicalObjectMapNode_Value(std.fa._Node* _Pnode)
+    internal static unsafe PhysicalObject** PhysicalObjectMapNode_Value(std.PhysicalObjectMapNodeBase._Node* _Pnode)
     {
         // Same 12-byte node header as CharacterMapNode_Value, for the PhysicalObject tree.
         return (PhysicalObject**)((int)_Pnode + 12);
@@ -812,7 +812,7 @@ internal partial class Module1
     //          std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //             std::allocator<std::pair<float const,PhysicalObject *> >,0> >::_Node*)
 
-    internal static unsafe void PhysicalObjectMap_Erase(std.ew* tree, std.fa._Node* _Rootnode)
+    internal static unsafe void PhysicalObjectMap_Erase(std.PhysicalObjectMap* tree, std.PhysicalObjectMapNodeBase._Node* _Rootnode)
     {
         var node = _Rootnode;
 
@@ -821,8 +821,8 @@ internal partial class Module1
         {
             do
             {
-                PhysicalObjectMap_Erase(tree, (std.fa._Node*)*(int*)((int)node + 8));
-                node = (std.fa._Node*)*(int*)node;
+                PhysicalObjectMap_Erase(tree, (std.PhysicalObjectMapNodeBase._Node*)*(int*)((int)node + 8));
+                node = (std.PhysicalObjectMapNodeBase._Node*)*(int*)node;
                 delete(_Rootnode);
                 _Rootnode = node;
             }
@@ -836,9 +836,9 @@ internal partial class Module1
     //          std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //              std::allocator<std::pair<float const,PhysicalObject *> >,0> >::_Node**) const
 
-    internal static unsafe std.fa._Node** PhysicalObjectMap_Root(std.ew* tree)
+    internal static unsafe std.PhysicalObjectMapNodeBase._Node** PhysicalObjectMap_Root(std.PhysicalObjectMap* tree)
     {
-        return (std.fa._Node**)(*(int*)((int)tree + 24) + 4);
+        return (std.PhysicalObjectMapNodeBase._Node**)(*(int*)((int)tree + 24) + 4);
     }
     #endregion
 
@@ -847,15 +847,15 @@ internal partial class Module1
     //         std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //             std::allocator<std::pair<float const,PhysicalObject *> >,0> >::_Node**) const
 
-    internal static unsafe std.fa._Node** PhysicalObjectMap_RootSlot(std.ew* tree)
+    internal static unsafe std.PhysicalObjectMapNodeBase._Node** PhysicalObjectMap_RootSlot(std.PhysicalObjectMap* tree)
     {
-        return (std.fa._Node**)(*(int*)((int)tree + 24) + 4);
+        return (std.PhysicalObjectMapNodeBase._Node**)(*(int*)((int)tree + 24) + 4);
     }
     #endregion
 
     #region Helper method std::less<unsigned int>::operator()(unsigned int const&,unsigned int const&) const
 
-    internal static unsafe bool UIntLess_Compare(std.hk* comparer, PhysicalObject** _Left, PhysicalObject** _Right)
+    internal static unsafe bool UIntLess_Compare(std.PhysicalObjectPointerLess* comparer, PhysicalObject** _Left, PhysicalObject** _Right)
     {
         // The pointers are compared as unsigned addresses.
         return (uint)*_Left < (uint)*_Right;
@@ -867,14 +867,14 @@ internal partial class Module1
     //          std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //             std::allocator<std::pair<float const,PhysicalObject *> >,0> >::_Node*,unsigned int)
 
-    internal static unsafe void PhysicalObjectMap_DeallocateNode(std.hq* allocator, std.fa._Node* _Ptr, uint count)
+    internal static unsafe void PhysicalObjectMap_DeallocateNode(std.PhysicalObjectMapNodeAllocator* allocator, std.PhysicalObjectMapNodeBase._Node* _Ptr, uint count)
     {
         delete(_Ptr);
     }
     #endregion
     #region Helper method: fill _Count slots with PhysicalObject* _Val
 
-    internal static unsafe PhysicalObject** PhysicalObjectPointerVector_Fill(std.hm* allocator, PhysicalObject** _Ptr, uint _Count, PhysicalObject** _Val)
+    internal static unsafe PhysicalObject** PhysicalObjectPointerVector_Fill(std.PhysicalObjectPointerVector* allocator, PhysicalObject** _Ptr, uint _Count, PhysicalObject** _Val)
     {
         uint remaining;
         PhysicalObject** end, slot;
@@ -901,14 +901,14 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //        std::allocator<std::pair<float const,PhysicalObject *> >,0> >::const_iterator::_Mycont(void)
 
-    internal static unsafe std.fa._Node* PhysicalObjectMapIterator_Node(std.ew.const_iterator* iterator)
+    internal static unsafe std.PhysicalObjectMapNodeBase._Node* PhysicalObjectMapIterator_Node(std.PhysicalObjectMap.const_iterator* iterator)
     {
-        return (std.fa._Node*)*(int*)((int)iterator + 4);
+        return (std.PhysicalObjectMapNodeBase._Node*)*(int*)((int)iterator + 4);
     }
     #endregion
 
     #region Helper method std::pair<float const,PhysicalObject *>::second(void)
-    internal static unsafe PhysicalObject** PhysicalObjectMapPair_Second(std.ex* _Val)
+    internal static unsafe PhysicalObject** PhysicalObjectMapPair_Second(std.PhysicalObjectMapValue* _Val)
     {
         return (PhysicalObject**)_Val;
     }
@@ -916,7 +916,7 @@ internal partial class Module1
 
     #region Helper method std::allocator<PhysicalObject *>::deallocate(PhysicalObject**,unsigned int)
 
-    internal static unsafe void PhysicalObjectPointerVector_Deallocate(std.ho* allocator, PhysicalObject** _Ptr, uint count)
+    internal static unsafe void PhysicalObjectPointerVector_Deallocate(std.PhysicalObjectPointerAllocator* allocator, PhysicalObject** _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -925,7 +925,7 @@ internal partial class Module1
     #region Helper method std::_Tree<std::_Tmap_traits<float,PhysicalObject *,std::less<float>,
     //      std::allocator<std::pair<float const,PhysicalObject *> >,0> >::const_iterator::operator++(void)
 
-    internal static unsafe std.ew.const_iterator* PhysicalObjectMapIterator_PreIncrement(std.ew.const_iterator* iterator)
+    internal static unsafe std.PhysicalObjectMap.const_iterator* PhysicalObjectMapIterator_PreIncrement(std.PhysicalObjectMap.const_iterator* iterator)
     {
         PhysicalObjectMapIterator_Inc(iterator);
         return iterator;
@@ -935,7 +935,7 @@ internal partial class Module1
     #region Helper method std::_Ucopy<PhysicalObject **,PhysicalObject **>(
     //          PhysicalObject**,PhysicalObject**,PhysicalObject**)
 
-    internal static unsafe PhysicalObject** PhysicalObjectPointerVector_CopyUninitialized(std.hm* allocator, PhysicalObject** _First, PhysicalObject** _Last, PhysicalObject** _Ptr)
+    internal static unsafe PhysicalObject** PhysicalObjectPointerVector_CopyUninitialized(std.PhysicalObjectPointerVector* allocator, PhysicalObject** _First, PhysicalObject** _Last, PhysicalObject** _Ptr)
     {
         // The count is the pointer span divided by 4. memmove_s handles overlap, and a zero count
         // skips the call.
@@ -1024,7 +1024,7 @@ internal partial class Module1
 
     #region Helper method Player::SerializeCreateCharacterAction(CharacterSyncInfo_Array*,int*)
 
-    internal static unsafe void Player_SerializeCreateCharacterAction(Player* player, std.cv* characterSyncInfoArray, int* currentIndex)
+    internal static unsafe void Player_SerializeCreateCharacterAction(Player* player, std.CharacterSyncInfoVector* characterSyncInfoArray, int* currentIndex)
     {
         Player* slot;
         uint index;
@@ -1056,7 +1056,7 @@ internal partial class Module1
 
     #region Helper method Player::SerializePlayerSyncData(PlayerSyncInfo_Array*,int*)
 
-    internal static unsafe void Player_DeserializePlayerSyncData(Player* player, std.cw* playerSyncInfoArray, int* currentIndex)
+    internal static unsafe void Player_DeserializePlayerSyncData(Player* player, std.PlayerSyncInfoVector* playerSyncInfoArray, int* currentIndex)
     {
         uint index, remaining;
         PlayerSyncInfo* source;
@@ -1158,7 +1158,7 @@ internal partial class Module1
 
     #region Helper method: end iterator of a CharacterInfo vector
 
-    internal static unsafe std.hv* CharacterInfoVector_End(std.bn* vector, std.hv* result)
+    internal static unsafe std.CharacterInfoVectorIterator* CharacterInfoVector_End(std.CharacterInfoVector* vector, std.CharacterInfoVectorIterator* result)
     {
         CharacterInfo* last;
 
@@ -1179,7 +1179,7 @@ internal partial class Module1
 
     #region Helper method: fill _Count slots with Character* _Val
 
-    internal static unsafe Character** CharacterPointerVector_Fill(std.hu* allocator, Character** _Ptr, uint _Count, Character** _Val)
+    internal static unsafe Character** CharacterPointerVector_Fill(std.CharacterPointerVector* allocator, Character** _Ptr, uint _Count, Character** _Val)
     {
         uint remaining;
         Character** end, slot;
@@ -1205,7 +1205,7 @@ internal partial class Module1
 
     #region Helper method: begin iterator of a CharacterInfo vector
 
-    internal static unsafe std.hv* CharacterInfoVector_Begin(std.bn* vector, std.hv* result)
+    internal static unsafe std.CharacterInfoVectorIterator* CharacterInfoVector_Begin(std.CharacterInfoVector* vector, std.CharacterInfoVectorIterator* result)
     {
         // Same ordering check as CharacterInfoVector_End before a begin iterator is built.
         CharacterInfo* first = (CharacterInfo*)*(int*)((int)vector + 12);
@@ -1224,14 +1224,14 @@ internal partial class Module1
     #endregion
 
     #region Helper method std::allocator<CharacterInfo>::deallocate(CharacterInfo*,unsigned int)
-    internal static unsafe void DeallocateCharacterInfos(std.bo* allocator, CharacterInfo* _Ptr, uint count)
+    internal static unsafe void DeallocateCharacterInfos(std.CharacterInfoAllocator* allocator, CharacterInfo* _Ptr, uint count)
     {
         delete(_Ptr);
     }
     #endregion
 
     #region Helper method std::allocator<Character *>::deallocate(Character **,unsigned int)
-    internal static unsafe void CharacterPointerVector_Deallocate(std.hz* allocator, Character** _Ptr, uint count)
+    internal static unsafe void CharacterPointerVector_Deallocate(std.CharacterPointerAllocator* allocator, Character** _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -1240,7 +1240,7 @@ internal partial class Module1
     #region Helper method std::_Ucopy<Character**,Character**>(
     //         Character**, Character**, Character**)
 
-    internal static unsafe Character** CharacterPointerVector_CopyUninitialized(std.hu* allocator, Character** _First, Character** _Last, Character** _Ptr)
+    internal static unsafe Character** CharacterPointerVector_CopyUninitialized(std.CharacterPointerVector* allocator, Character** _First, Character** _Last, Character** _Ptr)
     {
         // Same copy as PhysicalObjectPointerVector_CopyUninitialized, for Character pointers.
         var count = (uint)((int)_Last - (int)_First >> 2);

@@ -16,19 +16,19 @@ hasContainer = 1;
 _invalid_parameter_noinfo();
 }return a->_Myptr != _Right->_Myptr;
 }
-internal static unsafe void CharacterInfoVector_FreeProxy(std.bp* a)
+internal static unsafe void CharacterInfoVector_FreeProxy(std.CharacterInfoVectorAuxBase* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe void BrickInfoVector_FreeProxy(std.ik* a)
+internal static unsafe void BrickInfoVector_FreeProxy(std.BrickInfoVectorAuxBase* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe void PlayerInfoPointerVector_FreeProxy(std.im* a)
+internal static unsafe void PlayerInfoPointerVector_FreeProxy(std.PlayerInfoPointerVectorAuxBase* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe global::PlayerInfo** PlayerInfoPointerVector_Fill(std.ig* a, global::PlayerInfo** _Ptr, uint _Count, global::PlayerInfo** _Val)
+internal static unsafe global::PlayerInfo** PlayerInfoPointerVector_Fill(std.PlayerInfoPointerVector* a, global::PlayerInfo** _Ptr, uint _Count, global::PlayerInfo** _Val)
 {
 global::PlayerInfo** _Result;
 uint _Oldcount=_Count;
@@ -45,15 +45,15 @@ _Result = (global::PlayerInfo**)((int)_Result+4);
 } while (0U<_Oldcount);
 }return (global::PlayerInfo**)((int)((uint)(_Count*4))+(int)_Ptr);
 }
-internal static unsafe void BrickInfoVector_Deallocate(std.ij* a, global::BrickInfo* _Ptr, uint __unnamed001)
+internal static unsafe void BrickInfoVector_Deallocate(std.BrickInfoAllocator* a, global::BrickInfo* _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe void PlayerInfoPointerVector_Deallocate(std.il* a, global::PlayerInfo** _Ptr, uint __unnamed001)
+internal static unsafe void PlayerInfoPointerVector_Deallocate(std.PlayerInfoPointerAllocator* a, global::PlayerInfo** _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe global::PlayerInfo** PlayerInfoPointerVector_CopyUninitialized(std.ig* a, global::PlayerInfo** _First, global::PlayerInfo** _Last, global::PlayerInfo** _Ptr)
+internal static unsafe global::PlayerInfo** PlayerInfoPointerVector_CopyUninitialized(std.PlayerInfoPointerVector* a, global::PlayerInfo** _First, global::PlayerInfo** _Last, global::PlayerInfo** _Ptr)
 {
 int _Count_bytes;
 uint _Count;
@@ -225,29 +225,29 @@ internal static unsafe int WeaponBase_GetTickTime(global::WeaponBase* a)
 {
 return a->mTickTime;
 }
-internal static unsafe std.jj.iterator* StringIntMap_End(std.jj* a, std.jj.iterator* b)
+internal static unsafe std.StringIntMap.iterator* StringIntMap_End(std.StringIntMap* a, std.StringIntMap.iterator* b)
 {
 b->_Myptr=a->_Myhead;
 b->_Ptr=a->_Myproxy;
 return b;
 }
-internal static unsafe void StringIntPair_Destruct(std.jm* a)
+internal static unsafe void StringIntPair_Destruct(std.StringIntPair* a)
 {
 StringDestruct(&a->_Myval);
 }
-internal static unsafe void StringIntMap_FreeProxy(std.jn* a)
+internal static unsafe void StringIntMap_FreeProxy(std.StringIntMapAuxBase* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe std.BufferHandle* StringIntMapNode_Key(std.jo._Node* _Pnode)
+internal static unsafe std.basic_string* StringIntMapNode_Key(std.StringIntMapNodeBase._Node* _Pnode)
 {
-return (std.BufferHandle*)&_Pnode->_Myval;
+return (std.basic_string*)&_Pnode->_Myval;
 }
-internal static unsafe bool StringLess_Compare(std.jk* a, std.BufferHandle* _Left, std.BufferHandle* _Right)
+internal static unsafe bool StringLess_Compare(std.StringLessPredicate* a, std.basic_string* _Left, std.basic_string* _Right)
 {
 return StringLess(_Left,_Right);
 }
-internal static unsafe bool StringIntMapIterator_Equals(std.jj.const_iterator* a, std.jj.const_iterator* _Right)
+internal static unsafe bool StringIntMapIterator_Equals(std.StringIntMap.const_iterator* a, std.StringIntMap.const_iterator* _Right)
 {
 uint  container;
  int  hasContainer;
@@ -262,62 +262,62 @@ hasContainer = 1;
 _invalid_parameter_noinfo();
 }return a->_Myptr == _Right->_Myptr;
 }
-internal static unsafe std.jo._Node* StringIntMapIterator_Node(std.jj.const_iterator* a)
+internal static unsafe std.StringIntMapNodeBase._Node* StringIntMapIterator_Node(std.StringIntMap.const_iterator* a)
 {
 return a->_Myptr;
 }
-internal static unsafe sbyte* StringIntMapNode_IsNil(std.jo._Node* _Pnode)
+internal static unsafe sbyte* StringIntMapNode_IsNil(std.StringIntMapNodeBase._Node* _Pnode)
 {
 return &_Pnode->mIsNil;
 }
-internal static unsafe std.jo._Node** StringIntMapNode_Left(std.jo._Node* _Pnode)
+internal static unsafe std.StringIntMapNodeBase._Node** StringIntMapNode_Left(std.StringIntMapNodeBase._Node* _Pnode)
 {
-return (std.jo._Node**)_Pnode;
+return (std.StringIntMapNodeBase._Node**)_Pnode;
 }
-internal static unsafe std.jo._Node** StringIntMapNode_Parent(std.jo._Node* _Pnode)
+internal static unsafe std.StringIntMapNodeBase._Node** StringIntMapNode_Parent(std.StringIntMapNodeBase._Node* _Pnode)
 {
-return (std.jo._Node**)&_Pnode->_Parent;
+return (std.StringIntMapNodeBase._Node**)&_Pnode->_Parent;
 }
-internal static unsafe std.jo._Node** StringIntMapNode_Right(std.jo._Node* _Pnode)
+internal static unsafe std.StringIntMapNodeBase._Node** StringIntMapNode_Right(std.StringIntMapNodeBase._Node* _Pnode)
 {
-return (std.jo._Node**)&_Pnode->_Right;
+return (std.StringIntMapNodeBase._Node**)&_Pnode->_Right;
 }
-internal static unsafe std.jo._Node** StringIntMap_Rightmost(std.jj* a)
+internal static unsafe std.StringIntMapNodeBase._Node** StringIntMap_Rightmost(std.StringIntMap* a)
 {
-return (std.jo._Node**)&a->_Myhead->_Right;
+return (std.StringIntMapNodeBase._Node**)&a->_Myhead->_Right;
 }
-internal static unsafe std.BufferHandle* StringIntPair_Key(std.jm* _Val)
+internal static unsafe std.basic_string* StringIntPair_Key(std.StringIntPair* _Val)
 {
-return (std.BufferHandle*)_Val;
+return (std.basic_string*)_Val;
 }
-internal static unsafe void StringIntMap_Deallocate(std.jq* a, std.jo._Node* _Ptr, uint __unnamed001)
+internal static unsafe void StringIntMap_Deallocate(std.StringIntMapNodeAllocator* a, std.StringIntMapNodeBase._Node* _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe std.jj.const_iterator* StringIntMapIterator_Increment(std.jj.const_iterator* a)
+internal static unsafe std.StringIntMap.const_iterator* StringIntMapIterator_Increment(std.StringIntMap.const_iterator* a)
 {
 StringIntMapIterator_Inc(a);
 return a;
 }
-internal static unsafe std.jj.const_iterator* StringIntMapIterator_Decrement(std.jj.const_iterator* a)
+internal static unsafe std.StringIntMap.const_iterator* StringIntMapIterator_Decrement(std.StringIntMap.const_iterator* a)
 {
 StringIntMapIterator_Dec(a);
 return a;
 }
-internal static unsafe sbyte* StringIntMapNode_Color(std.jo._Node* _Pnode)
+internal static unsafe sbyte* StringIntMapNode_Color(std.StringIntMapNodeBase._Node* _Pnode)
 {
 // Fixed byte offset 44 within the node.
 return (sbyte*)((int)_Pnode+44);
 }
-internal static unsafe std.jo._Node** StringIntMap_Root(std.jj* a)
+internal static unsafe std.StringIntMapNodeBase._Node** StringIntMap_Root(std.StringIntMap* a)
 {
-return (std.jo._Node**)&a->_Myhead->_Parent;
+return (std.StringIntMapNodeBase._Node**)&a->_Myhead->_Parent;
 }
-internal static unsafe void StringIntMap_EraseSubtree(std.jj* a, std.jo._Node* _Rootnode)
+internal static unsafe void StringIntMap_EraseSubtree(std.StringIntMap* a, std.StringIntMapNodeBase._Node* _Rootnode)
 {
 // The right subtree is freed recursively and the left spine iteratively. The walk stops at the nil
 // sentinel, which is never freed here.
-std.jo._Node* _Pnode;
+std.StringIntMapNodeBase._Node* _Pnode;
 _Pnode = _Rootnode;
 if ((byte)(_Rootnode->mIsNil) == 0)
 {
@@ -326,15 +326,15 @@ do
 StringIntMap_EraseSubtree(a,_Rootnode->_Right);
 _Pnode = _Pnode->_Left;
 // The left child was read into _Pnode before this node is destroyed and deleted.
-StringDestruct((std.BufferHandle*)&_Rootnode->_Myval);
+StringDestruct((std.basic_string*)&_Rootnode->_Myval);
 delete((void*)_Rootnode);
 _Rootnode = _Pnode;
 } while ((byte)(_Pnode->mIsNil) == 0);
 }
 }
-internal static unsafe void StringIntMap_DestroyNodeValue(std.jq* a, std.jo._Node* _Ptr)
+internal static unsafe void StringIntMap_DestroyNodeValue(std.StringIntMapNodeAllocator* a, std.StringIntMapNodeBase._Node* _Ptr)
 {
-StringDestruct((std.BufferHandle*)&_Ptr->_Myval);
+StringDestruct((std.basic_string*)&_Ptr->_Myval);
 }
 internal static unsafe void DialogBase_Release(global::DialogBase* a)
 {
@@ -348,71 +348,71 @@ internal static unsafe void FreeVectorBuffer(std.jw* a)
 {
 delete((void*)a->_Myfirst);
 }
-internal static unsafe void StringVector_Tidy(std.jt* a)
+internal static unsafe void StringVector_Tidy(std.StringVector* a)
 {
-std.BufferHandle* _Pnode;
-std.BufferHandle* _Last;
+std.basic_string* _Pnode;
+std.basic_string* _Last;
 uint _Ptr;
 // Destroys each 28-byte element and frees the block. The three pointers are reset even when
 // nothing was allocated, which leaves the vector empty.
 _Ptr = a->_Myfirst;
 if(0U!=_Ptr)
 {
-_Last = (std.BufferHandle*)a->_Mylast;
-_Pnode = (std.BufferHandle*)_Ptr;
+_Last = (std.basic_string*)a->_Mylast;
+_Pnode = (std.basic_string*)_Ptr;
 if ((int)_Pnode!=(int)_Last)
 {
 do
 {
 StringDestruct(_Pnode);
-_Pnode = (std.BufferHandle*)((int)_Pnode+28);
+_Pnode = (std.basic_string*)((int)_Pnode+28);
 } while ((int)_Pnode!=(int)_Last);
 }delete((void*)a->_Myfirst);
 }a->_Myfirst = 0;
 a->_Mylast = 0;
 a->_Myend = 0;
 }
-internal static unsafe void StringVector_Deallocate(std.jv* a, std.BufferHandle* _Ptr, uint __unnamed001)
+internal static unsafe void StringVector_Deallocate(std.StringAllocator* a, std.basic_string* _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe void StringVector_Destroy(std.jt* a, std.BufferHandle* _First, std.BufferHandle* _Last)
+internal static unsafe void StringVector_Destroy(std.StringVector* a, std.basic_string* _First, std.basic_string* _Last)
 {
-std.BufferHandle* _Pnode;
+std.basic_string* _Pnode;
 _Pnode = _First;
 if ((int)_First!=(int)_Last)
 {
 do
 {
 StringDestruct(_Pnode);
-_Pnode = (std.BufferHandle*)((int)_Pnode+28);
+_Pnode = (std.basic_string*)((int)_Pnode+28);
 } while ((int)_Pnode!=(int)_Last);
 }
 }
-internal static unsafe std.BufferHandle* CopyStringsBackward(std.BufferHandle* _First, std.BufferHandle* _Last, std.BufferHandle* _Dest)
+internal static unsafe std.basic_string* CopyStringsBackward(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest)
 {
-std.BufferHandle* _Result;
-std.BufferHandle* _Fnext;
-std.BufferHandle* _Fprev;
+std.basic_string* _Result;
+std.basic_string* _Fnext;
+std.basic_string* _Fprev;
 // Elements are 28 bytes. Copying starts from the last element and moves backward, so the
 // destination may overlap the tail of the source. The return value is _Dest minus count*28.
-_Result = (std.BufferHandle*)((int)_Dest-((uint)((int)((int)_Last-(int)_First))/28*28));
+_Result = (std.basic_string*)((int)_Dest-((uint)((int)((int)_Last-(int)_First))/28*28));
 _Fnext = _Last;
 if ((int)_First!=(int)_Last)
 {
 // Holds the distance from the source to the destination, so _Fprev+_Fnext addresses the matching
 // destination slot.
-_Fprev = (std.BufferHandle*)((int)_Dest-(int)_Last);
+_Fprev = (std.basic_string*)((int)_Dest-(int)_Last);
 do
 {
-_Fnext = (std.BufferHandle*)((int)_Fnext-28);
-StringCopyAssign((std.BufferHandle*)((int)_Fprev+(int)_Fnext),_Fnext);
+_Fnext = (std.basic_string*)((int)_Fnext-28);
+StringCopyAssign((std.basic_string*)((int)_Fprev+(int)_Fnext),_Fnext);
 } while ((int)_Fnext!=(int)_First);
 }return _Result;
 }
-internal static unsafe void StringVector_ConstructElement(std.jv* a, std.BufferHandle* _Ptr, std.BufferHandle* _Val)
+internal static unsafe void StringVector_ConstructElement(std.StringAllocator* a, std.basic_string* _Ptr, std.basic_string* _Val)
 {
-std.BufferHandle* _Cleanup;
+std.basic_string* _Cleanup;
  void*  _Second;
 _Second = _Ptr;
 _Cleanup = _Ptr;
@@ -440,7 +440,7 @@ Editor_InitCamera(a);
 Editor_CreateModeButtons(a);
 Editor_SetEditMode(a,global::EditMode.kEM_SELECT);
 Editor_ClearLevel(a);
-Editor_LoadGridPoints(a,StringCStr((std.BufferHandle*)&a->mEditGridPoints));
+Editor_LoadGridPoints(a,StringCStr((std.basic_string*)&a->mEditGridPoints));
 Editor_ResetGesture(a);
 return true;
 }
@@ -1031,19 +1031,19 @@ hasContainer = 1;
 _invalid_parameter_noinfo();
 }return a->_Myptr != _Right->_Myptr;
 }
-internal static unsafe void BaseButtonPointerVector_FreeProxy(std.km* a)
+internal static unsafe void BaseButtonPointerVector_FreeProxy(std.BaseButtonPointerVectorAuxBase* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe void RefCountedHandleVector_FreeProxy(std.ko* a)
+internal static unsafe void RefCountedHandleVector_FreeProxy(std.RefCountedHandleVectorAuxBase* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe void BrickInfoPointerVector_FreeProxy(std.ks* a)
+internal static unsafe void BrickInfoPointerVector_FreeProxy(std.BrickInfoPointerVectorAuxBase* a)
 {
 delete((void*)a->_Ptr);
 }
-internal static unsafe global::BaseButton** BaseButtonPointerVector_Fill(std.kg* a, global::BaseButton** _Ptr, uint _Count, global::BaseButton** _Val)
+internal static unsafe global::BaseButton** BaseButtonPointerVector_Fill(std.BaseButtonPointerVector* a, global::BaseButton** _Ptr, uint _Count, global::BaseButton** _Val)
 {
 global::BaseButton** _Result;
 uint _Oldcount=_Count;
@@ -1058,11 +1058,11 @@ _Result = (global::BaseButton**)((int)_Result+4);
 } while (0U<_Oldcount);
 }return (global::BaseButton**)((int)((uint)(_Count*4))+(int)_Ptr);
 }
-internal static unsafe void RefCountedHandleVector_Destroy(std.ki* a, global::RefCountedHandle* _First, global::RefCountedHandle* _Last)
+internal static unsafe void RefCountedHandleVector_Destroy(std.RefCountedHandleVector* a, global::RefCountedHandle* _First, global::RefCountedHandle* _Last)
 {
-DestroyRefCountedHandleRange(_First,_Last,(std.kn*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
+DestroyRefCountedHandleRange(_First,_Last,(std.RefCountedHandleAllocator*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
 }
-internal static unsafe void RefCountedHandleVector_Tidy(std.ki* a)
+internal static unsafe void RefCountedHandleVector_Tidy(std.RefCountedHandleVector* a)
 {
 uint _Last;
 uint _Ptr;
@@ -1072,13 +1072,13 @@ _Ptr = a->_Myfirst;
 if(0U!=_Ptr)
 {
 _Last = a->_Mylast;
-DestroyRefCountedHandleRange((global::RefCountedHandle*)_Ptr,(global::RefCountedHandle*)_Last,(std.kn*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
+DestroyRefCountedHandleRange((global::RefCountedHandle*)_Ptr,(global::RefCountedHandle*)_Last,(std.RefCountedHandleAllocator*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
 delete((void*)a->_Myfirst);
 }a->_Myfirst = 0U;
 a->_Mylast = 0U;
 a->_Myend = 0U;
 }
-internal static unsafe global::BrickInfo** BrickInfoPointerVector_Fill(std.kf* a, global::BrickInfo** _Ptr, uint _Count, global::BrickInfo** _Val)
+internal static unsafe global::BrickInfo** BrickInfoPointerVector_Fill(std.BrickInfoPointerVector* a, global::BrickInfo** _Ptr, uint _Count, global::BrickInfo** _Val)
 {
 global::BrickInfo** _Result;
 uint _Oldcount=_Count;
@@ -1093,19 +1093,19 @@ _Result = (global::BrickInfo**)((int)_Result+4);
 } while (0U<_Oldcount);
 }return (global::BrickInfo**)((int)((uint)(_Count*4))+(int)_Ptr);
 }
-internal static unsafe void BaseButtonPointerVector_Deallocate(std.kl* a, global::BaseButton** _Ptr, uint __unnamed001)
+internal static unsafe void BaseButtonPointerVector_Deallocate(std.BaseButtonPointerAllocator* a, global::BaseButton** _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe void RefCountedHandleVector_Deallocate(std.kn* a, global::RefCountedHandle* _Ptr, uint __unnamed001)
+internal static unsafe void RefCountedHandleVector_Deallocate(std.RefCountedHandleAllocator* a, global::RefCountedHandle* _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe void BrickInfoPointerVector_Deallocate(std.kr* a, global::BrickInfo** _Ptr, uint __unnamed001)
+internal static unsafe void BrickInfoPointerVector_Deallocate(std.BrickInfoPointerAllocator* a, global::BrickInfo** _Ptr, uint __unnamed001)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe global::BaseButton** BaseButtonPointerVector_CopyUninitialized(std.kg* a, global::BaseButton** _First, global::BaseButton** _Last, global::BaseButton** _Ptr)
+internal static unsafe global::BaseButton** BaseButtonPointerVector_CopyUninitialized(std.BaseButtonPointerVector* a, global::BaseButton** _First, global::BaseButton** _Last, global::BaseButton** _Ptr)
 {
 int _Count_bytes;
 uint _Count;
@@ -1130,7 +1130,7 @@ if(0<_Count)
 memmove_s((void*)_Result,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
 }return _Result;
 }
-internal static unsafe global::BrickInfo** BrickInfoPointerVector_CopyUninitialized(std.kf* a, global::BrickInfo** _First, global::BrickInfo** _Last, global::BrickInfo** _Ptr)
+internal static unsafe global::BrickInfo** BrickInfoPointerVector_CopyUninitialized(std.BrickInfoPointerVector* a, global::BrickInfo** _First, global::BrickInfo** _Last, global::BrickInfo** _Ptr)
 {
 int _Count_bytes;
 uint _Count;

@@ -31,7 +31,7 @@ internal unsafe partial class Module1
     /// This copy-constructs a reference in place and raises the referenced object's count at offset
     /// 4. A null reference is copied without touching any count.
     /// </summary>
-    internal static unsafe void ConstructRefCountedHandle(std.kn* allocator, RefCountedHandle* _Ptr, RefCountedHandle* _Val) {
+    internal static unsafe void ConstructRefCountedHandle(std.RefCountedHandleAllocator* allocator, RefCountedHandle* _Ptr, RefCountedHandle* _Val) {
         void* place = (void*)_Ptr;
         RefCountedHandle* target = _Ptr;
         bool constructed = false;
@@ -57,16 +57,16 @@ internal unsafe partial class Module1
     /// This copy-assigns 28-byte strings into a destination and returns the end of that
     /// destination. For example, 84 bytes of source make the result _Dest plus 84.
     /// </summary>
-    internal static unsafe std.BufferHandle* CopyStrings(std.BufferHandle* _First, std.BufferHandle* _Last, std.BufferHandle* _Dest) {
-        std.BufferHandle* destEnd = (std.BufferHandle*)(((int)_Last - (int)_First) / 28 * 28 + (int)_Dest);
-        std.BufferHandle* source = _First;
+    internal static unsafe std.basic_string* CopyStrings(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest) {
+        std.basic_string* destEnd = (std.basic_string*)(((int)_Last - (int)_First) / 28 * 28 + (int)_Dest);
+        std.basic_string* source = _First;
         if (_First != _Last)
         {
             int offset = (int)_Dest - (int)_First;
             do
             {
-                StringAssign((std.BufferHandle*)(offset + (int)source), source);
-                source = (std.BufferHandle*)((int)source + 28);
+                StringAssign((std.basic_string*)(offset + (int)source), source);
+                source = (std.basic_string*)((int)source + 28);
             }
             while (source != _Last);
         }
@@ -170,7 +170,7 @@ internal unsafe partial class Module1
     /// highlightItemIndex gets the position within the page of the name equal to the selected name,
     /// or -1 if none matches or the page is empty.
     /// </summary>
-    internal static unsafe void GameStateMenuMain_GetVisiblePlaygrounds(GameStateMenuMain* menu, std.jt* playgroundList, int* highlightItemIndex) {
+    internal static unsafe void GameStateMenuMain_GetVisiblePlaygrounds(GameStateMenuMain* menu, std.StringVector* playgroundList, int* highlightItemIndex) {
         StringVector_Clear(playgroundList);
         int firstIndex = *(int*)((int)menu + 88);
         int endIndex = firstIndex + 4;
@@ -185,8 +185,8 @@ internal unsafe partial class Module1
         {
             return;
         }
-        std.jt* names = (std.jt*)((int)menu + 100);
-        std.BufferHandle* selectedName = (std.BufferHandle*)((int)menu + 124);
+        std.StringVector* names = (std.StringVector*)((int)menu + 100);
+        std.basic_string* selectedName = (std.basic_string*)((int)menu + 124);
         int itemIndex = 0;
         int offset = firstIndex * 28;
         do
@@ -196,7 +196,7 @@ internal unsafe partial class Module1
             {
                 _invalid_parameter_noinfo();
             }
-            std.BufferHandle* name = (std.BufferHandle*)(*(int*)((int)names + 12) + offset);
+            std.basic_string* name = (std.basic_string*)(*(int*)((int)names + 12) + offset);
             if (StringEquals(name, selectedName))
             {
                 *highlightItemIndex = itemIndex;
@@ -294,7 +294,7 @@ internal unsafe partial class Module1
                 break;
             }
         }
-        std.jt* playgrounds = (std.jt*)((int)menu + 100);
+        std.StringVector* playgrounds = (std.StringVector*)((int)menu + 100);
         FillPlaygroundNames(playgrounds, playgroundMask);
         int* lastIndex = (int*)((int)menu + 92);
         *lastIndex = (*(int*)((int)playgrounds + 16) - *(int*)((int)playgrounds + 12)) / 28 - 1;
@@ -346,7 +346,7 @@ internal unsafe partial class Module1
             {
                 _invalid_parameter_noinfo();
             }
-            StringAssign((std.BufferHandle*)((int)menu + 124), (std.BufferHandle*)(selected * 28 + *(int*)((int)menu + 100 + 12)));
+            StringAssign((std.basic_string*)((int)menu + 124), (std.basic_string*)(selected * 28 + *(int*)((int)menu + 100 + 12)));
         }
         else
         {
@@ -354,17 +354,17 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void GameStateMenuMain_SelectPlayground(GameStateMenuMain* menu, int index, std.BufferHandle* playgroundName) {
+    internal static unsafe void GameStateMenuMain_SelectPlayground(GameStateMenuMain* menu, int index, std.basic_string* playgroundName) {
         *(int*)((int)menu + 96) = index;
-        StringAssign((std.BufferHandle*)((int)menu + 124), playgroundName);
+        StringAssign((std.basic_string*)((int)menu + 124), playgroundName);
     }
 
-    internal static unsafe void GameStateMenuMain_GetPlaygroundFileName(GameStateMenuMain* menu, std.BufferHandle* playgroundFileName) {
-        StringAssign(playgroundFileName, (std.BufferHandle*)((int)menu + 124));
+    internal static unsafe void GameStateMenuMain_GetPlaygroundFileName(GameStateMenuMain* menu, std.basic_string* playgroundFileName) {
+        StringAssign(playgroundFileName, (std.basic_string*)((int)menu + 124));
     }
 
     internal static unsafe void GameStateMenuMain_AppendPlaygroundName(GameStateMenuMain* menu, sbyte* str) {
-        std.BufferHandle* ptr = (std.BufferHandle*)((int)menu + 124);
+        std.basic_string* ptr = (std.basic_string*)((int)menu + 124);
         // Input is appended only while the playground name is shorter than 20 characters, so the
         // stored name never grows past 20 plus the length of the last append.
         if (StringLength(ptr) < 20U)
@@ -378,12 +378,12 @@ internal unsafe partial class Module1
         return *(byte*)((int)menu + 180) != 0;
     }
 
-    internal static unsafe void GameStateMenuMain_GetRoomName(GameStateMenuMain* menu, std.BufferHandle* roomName) {
-        StringAssign(roomName, (std.BufferHandle*)((int)menu + 152));
+    internal static unsafe void GameStateMenuMain_GetRoomName(GameStateMenuMain* menu, std.basic_string* roomName) {
+        StringAssign(roomName, (std.basic_string*)((int)menu + 152));
     }
 
     internal static unsafe void GameStateMenuMain_AppendRoomName(GameStateMenuMain* menu, sbyte* str) {
-        std.BufferHandle* ptr = (std.BufferHandle*)((int)menu + 152);
+        std.basic_string* ptr = (std.basic_string*)((int)menu + 152);
         // The room name takes appends only below 30 characters. GameStateMenuMain_IsRoomNameValid accepts a room name of 1 to 30
         // characters, so an empty name is rejected.
         if (StringLength(ptr) < 30U)
@@ -394,7 +394,7 @@ internal unsafe partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GameStateMenuMain_IsRoomNameValid(GameStateMenuMain* menu) {
-        std.BufferHandle* obj = (std.BufferHandle*)((int)menu + 152);
+        std.basic_string* obj = (std.basic_string*)((int)menu + 152);
         return StringLength(obj) > 0U && StringLength(obj) <= 30U;
     }
 
@@ -404,21 +404,21 @@ internal unsafe partial class Module1
     }
 
     internal static unsafe void GameStateMenuMain_SetRemoteUserInfo(GameStateMenuMain* menu, sbyte* remoteUserName, sbyte* remoteCountryCode) {
-        StringAssign((std.BufferHandle*)((int)menu + 232), remoteUserName);
-        StringAssign((std.BufferHandle*)((int)menu + 260), remoteCountryCode);
+        StringAssign((std.basic_string*)((int)menu + 232), remoteUserName);
+        StringAssign((std.basic_string*)((int)menu + 260), remoteCountryCode);
     }
 
-    internal static unsafe void GameStateMenuMain_GetRemoteUserInfo(GameStateMenuMain* menu, std.BufferHandle* remoteUserName, std.BufferHandle* countryCode) {
-        StringAssign(remoteUserName, (std.BufferHandle*)((int)menu + 232));
-        StringAssign(countryCode, (std.BufferHandle*)((int)menu + 260));
+    internal static unsafe void GameStateMenuMain_GetRemoteUserInfo(GameStateMenuMain* menu, std.basic_string* remoteUserName, std.basic_string* countryCode) {
+        StringAssign(remoteUserName, (std.basic_string*)((int)menu + 232));
+        StringAssign(countryCode, (std.basic_string*)((int)menu + 260));
     }
 
-    internal static unsafe void GameStateMenuMain_GetRoomPassword(GameStateMenuMain* menu, std.BufferHandle* roomPassword) {
-        StringAssign(roomPassword, (std.BufferHandle*)((int)menu + 184));
+    internal static unsafe void GameStateMenuMain_GetRoomPassword(GameStateMenuMain* menu, std.basic_string* roomPassword) {
+        StringAssign(roomPassword, (std.basic_string*)((int)menu + 184));
     }
 
     internal static unsafe void GameStateMenuMain_AppendRoomPassword(GameStateMenuMain* menu, sbyte* str) {
-        std.BufferHandle* ptr = (std.BufferHandle*)((int)menu + 184);
+        std.basic_string* ptr = (std.basic_string*)((int)menu + 184);
         // The password takes appends only below 3 characters. GameStateMenuMain_IsRoomPasswordValid accepts either no password or
         // exactly 3 characters, so a partial password of 1 or 2 characters is invalid.
         if (StringLength(ptr) < 3U)
@@ -429,7 +429,7 @@ internal unsafe partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GameStateMenuMain_IsRoomPasswordValid(GameStateMenuMain* menu) {
-        std.BufferHandle* obj = (std.BufferHandle*)((int)menu + 184);
+        std.basic_string* obj = (std.basic_string*)((int)menu + 184);
         return StringLength(obj) == 0U || StringLength(obj) == 3U;
     }
 
@@ -525,22 +525,22 @@ internal unsafe partial class Module1
         return *(int*)((int)menu + 296);
     }
 
-    internal static unsafe std.BufferHandle* StringVector_At(std.jt* list, uint _Pos) {
+    internal static unsafe std.basic_string* StringVector_At(std.StringVector* list, uint _Pos) {
         if (_Pos >= (uint)((*(int*)((int)list + 16) - *(int*)((int)list + 12)) / 28))
         {
             _invalid_parameter_noinfo();
         }
-        return (std.BufferHandle*)((int)(_Pos * 28) + *(int*)((int)list + 12));
+        return (std.basic_string*)((int)(_Pos * 28) + *(int*)((int)list + 12));
     }
 
-    internal static unsafe void ReleaseViewVectorStorage(std.lj* holder) {
+    internal static unsafe void ReleaseViewVectorStorage(std.ViewBasePointerVectorAuxBase* holder) {
         delete(*(int*)holder);
     }
 
     /// <summary>
     /// This fills _Count pointer slots with _Val and returns _Ptr plus _Count * 4.
     /// </summary>
-    internal static unsafe ViewBase** FillViewPointers(std.lf* allocator, ViewBase** _Ptr, uint _Count, ViewBase** _Val)
+    internal static unsafe ViewBase** FillViewPointers(std.ViewBasePointerVector* allocator, ViewBase** _Ptr, uint _Count, ViewBase** _Val)
     {
         uint remaining = _Count;
         ViewBase** ptr = _Ptr;
@@ -557,11 +557,11 @@ internal unsafe partial class Module1
         return (ViewBase**)((int)(_Count * 4U) + (int)_Ptr);
     }
 
-    internal static unsafe void DeallocateViewPointers(std.li* allocator, ViewBase** _Ptr, uint __unnamed001) {
+    internal static unsafe void DeallocateViewPointers(std.ViewBasePointerAllocator* allocator, ViewBase** _Ptr, uint __unnamed001) {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe ViewBase** CopyViewPointers(std.lf* allocator, ViewBase** _First, ViewBase** _Last, ViewBase** _Ptr)
+    internal static unsafe ViewBase** CopyViewPointers(std.ViewBasePointerVector* allocator, ViewBase** _First, ViewBase** _Last, ViewBase** _Ptr)
     {
         uint count = (uint)(((int)_Last - (int)_First) >> 2);
         int byteCount = (int)count * 4;
@@ -776,7 +776,7 @@ internal unsafe partial class Module1
                 break;
             }
         }
-        FillPlaygroundNames((std.jt*)((int)view + 76), playgroundMask);
+        FillPlaygroundNames((std.StringVector*)((int)view + 76), playgroundMask);
     }
 
     internal static unsafe void MenuClient_OnTouchEnded(MenuClient* view, float x, float y) {
@@ -995,7 +995,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void MenuPlayerName_Render(MenuPlayerName* view) {
         ViewBase_Render((ViewBase*)view);
-        JTTFont_DrawString(TrueTypeFont, 239f, 53f, 2, StringCStr((std.BufferHandle*)((int)view + 36)));
+        JTTFont_DrawString(TrueTypeFont, 239f, 53f, 2, StringCStr((std.basic_string*)((int)view + 36)));
     }
 
     internal static unsafe void MenuScrollView_Release(MenuScrollView* view) {
@@ -1051,26 +1051,26 @@ internal unsafe partial class Module1
     internal static unsafe void MenuWinView_OnTouchEnded(MenuWinView* view, float x, float y) {
     }
 
-    internal static unsafe std.ly.iterator* StringStringMap_End(std.ly* tree, std.ly.iterator* _Right) {
+    internal static unsafe std.StringStringMap.iterator* StringStringMap_End(std.StringStringMap* tree, std.StringStringMap.iterator* _Right) {
         *(int*)((int)_Right + 4) = *(int*)((int)tree + 24);
         *(int*)_Right = *(int*)tree;
         return _Right;
     }
 
-    internal static unsafe void StringStringMap_DeleteAux(std.mc* holder) {
+    internal static unsafe void StringStringMap_DeleteAux(std.StringStringMapAuxBase* holder) {
         delete(*(int*)holder);
     }
 
-    internal static unsafe std.BufferHandle* StringStringMap_Key(std.md._Node* _Pnode) {
-        return (std.BufferHandle*)((int)_Pnode + 12);
+    internal static unsafe std.basic_string* StringStringMap_Key(std.StringStringMapNodeBase._Node* _Pnode) {
+        return (std.basic_string*)((int)_Pnode + 12);
     }
 
-    internal static unsafe std.md._Node** StringStringMap_Rightmost(std.ly* tree) {
-        return (std.md._Node**)(*(int*)((int)tree + 24) + 8);
+    internal static unsafe std.StringStringMapNodeBase._Node** StringStringMap_Rightmost(std.StringStringMap* tree) {
+        return (std.StringStringMapNodeBase._Node**)(*(int*)((int)tree + 24) + 8);
     }
 
-    internal static unsafe std.md._Node** StringStringMap_Root(std.ly* tree) {
-        return (std.md._Node**)(*(int*)((int)tree + 24) + 4);
+    internal static unsafe std.StringStringMapNodeBase._Node** StringStringMap_Root(std.StringStringMap* tree) {
+        return (std.StringStringMapNodeBase._Node**)(*(int*)((int)tree + 24) + 4);
     }
 
     /// <summary>
@@ -1078,7 +1078,7 @@ internal unsafe partial class Module1
     /// handler runs.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool StringStringMapIterator_Equals(std.ly.const_iterator* iter, std.ly.const_iterator* _Right) {
+    internal static unsafe bool StringStringMapIterator_Equals(std.StringStringMap.const_iterator* iter, std.StringStringMap.const_iterator* _Right) {
         uint container = (uint)*(int*)iter;
         bool isValid;
         if (container == 0)
@@ -1096,45 +1096,45 @@ internal unsafe partial class Module1
         return *(int*)((int)iter + 4) == *(int*)((int)_Right + 4);
     }
 
-    internal static unsafe std.md._Node* StringStringMapIterator_Node(std.ly.const_iterator* iter) {
-        return (std.md._Node*)*(int*)((int)iter + 4);
+    internal static unsafe std.StringStringMapNodeBase._Node* StringStringMapIterator_Node(std.StringStringMap.const_iterator* iter) {
+        return (std.StringStringMapNodeBase._Node*)*(int*)((int)iter + 4);
     }
 
-    internal static unsafe sbyte* StringStringMap_IsNil(std.md._Node* _Pnode) {
+    internal static unsafe sbyte* StringStringMap_IsNil(std.StringStringMapNodeBase._Node* _Pnode) {
         return (sbyte*)((int)_Pnode + 69);
     }
 
-    internal static unsafe std.md._Node** StringStringMap_Left(std.md._Node* _Pnode) {
-        return (std.md._Node**)_Pnode;
+    internal static unsafe std.StringStringMapNodeBase._Node** StringStringMap_Left(std.StringStringMapNodeBase._Node* _Pnode) {
+        return (std.StringStringMapNodeBase._Node**)_Pnode;
     }
 
-    internal static unsafe std.md._Node** StringStringMap_Parent(std.md._Node* _Pnode) {
-        return (std.md._Node**)((int)_Pnode + 4);
+    internal static unsafe std.StringStringMapNodeBase._Node** StringStringMap_Parent(std.StringStringMapNodeBase._Node* _Pnode) {
+        return (std.StringStringMapNodeBase._Node**)((int)_Pnode + 4);
     }
 
-    internal static unsafe std.md._Node** StringStringMap_Right(std.md._Node* _Pnode) {
-        return (std.md._Node**)((int)_Pnode + 8);
+    internal static unsafe std.StringStringMapNodeBase._Node** StringStringMap_Right(std.StringStringMapNodeBase._Node* _Pnode) {
+        return (std.StringStringMapNodeBase._Node**)((int)_Pnode + 8);
     }
 
-    internal static unsafe std.BufferHandle* StringStringMap_KeyOfValue(std.mb* _Val) {
-        return (std.BufferHandle*)_Val;
+    internal static unsafe std.basic_string* StringStringMap_KeyOfValue(std.StringStringPair* _Val) {
+        return (std.basic_string*)_Val;
     }
 
-    internal static unsafe void StringStringMap_Deallocate(std.mf* allocator, std.md._Node* _Ptr, uint __unnamed001) {
+    internal static unsafe void StringStringMap_Deallocate(std.StringStringMapNodeAllocator* allocator, std.StringStringMapNodeBase._Node* _Ptr, uint __unnamed001) {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.ly.const_iterator* StringStringMapIterator_PreIncrement(std.ly.const_iterator* iter) {
+    internal static unsafe std.StringStringMap.const_iterator* StringStringMapIterator_PreIncrement(std.StringStringMap.const_iterator* iter) {
         StringStringMapIterator_Inc(iter);
         return iter;
     }
 
-    internal static unsafe std.ly.const_iterator* StringStringMapIterator_PreDecrement(std.ly.const_iterator* iter) {
+    internal static unsafe std.StringStringMap.const_iterator* StringStringMapIterator_PreDecrement(std.StringStringMap.const_iterator* iter) {
         StringStringMapIterator_Dec(iter);
         return iter;
     }
 
-    internal static unsafe sbyte* StringStringMap_Color(std.md._Node* _Pnode) {
+    internal static unsafe sbyte* StringStringMap_Color(std.StringStringMapNodeBase._Node* _Pnode) {
         return (sbyte*)((int)_Pnode + 68);
     }
 

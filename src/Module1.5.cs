@@ -653,19 +653,19 @@ internal partial class Module1
   {
     // The device id is the field at offset 16. StreamIn reads the same field, so the two methods
     // must stay in step for the message to round-trip.
-    BinaryStream_WriteString((BinaryStream*)bostream, (std.BufferHandle*)((byte*)action + 16));
+    BinaryStream_WriteString((BinaryStream*)bostream, (std.basic_string*)((byte*)action + 16));
   }
 
   internal static unsafe void ActionWIFIDeviceIdAckStreamIn(ActionWIFIDeviceIdACK* action, BinaryInputStream* bistream)
   {
-    BinaryStream_ReadString((BinaryStream*)bistream, (std.BufferHandle*)((byte*)action + 16));
+    BinaryStream_ReadString((BinaryStream*)bistream, (std.basic_string*)((byte*)action + 16));
   }
 
   internal static unsafe void ActionResendOpponentScoreStart(ActionResendOpponentScore* action)
   {
   }
 
-  internal static unsafe void ReleaseUShortVectorStorage(std.kq* vector)
+  internal static unsafe void ReleaseUShortVectorStorage(std.UShortVectorAuxBase* vector)
   {
     delete(*(void**)vector);
   }
@@ -674,7 +674,7 @@ internal partial class Module1
   /// Writes _Count copies of *_Val starting at _Ptr and returns the pointer one past the last copy.
   /// A count of 0 writes nothing and returns _Ptr.
   /// </summary>
-  internal static unsafe ushort* FillUShorts(std.kk* vector, ushort* _Ptr, uint _Count, ushort* _Val)
+  internal static unsafe ushort* FillUShorts(std.UShortVector* vector, ushort* _Ptr, uint _Count, ushort* _Val)
   {
     ushort* destination = _Ptr;
     for (uint remaining = _Count; remaining > 0u; remaining--)
@@ -685,7 +685,7 @@ internal partial class Module1
     return _Ptr + _Count;
   }
 
-  internal static unsafe void DeallocateUShorts(std.kp* allocator, ushort* _Ptr, uint count)
+  internal static unsafe void DeallocateUShorts(std.UShortAllocator* allocator, ushort* _Ptr, uint count)
   {
     // The element count is not used; the whole block is freed at once.
     delete(_Ptr);
@@ -696,7 +696,7 @@ internal partial class Module1
   /// overlapping ranges, and an empty range skips the call. Example: 3 ushorts is 6 bytes, so with
   /// _Ptr at 0x100 the result is 0x106.
   /// </summary>
-  internal static unsafe ushort* CopyUShorts(std.kk* vector, ushort* _First, ushort* _Last, ushort* _Ptr)
+  internal static unsafe ushort* CopyUShorts(std.UShortVector* vector, ushort* _First, ushort* _Last, ushort* _Ptr)
   {
     uint count = (uint)(_Last - _First);
     int byteCount = (int)count * 2;
@@ -972,17 +972,17 @@ internal partial class Module1
     return *(int*)((byte*)iterator + 4) != *(int*)((byte*)_Right + 4);
   }
 
-  internal static unsafe void ReleaseCharacterVectorStorage(std.nj* vector)
+  internal static unsafe void ReleaseCharacterVectorStorage(std.WeaponTestResultVectorAuxBase* vector)
   {
     delete(*(void**)vector);
   }
 
-  internal static unsafe void ReleaseWeaponTestResultVectorStorage(std.nl* vector)
+  internal static unsafe void ReleaseWeaponTestResultVectorStorage(std.CharacterInfoPointerVectorAuxBase* vector)
   {
     delete(*(void**)vector);
   }
 
-  internal static unsafe CharacterInfo** FillCharacterPointers(std.ne* vector, CharacterInfo** _Ptr, uint _Count, CharacterInfo** _Val)
+  internal static unsafe CharacterInfo** FillCharacterPointers(std.CharacterInfoPointerVector* vector, CharacterInfo** _Ptr, uint _Count, CharacterInfo** _Val)
   {
     CharacterInfo** destination = _Ptr;
     for (uint remaining = _Count; remaining > 0u; remaining--)
@@ -997,12 +997,12 @@ internal partial class Module1
   /// The count is not used; the whole block is freed at once. The same applies to the other
   /// deallocate helpers.
   /// </summary>
-  internal static unsafe void DeallocateWeaponTestResults(std.ni* allocator, WeaponTestResult* _Ptr, uint count)
+  internal static unsafe void DeallocateWeaponTestResults(std.WeaponTestResultAllocator* allocator, WeaponTestResult* _Ptr, uint count)
   {
     delete(_Ptr);
   }
 
-  internal static unsafe void DeallocateCharacterPointers(std.nk* allocator, CharacterInfo** _Ptr, uint count)
+  internal static unsafe void DeallocateCharacterPointers(std.CharacterInfoPointerAllocator* allocator, CharacterInfo** _Ptr, uint count)
   {
     delete(_Ptr);
   }
@@ -1010,7 +1010,7 @@ internal partial class Module1
   /// <summary>
   /// Same as the ushort copy, but with 4-byte elements. Example: 2 pointers take 8 bytes.
   /// </summary>
-  internal static unsafe CharacterInfo** CopyCharacterPointers(std.ne* vector, CharacterInfo** _First, CharacterInfo** _Last, CharacterInfo** _Ptr)
+  internal static unsafe CharacterInfo** CopyCharacterPointers(std.CharacterInfoPointerVector* vector, CharacterInfo** _First, CharacterInfo** _Last, CharacterInfo** _Ptr)
   {
     uint count = (uint)(_Last - _First);
     int byteCount = (int)count * 4;
@@ -1055,7 +1055,7 @@ internal partial class Module1
     return ((*(int*)((byte*)manager + 8 + 16) - *(int*)((byte*)manager + 8 + 12)) & -4) == 0;
   }
 
-  internal static unsafe void ReleaseActionVectorStorage(std.nr* vector)
+  internal static unsafe void ReleaseActionVectorStorage(std.ActionPointerVectorAuxBase* vector)
   {
     delete(*(void**)vector);
   }
@@ -1063,7 +1063,7 @@ internal partial class Module1
   /// <summary>
   /// Writes _Count copies of *_Val and returns the end pointer. A count of 0 writes nothing.
   /// </summary>
-  internal static unsafe ActionBase** FillActionPointers(std.np* vector, ActionBase** _Ptr, uint _Count, ActionBase** _Val)
+  internal static unsafe ActionBase** FillActionPointers(std.ActionPointerVector* vector, ActionBase** _Ptr, uint _Count, ActionBase** _Val)
   {
     ActionBase** destination = _Ptr;
     for (uint remaining = _Count; remaining > 0u; remaining--)
@@ -1074,7 +1074,7 @@ internal partial class Module1
     return _Ptr + _Count;
   }
 
-  internal static unsafe void DeallocateActionPointers(std.nq* allocator, ActionBase** _Ptr, uint count)
+  internal static unsafe void DeallocateActionPointers(std.ActionPointerAllocator* allocator, ActionBase** _Ptr, uint count)
   {
     delete(_Ptr);
   }
@@ -1083,7 +1083,7 @@ internal partial class Module1
   /// Overlap-safe copy of action pointers; the actions they point to are not copied. Returns the
   /// end of the destination.
   /// </summary>
-  internal static unsafe ActionBase** CopyActionPointers(std.np* vector, ActionBase** _First, ActionBase** _Last, ActionBase** _Ptr)
+  internal static unsafe ActionBase** CopyActionPointers(std.ActionPointerVector* vector, ActionBase** _First, ActionBase** _Last, ActionBase** _Ptr)
   {
     uint count = (uint)(_Last - _First);
     int byteCount = (int)count * 4;

@@ -35,10 +35,10 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void BattleServerManager_CreateRoom(BattleServerManager* manager, sbyte* roomName, sbyte* roomPassword, sbyte* userName, sbyte* countryCode)
 	{
-		StringAssign((std.BufferHandle*)((nint)manager + 60), roomName);
-		StringAssign((std.BufferHandle*)((nint)manager + 88), roomPassword);
-		StringAssign((std.BufferHandle*)((nint)manager + 116), userName);
-		StringAssign((std.BufferHandle*)((nint)manager + 144), countryCode);
+		StringAssign((std.basic_string*)((nint)manager + 60), roomName);
+		StringAssign((std.basic_string*)((nint)manager + 88), roomPassword);
+		StringAssign((std.basic_string*)((nint)manager + 116), userName);
+		StringAssign((std.basic_string*)((nint)manager + 144), countryCode);
 		*(sbyte*)((nint)manager + 48) = 1;
 		BattleServerManager_SendRoomRequest(manager, 1101, roomName, roomPassword, userName, countryCode);
 		*(sbyte*)((nint)manager + 248) = 1;
@@ -380,7 +380,7 @@ internal unsafe partial class Module1
 		if (dialogType != -1 && *(byte*)((nint)statePart + 848) == 0)
 		{
 			*(sbyte*)((nint)statePart + 848) = 1;
-			GameStatePrototype_ShowDialog((GameStatePrototype*)((nint)statePart - 36), StringCStr((std.BufferHandle*)((nint)statePart + 852)), (DialogType)dialogType);
+			GameStatePrototype_ShowDialog((GameStatePrototype*)((nint)statePart - 36), StringCStr((std.basic_string*)((nint)statePart + 852)), (DialogType)dialogType);
 		}
 		*(sbyte*)((nint)statePart + 848) = 1;
 	}
@@ -489,12 +489,12 @@ internal unsafe partial class Module1
 		GameManager_Stop((GameManager*)(nint)(*(int*)((nint)state + 20)));
 	}
 
-	internal static std.BufferHandle* GameStatePrototype_GetSessionName(GameStatePrototype* state)
+	internal static std.basic_string* GameStatePrototype_GetSessionName(GameStatePrototype* state)
 	{
-		return (std.BufferHandle*)(nint)(*(int*)((nint)state + 20) + 48);
+		return (std.basic_string*)(nint)(*(int*)((nint)state + 20) + 48);
 	}
 
-	internal static void GameStatePrototype_CollectCharacterSyncInfo(GameStatePrototype* statePart, std.cv* characterSyncInfoArray, int* currentIndex)
+	internal static void GameStatePrototype_CollectCharacterSyncInfo(GameStatePrototype* statePart, std.CharacterSyncInfoVector* characterSyncInfoArray, int* currentIndex)
 	{
 		for (int index = 0; index < *(int*)((nint)statePart + 348); index++)
 		{
@@ -502,7 +502,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void GameStatePrototype_CollectPlayerSyncInfo(GameStatePrototype* statePart, std.cw* playerSyncInfoArray, int* currentIndex)
+	internal static void GameStatePrototype_CollectPlayerSyncInfo(GameStatePrototype* statePart, std.PlayerSyncInfoVector* playerSyncInfoArray, int* currentIndex)
 	{
 		for (int index = 0; index < *(int*)((nint)statePart + 348); index++)
 		{
@@ -518,7 +518,7 @@ internal unsafe partial class Module1
 			return false;
 		}
 		// The queue is empty when end minus begin, divided by the 44-byte element size, is zero.
-		std.gm* queue = (std.gm*)(nint)(*(int*)((nint)state + 52) + 4);
+		std.PlayingEffectDefineVector* queue = (std.PlayingEffectDefineVector*)(nint)(*(int*)((nint)state + 52) + 4);
 		return (*(int*)((nint)queue + 16) - *(int*)((nint)queue + 12)) / 44 == 0;
 	}
 
@@ -681,7 +681,7 @@ internal unsafe partial class Module1
 		return *(int*)((nint)state + 844);
 	}
 
-	internal static std.nu* BrickVector_Begin(std.ny* vector, std.nu* result)
+	internal static std.BrickPointerVectorIterator* BrickVector_Begin(std.BrickPointerVector* vector, std.BrickPointerVectorIterator* result)
 	{
 		Brick** first = (Brick**)(nint)(*(int*)((nint)vector + 12));
 		*(int*)result = 0;
@@ -696,7 +696,7 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static Brick** BrickVector_At(std.ny* vector, uint _Pos)
+	internal static Brick** BrickVector_At(std.BrickPointerVector* vector, uint _Pos)
 	{
 		int first = *(int*)((nint)vector + 12);
 		// Positions at or beyond the element count, which is (last - first) / 4 for 4-byte
@@ -714,7 +714,7 @@ internal unsafe partial class Module1
 	/// appended. Otherwise the buffer is freed and reallocated at the exact source count.
 	/// Self-assignment returns at once.
 	/// </summary>
-	internal static std.oa* BulletVector_Assign(std.oa* vector, std.oa* _Right)
+	internal static std.BulletPointerVector* BulletVector_Assign(std.BulletPointerVector* vector, std.BulletPointerVector* _Right)
 	{
 		if (vector == _Right)
 		{
@@ -761,7 +761,7 @@ internal unsafe partial class Module1
 		return vector;
 	}
 
-	internal static BulletBase** BulletVector_At(std.oa* vector, uint _Pos)
+	internal static BulletBase** BulletVector_At(std.BulletPointerVector* vector, uint _Pos)
 	{
 		int first = *(int*)((nint)vector + 12);
 		if (_Pos >= (uint)((*(int*)((nint)vector + 16) - first) >> 2))
@@ -797,12 +797,12 @@ internal unsafe partial class Module1
 		return *(int*)((nint)iterator + 4) != *(int*)((nint)_Right + 4);
 	}
 
-	internal static void DeleteBuffer(std.od* holder)
+	internal static void DeleteBuffer(std.BrickPointerVectorAuxBase* holder)
 	{
 		delete((void*)(nint)(*(int*)holder));
 	}
 
-	internal static void DeleteBuffer(std.of* holder)
+	internal static void DeleteBuffer(std.BulletPointerVectorAuxBase* holder)
 	{
 		delete((void*)(nint)(*(int*)holder));
 	}
@@ -812,7 +812,7 @@ internal unsafe partial class Module1
 		delete((void*)(nint)(*(int*)holder));
 	}
 
-	internal static void DeleteBuffer(std.oi* holder)
+	internal static void DeleteBuffer(std.PlayerPointerVectorAuxBase* holder)
 	{
 		delete((void*)(nint)(*(int*)holder));
 	}
@@ -821,7 +821,7 @@ internal unsafe partial class Module1
 	/// Writes _Count copies of *_Val starting at _Ptr and returns the position just past them. A
 	/// count of zero writes nothing.
 	/// </summary>
-	internal static Brick** BrickVector_Fill(std.ny* vector, Brick** _Ptr, uint _Count, Brick** _Val)
+	internal static Brick** BrickVector_Fill(std.BrickPointerVector* vector, Brick** _Ptr, uint _Count, Brick** _Val)
 	{
 		Brick** cursor = _Ptr;
 		for (uint remaining = _Count; remaining > 0u; remaining--)
@@ -837,7 +837,7 @@ internal unsafe partial class Module1
 	/// false.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool BulletVector_Allocate(std.oa* vector, uint _Capacity)
+	internal static bool BulletVector_Allocate(std.BulletPointerVector* vector, uint _Capacity)
 	{
 		*(int*)((nint)vector + 12) = 0;
 		*(int*)((nint)vector + 16) = 0;
@@ -851,14 +851,14 @@ internal unsafe partial class Module1
 		{
 			BulletVector_ThrowLengthError();
 		}
-		BulletBase** buffer = BulletAllocator_Allocate((std.oe*)((nint)vector + 8), _Capacity);
+		BulletBase** buffer = BulletAllocator_Allocate((std.BulletPointerAllocator*)((nint)vector + 8), _Capacity);
 		*(int*)((nint)vector + 12) = (int)(nint)buffer;
 		*(int*)((nint)vector + 16) = (int)(nint)buffer;
 		*(int*)((nint)vector + 20) = (int)((nint)buffer + (int)_Capacity * 4);
 		return true;
 	}
 
-	internal static BulletBase** BulletVector_Fill(std.oa* vector, BulletBase** _Ptr, uint _Count, BulletBase** _Val)
+	internal static BulletBase** BulletVector_Fill(std.BulletPointerVector* vector, BulletBase** _Ptr, uint _Count, BulletBase** _Val)
 	{
 		BulletBase** cursor = _Ptr;
 		for (uint remaining = _Count; remaining > 0u; remaining--)
@@ -869,12 +869,12 @@ internal unsafe partial class Module1
 		return _Ptr + _Count;
 	}
 
-	internal static void Deallocate(std.oe* allocator, BulletBase** _Ptr, uint count)
+	internal static void Deallocate(std.BulletPointerAllocator* allocator, BulletBase** _Ptr, uint count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static Player** PlayerVector_Fill(std.nz* vector, Player** _Ptr, uint _Count, Player** _Val)
+	internal static Player** PlayerVector_Fill(std.PlayerPointerVector* vector, Player** _Ptr, uint _Count, Player** _Val)
 	{
 		Player** cursor = _Ptr;
 		for (uint remaining = _Count; remaining > 0u; remaining--)
@@ -885,12 +885,12 @@ internal unsafe partial class Module1
 		return _Ptr + _Count;
 	}
 
-	internal static void Deallocate(std.oc* allocator, Brick** _Ptr, uint count)
+	internal static void Deallocate(std.BrickPointerAllocator* allocator, Brick** _Ptr, uint count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static void Deallocate(std.oh* allocator, Player** _Ptr, uint count)
+	internal static void Deallocate(std.PlayerPointerAllocator* allocator, Player** _Ptr, uint count)
 	{
 		delete((void*)_Ptr);
 	}
@@ -910,7 +910,7 @@ internal unsafe partial class Module1
 		return (BulletBase**)((nint)_Dest + byteCount);
 	}
 
-	internal static BulletBase** BulletVector_CopyUninitialized(std.oa* vector, BulletBase** _First, BulletBase** _Last, BulletBase** _Ptr)
+	internal static BulletBase** BulletVector_CopyUninitialized(std.BulletPointerVector* vector, BulletBase** _First, BulletBase** _Last, BulletBase** _Ptr)
 	{
 		uint count = (uint)(int)((nint)_Last - (nint)_First >> 2);
 		int byteCount = (int)count * 4;
@@ -921,7 +921,7 @@ internal unsafe partial class Module1
 		return (BulletBase**)((nint)_Ptr + byteCount);
 	}
 
-	internal static Brick** BrickVector_CopyUninitialized(std.ny* vector, Brick** _First, Brick** _Last, Brick** _Ptr)
+	internal static Brick** BrickVector_CopyUninitialized(std.BrickPointerVector* vector, Brick** _First, Brick** _Last, Brick** _Ptr)
 	{
 		uint count = (uint)(int)((nint)_Last - (nint)_First >> 2);
 		int byteCount = (int)count * 4;
@@ -948,7 +948,7 @@ internal unsafe partial class Module1
 		return start;
 	}
 
-	internal static BulletBase** BulletVector_MoveUninitialized(std.oa* vector, BulletBase** _First, BulletBase** _Last, BulletBase** _Ptr)
+	internal static BulletBase** BulletVector_MoveUninitialized(std.BulletPointerVector* vector, BulletBase** _First, BulletBase** _Last, BulletBase** _Ptr)
 	{
 		uint count = (uint)(int)((nint)_Last - (nint)_First >> 2);
 		int byteCount = (int)count * 4;

@@ -4,7 +4,7 @@ partial class Module1
 {
 	// Functions:
 
-	internal unsafe static Player** CopyPlayerRangeForward(std.nz* _this, Player** _First, Player** _Last, Player** _Ptr)
+	internal unsafe static Player** CopyPlayerRangeForward(std.PlayerPointerVector* _this, Player** _First, Player** _Last, Player** _Ptr)
 	{
 		// The range length is counted in 4-byte pointers. memmove_s allows overlapping ranges.
 		// Returns one past the last element written, or _Ptr when the range is empty.
@@ -358,12 +358,12 @@ partial class Module1
 		*((byte*)_this + 1112) = (byte)(flag ? 1 : 0);
 	}
 
-	internal unsafe static void ReleaseOzStorage(std.oz* _this)
+	internal unsafe static void ReleaseOzStorage(std.JParticlePointerVectorAuxBase* _this)
 	{
 		delete((void*)(*(int*)_this));
 	}
 
-	internal unsafe static void ReleasePbStorage(std.pb* _this)
+	internal unsafe static void ReleasePbStorage(std.JQuadPointerVectorAuxBase* _this)
 	{
 		delete((void*)(*(int*)_this));
 	}
@@ -372,7 +372,7 @@ partial class Module1
 	/// Binds the iterator to this container with the pointer at int 3. When int 3 is past int 4,
 	/// the CRT invalid-parameter handler is called.
 	/// </summary>
-	internal unsafe static std.ou* CreateParticleIterator(std.ox* _this, std.ou* result)
+	internal unsafe static std.JParticlePointerVectorIterator* CreateParticleIterator(std.JParticlePointerVector* _this, std.JParticlePointerVectorIterator* result)
 	{
 		int num = *((int*)_this + 3);
 		*(int*)result = 0;
@@ -385,7 +385,7 @@ partial class Module1
 		return(result);
 	}
 
-	internal unsafe static std.ou* CreateParticleReverseIterator(std.ox* _this, std.ou* result)
+	internal unsafe static std.JParticlePointerVectorIterator* CreateParticleReverseIterator(std.JParticlePointerVector* _this, std.JParticlePointerVectorIterator* result)
 	{
 		int num = *((int*)_this + 4);
 		*(int*)result = 0;
@@ -402,7 +402,7 @@ partial class Module1
 	/// Writes _Count copies of *_Val and returns one past the last slot written. A zero count
 	/// returns _Ptr.
 	/// </summary>
-	internal unsafe static JParticle** FillParticlePointers(std.ox* _this, JParticle** _Ptr, uint _Count, JParticle** _Val)
+	internal unsafe static JParticle** FillParticlePointers(std.JParticlePointerVector* _this, JParticle** _Ptr, uint _Count, JParticle** _Val)
 	{
 		JParticle** ptr = _Ptr;
 		uint num = _Count;
@@ -419,12 +419,12 @@ partial class Module1
 		return((JParticle**)((byte*)_Ptr + _Count * 4u));
 	}
 
-	internal unsafe static void FreeParticlePointers(std.oy* _this, JParticle** _Ptr, uint __unnamed001)
+	internal unsafe static void FreeParticlePointers(std.JParticlePointerAllocator* _this, JParticle** _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static std.pc* CreateQuadIterator(std.oo* _this, std.pc* result)
+	internal unsafe static std.JQuadPointerVectorIterator* CreateQuadIterator(std.JQuadPointerVector* _this, std.JQuadPointerVectorIterator* result)
 	{
 		int num = *((int*)_this + 4);
 		*(int*)result = 0;
@@ -437,7 +437,7 @@ partial class Module1
 		return(result);
 	}
 
-	internal unsafe static JQuad** FillQuadPointers(std.oo* _this, JQuad** _Ptr, uint _Count, JQuad** _Val)
+	internal unsafe static JQuad** FillQuadPointers(std.JQuadPointerVector* _this, JQuad** _Ptr, uint _Count, JQuad** _Val)
 	{
 		JQuad** ptr = _Ptr;
 		uint num = _Count;
@@ -454,7 +454,7 @@ partial class Module1
 		return((JQuad**)((byte*)_Ptr + _Count * 4u));
 	}
 
-	internal unsafe static std.pc* CreateQuadEndIterator(std.oo* _this, std.pc* result)
+	internal unsafe static std.JQuadPointerVectorIterator* CreateQuadEndIterator(std.JQuadPointerVector* _this, std.JQuadPointerVectorIterator* result)
 	{
 		int num = *((int*)_this + 3);
 		*(int*)result = 0;
@@ -467,12 +467,12 @@ partial class Module1
 		return(result);
 	}
 
-	internal unsafe static void FreeQuadPointers(std.pa* _this, JQuad** _Ptr, uint __unnamed001)
+	internal unsafe static void FreeQuadPointers(std.JQuadPointerAllocator* _this, JQuad** _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static JParticle** MoveParticlesForward(std.ox* _this, JParticle** _First, JParticle** _Last, JParticle** _Ptr)
+	internal unsafe static JParticle** MoveParticlesForward(std.JParticlePointerVector* _this, JParticle** _First, JParticle** _Last, JParticle** _Ptr)
 	{
 		int num;
 		uint num2 = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
@@ -499,7 +499,7 @@ partial class Module1
 		return(ptr);
 	}
 
-	internal unsafe static JQuad** MoveQuadsForward(std.oo* _this, JQuad** _First, JQuad** _Last, JQuad** _Ptr)
+	internal unsafe static JQuad** MoveQuadsForward(std.JQuadPointerVector* _this, JQuad** _First, JQuad** _Last, JQuad** _Ptr)
 	{
 		int num;
 		uint num2 = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
@@ -562,7 +562,7 @@ partial class Module1
 		return(ParticleSystemInstance);
 	}
 
-	internal unsafe static void ReleasePhStorage(std.ph* _this)
+	internal unsafe static void ReleasePhStorage(std.AuxContainerOwner* _this)
 	{
 		delete((void*)(*(int*)_this));
 	}
@@ -571,7 +571,7 @@ partial class Module1
 	/// The 4-byte proxy keeps a back pointer to _this. If the allocation returns null, null is
 	/// stored.
 	/// </summary>
-	internal unsafe static std.ph* AllocateAuxContainer(std.ph* _this, std.pg* _Al)
+	internal unsafe static std.AuxContainerOwner* AllocateAuxContainer(std.AuxContainerOwner* _this, std.pg* _Al)
 	{
 		void* ptr = @new(4u);
 		std._Aux_cont* ptr2;
@@ -928,7 +928,7 @@ partial class Module1
 		return(ResourceManagerInstance);
 	}
 
-	internal unsafe static std.pp* CreateTextureIterator(std.pu* _this, std.pp* result)
+	internal unsafe static std.JTexturePointerVectorIterator* CreateTextureIterator(std.JTexturePointerVector* _this, std.JTexturePointerVectorIterator* result)
 	{
 		int num = *((int*)_this + 3);
 		*(int*)result = 0;
@@ -941,7 +941,7 @@ partial class Module1
 		return(result);
 	}
 
-	internal unsafe static std.pp* CreateTextureEndIterator(std.pu* _this, std.pp* result)
+	internal unsafe static std.JTexturePointerVectorIterator* CreateTextureEndIterator(std.JTexturePointerVector* _this, std.JTexturePointerVectorIterator* result)
 	{
 		int num = *((int*)_this + 4);
 		*(int*)result = 0;
@@ -954,7 +954,7 @@ partial class Module1
 		return(result);
 	}
 
-	internal unsafe static std.pr.iterator* CreateMapBeginIterator(std.pr* _this, std.pr.iterator* result)
+	internal unsafe static std.ResourceNameMap.iterator* CreateMapBeginIterator(std.ResourceNameMap* _this, std.ResourceNameMap.iterator* result)
 	{
 		*((int*)result + 1) = *((int*)_this + 6);
 		*(int*)result = *(int*)_this;
@@ -965,7 +965,7 @@ partial class Module1
 	/// Both iterators must belong to the same non-null container, otherwise the CRT
 	/// invalid-parameter handler is called. Equality then compares node pointers only.
 	/// </summary>
-	internal unsafe static bool AreIteratorsEqual(std.pr.const_iterator* _this, std.pr.const_iterator* _Right)
+	internal unsafe static bool AreIteratorsEqual(std.ResourceNameMap.const_iterator* _this, std.ResourceNameMap.const_iterator* _Right)
 	{
 		uint num = (uint)(*(int*)_this);
 		int num2;
@@ -984,14 +984,14 @@ partial class Module1
 		return(*((int*)_this + 1) == *((int*)_Right + 1));
 	}
 
-	internal unsafe static void ReleasePzStorage(std.pz* _this)
+	internal unsafe static void ReleasePzStorage(std.JTexturePointerVectorAuxBase* _this)
 	{
 		delete((void*)(*(int*)_this));
 	}
 
-	internal unsafe static void DestroyNodeValue(std.px* _this)
+	internal unsafe static void DestroyNodeValue(std.ResourceNameMapValue* _this)
 	{
-		Module1.StringDestruct((std.BufferHandle*)_this);
+		Module1.StringDestruct((std.basic_string*)_this);
 	}
 
 	internal unsafe static void ReleaseQaStorage(std.qa* _this)
@@ -999,12 +999,12 @@ partial class Module1
 		delete((void*)(*(int*)_this));
 	}
 
-	internal unsafe static void ReleaseQcStorage(std.qc* _this)
+	internal unsafe static void ReleaseQcStorage(std.JSpritePointerVectorAuxBase* _this)
 	{
 		delete((void*)(*(int*)_this));
 	}
 
-	internal unsafe static JTexture** FillTexturePointers(std.pu* _this, JTexture** _Ptr, uint _Count, JTexture** _Val)
+	internal unsafe static JTexture** FillTexturePointers(std.JTexturePointerVector* _this, JTexture** _Ptr, uint _Count, JTexture** _Val)
 	{
 		JTexture** ptr = _Ptr;
 		uint num = _Count;
@@ -1021,33 +1021,33 @@ partial class Module1
 		return((JTexture**)((byte*)_Ptr + _Count * 4u));
 	}
 
-	internal unsafe static void FreeTexturePointers(std.py* _this, JTexture** _Ptr, uint __unnamed001)
+	internal unsafe static void FreeTexturePointers(std.JTexturePointerAllocator* _this, JTexture** _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static std.BufferHandle* GetNodeValue(std.qd._Node* _Pnode)
+	internal unsafe static std.basic_string* GetNodeValue(std.ResourceNameMapNodeBase._Node* _Pnode)
 	{
-		return((std.BufferHandle*)((byte*)_Pnode + 12));
+		return((std.basic_string*)((byte*)_Pnode + 12));
 	}
 
 	/// <summary>
 	/// Recurses into the subtree linked at offset 8 and walks the one at offset 0 in the loop, so
 	/// recursion depth follows only one side. A node with the byte at offset 45 set ends the walk.
 	/// </summary>
-	internal unsafe static void DestroyTree(std.pr* _this, std.qd._Node* _Rootnode)
+	internal unsafe static void DestroyTree(std.ResourceNameMap* _this, std.ResourceNameMapNodeBase._Node* _Rootnode)
 	{
-		std.qd._Node* ptr = _Rootnode;
+		std.ResourceNameMapNodeBase._Node* ptr = _Rootnode;
 		if (*((sbyte*)_Rootnode + 45) == 0)
 		{
 			do
 			{
-				Module1.DestroyTree(_this, (std.qd._Node*)(*((int*)ptr + 2)));
+				Module1.DestroyTree(_this, (std.ResourceNameMapNodeBase._Node*)(*((int*)ptr + 2)));
 				// The next link must be read before the node is deleted. The value at offset 12 is
 				// destroyed before the node memory is freed.
-				ptr = (std.qd._Node*)(*(int*)ptr);
-				std.px* ptr2 = (std.px*)((byte*)_Rootnode + 12);
-				Module1.StringDestruct((std.BufferHandle*)ptr2);
+				ptr = (std.ResourceNameMapNodeBase._Node*)(*(int*)ptr);
+				std.ResourceNameMapValue* ptr2 = (std.ResourceNameMapValue*)((byte*)_Rootnode + 12);
+				Module1.StringDestruct((std.basic_string*)ptr2);
 				delete(_Rootnode);
 				_Rootnode = ptr;
 			}
@@ -1055,17 +1055,17 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static std.qd._Node** GetMapLastLink(std.pr* _this)
+	internal unsafe static std.ResourceNameMapNodeBase._Node** GetMapLastLink(std.ResourceNameMap* _this)
 	{
-		return((std.qd._Node**)(*((int*)_this + 6) + 8));
+		return((std.ResourceNameMapNodeBase._Node**)(*((int*)_this + 6) + 8));
 	}
 
-	internal unsafe static std.qd._Node** GetMapFirstLink(std.pr* _this)
+	internal unsafe static std.ResourceNameMapNodeBase._Node** GetMapFirstLink(std.ResourceNameMap* _this)
 	{
-		return((std.qd._Node**)(*((int*)_this + 6) + 4));
+		return((std.ResourceNameMapNodeBase._Node**)(*((int*)_this + 6) + 4));
 	}
 
-	internal unsafe static JSprite** FillSpritePointers(std.pv* _this, JSprite** _Ptr, uint _Count, JSprite** _Val)
+	internal unsafe static JSprite** FillSpritePointers(std.JSpritePointerVector* _this, JSprite** _Ptr, uint _Count, JSprite** _Val)
 	{
 		JSprite** ptr = _Ptr;
 		uint num = _Count;
@@ -1082,70 +1082,70 @@ partial class Module1
 		return((JSprite**)((byte*)_Ptr + _Count * 4u));
 	}
 
-	internal unsafe static std.qd._Node* GetIteratorNode(std.pr.const_iterator* _this)
+	internal unsafe static std.ResourceNameMapNodeBase._Node* GetIteratorNode(std.ResourceNameMap.const_iterator* _this)
 	{
-		return((std.qd._Node*)(*((int*)_this + 1)));
+		return((std.ResourceNameMapNodeBase._Node*)(*((int*)_this + 1)));
 	}
 
-	internal unsafe static sbyte* GetNodeIsNilFlag(std.qd._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeIsNilFlag(std.ResourceNameMapNodeBase._Node* _Pnode)
 	{
 		return((sbyte*)_Pnode + 45);
 	}
 
-	internal unsafe static std.qd._Node** GetNodeHeadLink(std.qd._Node* _Pnode)
+	internal unsafe static std.ResourceNameMapNodeBase._Node** GetNodeHeadLink(std.ResourceNameMapNodeBase._Node* _Pnode)
 	{
-		return((std.qd._Node**)_Pnode);
+		return((std.ResourceNameMapNodeBase._Node**)_Pnode);
 	}
 
-	internal unsafe static std.qd._Node** GetNodeRightLink(std.qd._Node* _Pnode)
+	internal unsafe static std.ResourceNameMapNodeBase._Node** GetNodeRightLink(std.ResourceNameMapNodeBase._Node* _Pnode)
 	{
-		return((std.qd._Node**)((byte*)_Pnode + 4));
+		return((std.ResourceNameMapNodeBase._Node**)((byte*)_Pnode + 4));
 	}
 
-	internal unsafe static std.qd._Node** GetNodeParentLink(std.qd._Node* _Pnode)
+	internal unsafe static std.ResourceNameMapNodeBase._Node** GetNodeParentLink(std.ResourceNameMapNodeBase._Node* _Pnode)
 	{
-		return((std.qd._Node**)((byte*)_Pnode + 8));
+		return((std.ResourceNameMapNodeBase._Node**)((byte*)_Pnode + 8));
 	}
 
-	internal unsafe static std.BufferHandle* GetNodeValueAddress(std.px* _Val)
+	internal unsafe static std.basic_string* GetNodeValueAddress(std.ResourceNameMapValue* _Val)
 	{
-		return((std.BufferHandle*)_Val);
+		return((std.basic_string*)_Val);
 	}
 
-	internal unsafe static void FreeMapNodes(std.qf* _this, std.qd._Node* _Ptr, uint __unnamed001)
-	{
-		delete((void*)_Ptr);
-	}
-
-	internal unsafe static void DestroyNodeValueAt(std.qf* _this, std.qd._Node* _Ptr)
-	{
-		std.px* ptr = (std.px*)((byte*)_Ptr + 12);
-		Module1.StringDestruct((std.BufferHandle*)ptr);
-	}
-
-	internal unsafe static void FreeSpritePointers(std.qb* _this, JSprite** _Ptr, uint __unnamed001)
+	internal unsafe static void FreeMapNodes(std.ResourceNameMapNodeAllocator* _this, std.ResourceNameMapNodeBase._Node* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static std.pr.const_iterator* IncrementIterator(std.pr.const_iterator* _this)
+	internal unsafe static void DestroyNodeValueAt(std.ResourceNameMapNodeAllocator* _this, std.ResourceNameMapNodeBase._Node* _Ptr)
+	{
+		std.ResourceNameMapValue* ptr = (std.ResourceNameMapValue*)((byte*)_Ptr + 12);
+		Module1.StringDestruct((std.basic_string*)ptr);
+	}
+
+	internal unsafe static void FreeSpritePointers(std.JSpritePointerAllocator* _this, JSprite** _Ptr, uint __unnamed001)
+	{
+		delete((void*)_Ptr);
+	}
+
+	internal unsafe static std.ResourceNameMap.const_iterator* IncrementIterator(std.ResourceNameMap.const_iterator* _this)
 	{
 		Module1.ResourceNameMapIterator_Inc(_this);
 		return(_this);
 	}
 
-	internal unsafe static std.pr.const_iterator* DecrementIterator(std.pr.const_iterator* _this)
+	internal unsafe static std.ResourceNameMap.const_iterator* DecrementIterator(std.ResourceNameMap.const_iterator* _this)
 	{
 		Module1.ResourceNameMapIterator_Dec(_this);
 		return(_this);
 	}
 
-	internal unsafe static sbyte* GetNodeColorFlag(std.qd._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeColorFlag(std.ResourceNameMapNodeBase._Node* _Pnode)
 	{
 		return((sbyte*)_Pnode + 44);
 	}
 
-	internal unsafe static JTexture** MoveTexturesForward(std.pu* _this, JTexture** _First, JTexture** _Last, JTexture** _Ptr)
+	internal unsafe static JTexture** MoveTexturesForward(std.JTexturePointerVector* _this, JTexture** _First, JTexture** _Last, JTexture** _Ptr)
 	{
 		int num;
 		uint num2 = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
@@ -1172,7 +1172,7 @@ partial class Module1
 		return(ptr);
 	}
 
-	internal unsafe static JSprite** MoveSpritesForward(std.pv* _this, JSprite** _First, JSprite** _Last, JSprite** _Ptr)
+	internal unsafe static JSprite** MoveSpritesForward(std.JSpritePointerVector* _this, JSprite** _First, JSprite** _Last, JSprite** _Ptr)
 	{
 		int num;
 		uint num2 = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);

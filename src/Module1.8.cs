@@ -195,7 +195,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static SWButton* ElementAt(std.ItemList* list, uint _Pos)
+	internal unsafe static SWButton* ElementAt(std.SWButtonVector* list, uint _Pos)
 	{
 		// Elements are 20 bytes between begin (offset 12) and end (offset 16). A 100-byte span
 		// allows indices 0 to 4.
@@ -211,7 +211,7 @@ internal partial class Module1
 		delete(*(void**)buffer);
 	}
 
-	internal unsafe static std.ArrayIterator* BeginIterator(std.ItemList* list, std.ArrayIterator* iterator)
+	internal unsafe static std.SWButtonVectorIterator* BeginIterator(std.SWButtonVector* list, std.SWButtonVectorIterator* iterator)
 	{
 		SWButton* ptr = *(SWButton**)((byte*)list + 12);
 		*(int*)iterator = 0;
@@ -225,7 +225,7 @@ internal partial class Module1
 		return iterator;
 	}
 
-	internal unsafe static std.ArrayIterator* EndIterator(std.ItemList* list, std.ArrayIterator* iterator)
+	internal unsafe static std.SWButtonVectorIterator* EndIterator(std.SWButtonVector* list, std.SWButtonVectorIterator* iterator)
 	{
 		SWButton* ptr = *(SWButton**)((byte*)list + 16);
 		*(int*)iterator = 0;
@@ -238,7 +238,7 @@ internal partial class Module1
 		return iterator;
 	}
 
-	internal unsafe static void Deallocate(std.Allocator* allocator, SWButton* _Ptr, uint count)
+	internal unsafe static void Deallocate(std.SWButtonAllocator* allocator, SWButton* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}

@@ -183,7 +183,7 @@ internal unsafe partial class Module1
 	/// Writes a string as its length (4 bytes) then its characters, at the end of the written data.
 	/// A buffer that cannot grow sets the failed byte and writes nothing.
 	/// </summary>
-	internal static void BinaryStream_WriteString(BinaryStream* stream, std.BufferHandle* text)
+	internal static void BinaryStream_WriteString(BinaryStream* stream, std.basic_string* text)
 	{
 		uint length = StringLength(text);
 		uint end = (uint)*(int*)((nint)stream + 16);
@@ -202,7 +202,7 @@ internal unsafe partial class Module1
 	/// Reads back what BinaryStream_WriteString wrote, from the read position. Reading past the written data sets the
 	/// failed byte and leaves the string as it was.
 	/// </summary>
-	internal static void BinaryStream_ReadString(BinaryStream* stream, std.BufferHandle* text)
+	internal static void BinaryStream_ReadString(BinaryStream* stream, std.basic_string* text)
 	{
 		uint position = (uint)*(int*)((nint)stream + 20);
 		uint end = (uint)*(int*)((nint)stream + 16);
@@ -350,7 +350,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	private static void ActionManagerAddAction(ActionManager* manager, ActionBase* action)
 	{
-		std.np* vector = (std.np*)((nint)manager + 8);
+		std.ActionPointerVector* vector = (std.ActionPointerVector*)((nint)manager + 8);
 		ActionBase** first = *(ActionBase***)((nint)manager + 20);
 		ActionBase** last = *(ActionBase***)((nint)manager + 24);
 		if (last == *(ActionBase***)((nint)manager + 28))
@@ -359,7 +359,7 @@ internal unsafe partial class Module1
 			uint capacity = count == 0 ? 1u : count * 2;
 			ActionBase** block = (ActionBase**)@new(capacity * 4);
 			last = CopyActionPointers(vector, first, last, block);
-			DeallocateActionPointers((std.nq*)vector, first, count);
+			DeallocateActionPointers((std.ActionPointerAllocator*)vector, first, count);
 			*(int*)((nint)manager + 20) = (int)(nint)block;
 			*(int*)((nint)manager + 28) = (int)(nint)(block + capacity);
 		}

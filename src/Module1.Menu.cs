@@ -101,14 +101,14 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Refills the list with the names of the shipped playgrounds whose category bit is in mask.
 	/// </summary>
-	internal static void FillPlaygroundNames(std.jt* list, int mask)
+	internal static void FillPlaygroundNames(std.StringVector* list, int mask)
 	{
 		StringVector_Clear(list);
 		for (int index = 0; index < PlaygroundNames.Length; index++)
 		{
 			if ((mask & (1 << (index / 3))) != 0)
 			{
-				std.BufferHandle name = default;
+				std.basic_string name = default;
 				IntPtr text = Marshal.StringToHGlobalAnsi(PlaygroundNames[index]);
 				StringAssign(&name, (sbyte*)text);
 				Marshal.FreeHGlobal(text);

@@ -17,7 +17,7 @@ internal unsafe partial class Module1
 	internal static void BattleServerManager_SendRoomRequest(BattleServerManager* manager, int code, sbyte* roomName, sbyte* roomPassword, sbyte* userName, sbyte* countryCode)
 	{
 		BinaryStream* stream = stackalloc BinaryStream[1];
-		std.BufferHandle* text = stackalloc std.BufferHandle[1];
+		std.basic_string* text = stackalloc std.basic_string[1];
 		*(int*)text = 0;
 		*((int*)text + 1) = 0;
 		BattleServerBeginMessage(stream, code);

@@ -2,10 +2,10 @@ using System.Runtime.InteropServices;
 
 /// <summary>
 /// The session's own helpers beside Module1.6 (GameStatePrototype_*) and Module1.2 (Player::).
-/// State layout they add: +412 the level's bricks, a vector of Brick* (std.ny) kept sorted by
+/// State layout they add: +412 the level's bricks, a vector of Brick* (std.BrickPointerVector) kept sorted by
 /// _CompareDummyBrick_; +920 the shown dialog's type and +924 its text (std::string).
 /// The objects held as ints at +16 and +52 keep their playing effects (44-byte records) in a vector
-/// at their +4, the one at +48 its bullets (std.oa) at its +4, the one at +44 (ActionManager) its
+/// at their +4, the one at +48 its bullets (std.BulletPointerVector) at its +4, the one at +44 (ActionManager) its
 /// actions at +8.
 /// </summary>
 internal unsafe partial class Module1
@@ -46,7 +46,7 @@ internal unsafe partial class Module1
 	internal static void GameManager_ClearSession(GameManager* manager)
 	{
 		*(int*)((nint)manager + 20) = 0;
-		StringDestruct((std.BufferHandle*)((nint)manager + 48));
+		StringDestruct((std.basic_string*)((nint)manager + 48));
 	}
 
 	/// <summary>
@@ -68,7 +68,7 @@ internal unsafe partial class Module1
 
 	internal static void GameStatePrototype_DeleteBricks(GameStatePrototype* state)
 	{
-		std.ny* bricks = (std.ny*)((nint)state + 412);
+		std.BrickPointerVector* bricks = (std.BrickPointerVector*)((nint)state + 412);
 		for (int first = *(int*)((nint)bricks + 12); first != *(int*)((nint)bricks + 16); first += 4)
 		{
 			delete(*(int*)(nint)first);
@@ -94,7 +94,7 @@ internal unsafe partial class Module1
 
 	internal static void GameStatePrototype_DeleteBullets(GameStatePrototype* state)
 	{
-		std.oa* bullets = (std.oa*)(nint)(*(int*)((nint)state + 48) + 4);
+		std.BulletPointerVector* bullets = (std.BulletPointerVector*)(nint)(*(int*)((nint)state + 48) + 4);
 		for (int first = *(int*)((nint)bullets + 12); first != *(int*)((nint)bullets + 16); first += 4)
 		{
 			delete(*(int*)(nint)first);
@@ -120,7 +120,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void GameManager_SetSessionName(GameManager* manager, sbyte* uid)
 	{
-		StringAssign((std.BufferHandle*)((nint)manager + 48), uid);
+		StringAssign((std.basic_string*)((nint)manager + 48), uid);
 	}
 
 	internal static void GameManager_Notify(GameManager* manager)
@@ -221,7 +221,7 @@ internal unsafe partial class Module1
 	internal static void GameStatePrototype_ShowDialog(GameStatePrototype* state, sbyte* text, DialogType dialogType)
 	{
 		*(int*)((nint)state + 920) = (int)dialogType;
-		StringAssign((std.BufferHandle*)((nint)state + 924), text);
+		StringAssign((std.basic_string*)((nint)state + 924), text);
 	}
 
 	internal static void Camera_SetZoom(Camera* camera, float zoom)
@@ -236,7 +236,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool AreAllBulletsDone(int bulletHolder)
 	{
-		std.oa* bullets = (std.oa*)(nint)(bulletHolder + 4);
+		std.BulletPointerVector* bullets = (std.BulletPointerVector*)(nint)(bulletHolder + 4);
 		for (int first = *(int*)((nint)bullets + 12); first != *(int*)((nint)bullets + 16); first += 4)
 		{
 			if (*(byte*)(nint)(*(int*)(nint)first + 132) == 0)
@@ -278,7 +278,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static Brick* GameStatePrototype_FindBrick(GameStatePrototype* state, int col, int row)
 	{
-		std.ny* bricks = (std.ny*)((nint)state + 412);
+		std.BrickPointerVector* bricks = (std.BrickPointerVector*)((nint)state + 412);
 		byte* dummy = stackalloc byte[116];
 		*(int*)(dummy + 100) = col;
 		*(int*)(dummy + 104) = row;

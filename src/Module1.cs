@@ -7,19 +7,19 @@ internal partial class Module1
 	/// Returns the address of the node's nil flag. A nonzero byte there marks the sentinel head
 	/// node, which ends the erase loops below.
 	/// </summary>
-	internal unsafe static sbyte* BrickNodeIsNil(std.eq._Node* _Pnode)
+	internal unsafe static sbyte* BrickNodeIsNil(std.BrickTreeNodeBase._Node* _Pnode)
 	{
 		return (sbyte*)_Pnode + 21;
 	}
 
-	internal unsafe static std.eq._Node** BrickNodeParent(std.eq._Node* _Pnode)
+	internal unsafe static std.BrickTreeNodeBase._Node** BrickNodeParent(std.BrickTreeNodeBase._Node* _Pnode)
 	{
-		return (std.eq._Node**)_Pnode + 1;
+		return (std.BrickTreeNodeBase._Node**)_Pnode + 1;
 	}
 
-	internal unsafe static std.eq._Node** BrickNodeRight(std.eq._Node* _Pnode)
+	internal unsafe static std.BrickTreeNodeBase._Node** BrickNodeRight(std.BrickTreeNodeBase._Node* _Pnode)
 	{
-		return (std.eq._Node**)_Pnode + 2;
+		return (std.BrickTreeNodeBase._Node**)_Pnode + 2;
 	}
 
 	/// <summary>
@@ -174,14 +174,14 @@ internal partial class Module1
 	/// Copies the container's first word, used as the owner, and the word at index 6 into the
 	/// iterator. EwIteratorEquals later relies on the owner word matching.
 	/// </summary>
-	internal unsafe static std.ew.iterator* MakeBeginIterator(std.ew* container, std.ew.iterator* result)
+	internal unsafe static std.PhysicalObjectMap.iterator* MakeBeginIterator(std.PhysicalObjectMap* container, std.PhysicalObjectMap.iterator* result)
 	{
 		*((int*)result + 1) = *((int*)container + 6);
 		*(int*)result = *(int*)container;
 		return result;
 	}
 
-	internal unsafe static void FreeStorageEy(std.ey* storage)
+	internal unsafe static void FreeStorageEy(std.PhysicalObjectMapAuxBase* storage)
 	{
 		delete((void*)(*(int*)storage));
 	}
@@ -191,7 +191,7 @@ internal partial class Module1
 		delete((void*)(*(int*)storage));
 	}
 
-	internal unsafe static Character** CharacterNodeValue(std.ep._Node* _Pnode)
+	internal unsafe static Character** CharacterNodeValue(std.CharacterTreeNodeBase._Node* _Pnode)
 	{
 		return (Character**)_Pnode + 3;
 	}
@@ -201,18 +201,18 @@ internal partial class Module1
 	/// and loops down the left chain, so recursion depth follows only right links. It stops at any
 	/// node whose nil flag is set, so passing the sentinel frees nothing.
 	/// </summary>
-	internal unsafe static void EraseCharacterSubtree(std.el* tree, std.ep._Node* _Rootnode)
+	internal unsafe static void EraseCharacterSubtree(std.CharacterTree* tree, std.CharacterTreeNodeBase._Node* _Rootnode)
 	{
-		std.ep._Node* ptr = _Rootnode;
+		std.CharacterTreeNodeBase._Node* ptr = _Rootnode;
 		bool flag = *((sbyte*)_Rootnode + 21) == 0;
 		if (flag)
 		{
 			do
 			{
-				EraseCharacterSubtree(tree, (std.ep._Node*)(*((int*)ptr + 2)));
+				EraseCharacterSubtree(tree, (std.CharacterTreeNodeBase._Node*)(*((int*)ptr + 2)));
 				// Read the left link before the delete below, because the node's memory is invalid
 				// afterwards.
-				ptr = (std.ep._Node*)(*(int*)ptr);
+				ptr = (std.CharacterTreeNodeBase._Node*)(*(int*)ptr);
 				delete((void*)_Rootnode);
 				_Rootnode = ptr;
 			}
@@ -224,14 +224,14 @@ internal partial class Module1
 	/// The tree header keeps its head node pointer at int index 6. The head's second and third
 	/// words hold the rightmost and root links.
 	/// </summary>
-	internal unsafe static std.ep._Node** CharacterTreeRightmost(std.el* tree)
+	internal unsafe static std.CharacterTreeNodeBase._Node** CharacterTreeRightmost(std.CharacterTree* tree)
 	{
-		return (std.ep._Node**)(*((int*)tree + 6) + 8);
+		return (std.CharacterTreeNodeBase._Node**)(*((int*)tree + 6) + 8);
 	}
 
-	internal unsafe static std.ep._Node** CharacterTreeRoot(std.el* tree)
+	internal unsafe static std.CharacterTreeNodeBase._Node** CharacterTreeRoot(std.CharacterTree* tree)
 	{
-		return (std.ep._Node**)(*((int*)tree + 6) + 4);
+		return (std.CharacterTreeNodeBase._Node**)(*((int*)tree + 6) + 4);
 	}
 
 	/// <summary>
@@ -240,12 +240,12 @@ internal partial class Module1
 	/// which makes it equal.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool CharacterLess(std.es* comparer, Character** _Left, Character** _Right)
+	internal unsafe static bool CharacterLess(std.CharacterPointerLess* comparer, Character** _Left, Character** _Right)
 	{
 		return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
 	}
 
-	internal unsafe static Brick** BrickNodeValue(std.eq._Node* _Pnode)
+	internal unsafe static Brick** BrickNodeValue(std.BrickTreeNodeBase._Node* _Pnode)
 	{
 		return (Brick**)_Pnode + 3;
 	}
@@ -253,16 +253,16 @@ internal partial class Module1
 	/// <summary>
 	/// Same traversal and stop rule as EraseCharacterSubtree, applied to brick nodes.
 	/// </summary>
-	internal unsafe static void EraseBrickSubtree(std.em* tree, std.eq._Node* _Rootnode)
+	internal unsafe static void EraseBrickSubtree(std.BrickTree* tree, std.BrickTreeNodeBase._Node* _Rootnode)
 	{
-		std.eq._Node* ptr = _Rootnode;
+		std.BrickTreeNodeBase._Node* ptr = _Rootnode;
 		bool flag = *((sbyte*)_Rootnode + 21) == 0;
 		if (flag)
 		{
 			do
 			{
-				EraseBrickSubtree(tree, (std.eq._Node*)(*((int*)ptr + 2)));
-				ptr = (std.eq._Node*)(*(int*)ptr);
+				EraseBrickSubtree(tree, (std.BrickTreeNodeBase._Node*)(*((int*)ptr + 2)));
+				ptr = (std.BrickTreeNodeBase._Node*)(*(int*)ptr);
 				delete((void*)_Rootnode);
 				_Rootnode = ptr;
 			}
@@ -270,23 +270,23 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.eq._Node** BrickTreeRightmost(std.em* tree)
+	internal unsafe static std.BrickTreeNodeBase._Node** BrickTreeRightmost(std.BrickTree* tree)
 	{
-		return (std.eq._Node**)(*((int*)tree + 6) + 8);
+		return (std.BrickTreeNodeBase._Node**)(*((int*)tree + 6) + 8);
 	}
 
-	internal unsafe static std.eq._Node** BrickTreeRoot(std.em* tree)
+	internal unsafe static std.BrickTreeNodeBase._Node** BrickTreeRoot(std.BrickTree* tree)
 	{
-		return (std.eq._Node**)(*((int*)tree + 6) + 4);
+		return (std.BrickTreeNodeBase._Node**)(*((int*)tree + 6) + 4);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool BrickLess(std.et* comparer, Brick** _Left, Brick** _Right)
+	internal unsafe static bool BrickLess(std.BrickPointerLess* comparer, Brick** _Left, Brick** _Right)
 	{
 		return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
 	}
 
-	internal unsafe static std.ew.const_iterator* PreIncrementEwIterator(std.ew.const_iterator* iterator)
+	internal unsafe static std.PhysicalObjectMap.const_iterator* PreIncrementEwIterator(std.PhysicalObjectMap.const_iterator* iterator)
 	{
 		PhysicalObjectMapIterator_Inc(iterator);
 		return iterator;
@@ -298,7 +298,7 @@ internal partial class Module1
 	/// over the same container should be compared.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool EwIteratorEquals(std.ew.const_iterator* iterator, std.ew.const_iterator* _Right)
+	internal unsafe static bool EwIteratorEquals(std.PhysicalObjectMap.const_iterator* iterator, std.PhysicalObjectMap.const_iterator* _Right)
 	{
 		uint num = (uint)(*(int*)iterator);
 		bool flag = num == 0U;
@@ -320,22 +320,22 @@ internal partial class Module1
 		return *((int*)iterator + 1) == *((int*)_Right + 1);
 	}
 
-	internal unsafe static std.ep._Node* CharacterIteratorNode(std.el.const_iterator* iterator)
+	internal unsafe static std.CharacterTreeNodeBase._Node* CharacterIteratorNode(std.CharacterTree.const_iterator* iterator)
 	{
-		return (std.ep._Node*)(*((int*)iterator + 1));
+		return (std.CharacterTreeNodeBase._Node*)(*((int*)iterator + 1));
 	}
 
-	internal unsafe static std.eq._Node* BrickIteratorNode(std.em.const_iterator* iterator)
+	internal unsafe static std.BrickTreeNodeBase._Node* BrickIteratorNode(std.BrickTree.const_iterator* iterator)
 	{
-		return (std.eq._Node*)(*((int*)iterator + 1));
+		return (std.BrickTreeNodeBase._Node*)(*((int*)iterator + 1));
 	}
 
-	internal unsafe static std.fa._Node** FaNodeLeft(std.fa._Node* _Pnode)
+	internal unsafe static std.PhysicalObjectMapNodeBase._Node** FaNodeLeft(std.PhysicalObjectMapNodeBase._Node* _Pnode)
 	{
-		return (std.fa._Node**)_Pnode;
+		return (std.PhysicalObjectMapNodeBase._Node**)_Pnode;
 	}
 
-	internal unsafe static Character** CharacterValuePtr(std.en* _Val)
+	internal unsafe static Character** CharacterValuePtr(std.CharacterTreeValue* _Val)
 	{
 		return (Character**)_Val;
 	}
@@ -343,57 +343,57 @@ internal partial class Module1
 	/// <summary>
 	/// The count argument is ignored, because each call frees exactly one node.
 	/// </summary>
-	internal unsafe static void DeallocateCharacterNode(std.fc* allocator, std.ep._Node* _Ptr, uint count)
+	internal unsafe static void DeallocateCharacterNode(std.CharacterTreeNodeAllocator* allocator, std.CharacterTreeNodeBase._Node* _Ptr, uint count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static Brick** BrickValuePtr(std.eo* _Val)
+	internal unsafe static Brick** BrickValuePtr(std.BrickTreeValue* _Val)
 	{
 		return (Brick**)_Val;
 	}
 
-	internal unsafe static void DeallocateBrickNode(std.fe* allocator, std.eq._Node* _Ptr, uint count)
+	internal unsafe static void DeallocateBrickNode(std.BrickTreeNodeAllocator* allocator, std.BrickTreeNodeBase._Node* _Ptr, uint count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static std.el.const_iterator* PreIncrementCharacterIterator(std.el.const_iterator* iterator)
+	internal unsafe static std.CharacterTree.const_iterator* PreIncrementCharacterIterator(std.CharacterTree.const_iterator* iterator)
 	{
 		CharacterSetIterator_Inc(iterator);
 		return iterator;
 	}
 
-	internal unsafe static std.em.const_iterator* PreIncrementBrickIterator(std.em.const_iterator* iterator)
+	internal unsafe static std.BrickTree.const_iterator* PreIncrementBrickIterator(std.BrickTree.const_iterator* iterator)
 	{
 		BrickSetIterator_Inc(iterator);
 		return iterator;
 	}
 
-	internal unsafe static sbyte* FaNodeIsNil(std.fa._Node* _Pnode)
+	internal unsafe static sbyte* FaNodeIsNil(std.PhysicalObjectMapNodeBase._Node* _Pnode)
 	{
 		return (sbyte*)_Pnode + 21;
 	}
 
-	internal unsafe static std.fa._Node** FaNodeParent(std.fa._Node* _Pnode)
+	internal unsafe static std.PhysicalObjectMapNodeBase._Node** FaNodeParent(std.PhysicalObjectMapNodeBase._Node* _Pnode)
 	{
-		return (std.fa._Node**)_Pnode + 1;
+		return (std.PhysicalObjectMapNodeBase._Node**)_Pnode + 1;
 	}
 
-	internal unsafe static std.fa._Node** FaNodeRight(std.fa._Node* _Pnode)
+	internal unsafe static std.PhysicalObjectMapNodeBase._Node** FaNodeRight(std.PhysicalObjectMapNodeBase._Node* _Pnode)
 	{
-		return (std.fa._Node**)_Pnode + 2;
+		return (std.PhysicalObjectMapNodeBase._Node**)_Pnode + 2;
 	}
 
 	/// <summary>
 	/// The colour byte sits just before the nil flag in the node layout.
 	/// </summary>
-	internal unsafe static sbyte* CharacterNodeColor(std.ep._Node* _Pnode)
+	internal unsafe static sbyte* CharacterNodeColor(std.CharacterTreeNodeBase._Node* _Pnode)
 	{
 		return (sbyte*)_Pnode + 20;
 	}
 
-	internal unsafe static sbyte* BrickNodeColor(std.eq._Node* _Pnode)
+	internal unsafe static sbyte* BrickNodeColor(std.BrickTreeNodeBase._Node* _Pnode)
 	{
 		return (sbyte*)_Pnode + 20;
 	}

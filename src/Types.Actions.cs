@@ -278,7 +278,7 @@ internal unsafe struct ActionSyncCurrentCharacter
 internal unsafe struct ActionWIFIDeviceIdACK
 {
 	[FieldOffset(16)]
-	internal std.BufferHandle mDeviceId;
+	internal std.basic_string mDeviceId;
 }
 
 [NativeCppClass]

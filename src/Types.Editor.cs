@@ -37,7 +37,7 @@ internal unsafe struct Editor
 	[FieldOffset(180)]
 	internal CharacterInfo* mMinCharInfo;
 	[FieldOffset(184)]
-	internal std.BufferHandle mEditGridPoints;
+	internal std.basic_string mEditGridPoints;
 	[FieldOffset(284)]
 	internal float mSelectX0;
 	[FieldOffset(288)]

@@ -185,7 +185,7 @@ internal unsafe partial class Module1
 		return manager;
 	}
 
-	internal static JQuad* JResourceManager_GetQuad(JResourceManager* manager, std.BufferHandle* name)
+	internal static JQuad* JResourceManager_GetQuad(JResourceManager* manager, std.basic_string* name)
 	{
 		// A name the manager has not seen gets a quad over the whole of a blank texture.
 		var key = ((nint)manager, new string(StringCStr(name)));
@@ -197,7 +197,7 @@ internal unsafe partial class Module1
 		return (JQuad*)quad;
 	}
 
-	internal static JQuad* JResourceManager_RetrieveQuad(JResourceManager* manager, std.BufferHandle* textureName, float x, float y, float width, float height)
+	internal static JQuad* JResourceManager_RetrieveQuad(JResourceManager* manager, std.basic_string* textureName, float x, float y, float width, float height)
 	{
 		// One quad per texture name and rectangle; the texture is a blank one.
 		var key = ((nint)manager, $"{new string(StringCStr(textureName))}|{x}|{y}|{width}|{height}");

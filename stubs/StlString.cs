@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Stands in for the MSVC STL std::string held in the 28-byte std.BufferHandle. The first commit
+/// Stands in for the MSVC STL std::string held in the 28-byte std.basic_string. The first commit
 /// never reads inside a string, so the stand-in keeps its own layout there: +0 a heap block with
 /// the characters and a closing 0 (null while empty), +4 the length. All-zero memory is an empty
 /// string.
@@ -11,7 +11,7 @@ internal unsafe partial class Module1
 {
 	private static readonly sbyte* EmptyString = (sbyte*)@new(1);
 
-	private static void StringSet(std.BufferHandle* _this, sbyte* text, uint length)
+	private static void StringSet(std.basic_string* _this, sbyte* text, uint length)
 	{
 		sbyte* data = (sbyte*)@new(length + 1);
 		Buffer.MemoryCopy(text, data, length, length);
@@ -21,7 +21,7 @@ internal unsafe partial class Module1
 		*((uint*)_this + 1) = length;
 	}
 
-	internal static void StringAssign(std.BufferHandle* _this, std.BufferHandle* right)
+	internal static void StringAssign(std.basic_string* _this, std.basic_string* right)
 	{
 		if (_this != right)
 		{
@@ -29,7 +29,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void StringAssign(std.BufferHandle* _this, sbyte* text)
+	internal static void StringAssign(std.basic_string* _this, sbyte* text)
 	{
 		uint length = 0;
 		while (text[length] != 0)
@@ -39,27 +39,27 @@ internal unsafe partial class Module1
 		StringSet(_this, text, length);
 	}
 
-	internal static void StringCopyConstruct(std.BufferHandle* _this, std.BufferHandle* right)
+	internal static void StringCopyConstruct(std.basic_string* _this, std.basic_string* right)
 	{
 		*(int*)_this = 0;
 		*((uint*)_this + 1) = 0;
 		StringAssign(_this, right);
 	}
 
-	internal static void StringDestruct(std.BufferHandle* _this)
+	internal static void StringDestruct(std.basic_string* _this)
 	{
 		delete(*(void**)_this);
 		*(int*)_this = 0;
 		*((uint*)_this + 1) = 0;
 	}
 
-	internal static sbyte* StringCStr(std.BufferHandle* _this)
+	internal static sbyte* StringCStr(std.basic_string* _this)
 	{
 		sbyte* data = *(sbyte**)_this;
 		return data != null ? data : EmptyString;
 	}
 
-	internal static void StringAppend(std.BufferHandle* _this, sbyte* text)
+	internal static void StringAppend(std.basic_string* _this, sbyte* text)
 	{
 		uint length = 0;
 		while (text[length] != 0)
@@ -74,12 +74,12 @@ internal unsafe partial class Module1
 		delete(data);
 	}
 
-	internal static uint StringLength(std.BufferHandle* _this)
+	internal static uint StringLength(std.basic_string* _this)
 	{
 		return *((uint*)_this + 1);
 	}
 
-	private static int StringCompare(std.BufferHandle* left, std.BufferHandle* right)
+	private static int StringCompare(std.basic_string* left, std.basic_string* right)
 	{
 		uint leftLength = StringLength(left);
 		uint rightLength = StringLength(right);
@@ -95,17 +95,17 @@ internal unsafe partial class Module1
 		return leftLength.CompareTo(rightLength);
 	}
 
-	internal static bool StringLess(std.BufferHandle* left, std.BufferHandle* right)
+	internal static bool StringLess(std.basic_string* left, std.basic_string* right)
 	{
 		return StringCompare(left, right) < 0;
 	}
 
-	internal static void StringCopyAssign(std.BufferHandle* _this, std.BufferHandle* right)
+	internal static void StringCopyAssign(std.basic_string* _this, std.basic_string* right)
 	{
 		StringAssign(_this, right);
 	}
 
-	internal static bool StringEquals(std.BufferHandle* left, std.BufferHandle* right)
+	internal static bool StringEquals(std.basic_string* left, std.basic_string* right)
 	{
 		return StringCompare(left, right) == 0;
 	}

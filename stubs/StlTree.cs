@@ -66,57 +66,57 @@ internal unsafe partial class Module1
 		*(byte**)((byte*)iterator + 4) = next;
 	}
 
-	internal static void PhysicalObjectMapIterator_Inc(std.ew.const_iterator* iterator)
+	internal static void PhysicalObjectMapIterator_Inc(std.PhysicalObjectMap.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 21);
 	}
 
-	internal static void CharacterSetIterator_Inc(std.el.const_iterator* iterator)
+	internal static void CharacterSetIterator_Inc(std.CharacterTree.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 21);
 	}
 
-	internal static void BrickSetIterator_Inc(std.em.const_iterator* iterator)
+	internal static void BrickSetIterator_Inc(std.BrickTree.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 21);
 	}
 
-	internal static void CharacterMapIterator_Inc(std.gb.const_iterator* iterator)
+	internal static void CharacterMapIterator_Inc(std.CharacterMap.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 21);
 	}
 
-	internal static void CharacterMapIterator_PostfixInc(std.gb.const_iterator* iterator)
+	internal static void CharacterMapIterator_PostfixInc(std.CharacterMap.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 21);
 	}
 
-	internal static void StringIntMapIterator_Dec(std.jj.const_iterator* iterator)
+	internal static void StringIntMapIterator_Dec(std.StringIntMap.const_iterator* iterator)
 	{
 		TreeDecrement(iterator, 45);
 	}
 
-	internal static void StringIntMapIterator_Inc(std.jj.const_iterator* iterator)
+	internal static void StringIntMapIterator_Inc(std.StringIntMap.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 45);
 	}
 
-	internal static void StringStringMapIterator_Dec(std.ly.const_iterator* iterator)
+	internal static void StringStringMapIterator_Dec(std.StringStringMap.const_iterator* iterator)
 	{
 		TreeDecrement(iterator, 69);
 	}
 
-	internal static void StringStringMapIterator_Inc(std.ly.const_iterator* iterator)
+	internal static void StringStringMapIterator_Inc(std.StringStringMap.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 69);
 	}
 
-	internal static void ResourceNameMapIterator_Dec(std.pr.const_iterator* iterator)
+	internal static void ResourceNameMapIterator_Dec(std.ResourceNameMap.const_iterator* iterator)
 	{
 		TreeDecrement(iterator, 45);
 	}
 
-	internal static void ResourceNameMapIterator_Inc(std.pr.const_iterator* iterator)
+	internal static void ResourceNameMapIterator_Inc(std.ResourceNameMap.const_iterator* iterator)
 	{
 		TreeIncrement(iterator, 45);
 	}

@@ -20,7 +20,7 @@ internal unsafe partial class Module1
 	/// vector&lt;BulletBase*&gt;::clear: the elements are pointers, so the end moves back to the start
 	/// and the buffer is kept.
 	/// </summary>
-	internal static void BulletVector_Clear(std.oa* vector)
+	internal static void BulletVector_Clear(std.BulletPointerVector* vector)
 	{
 		*(int*)((byte*)vector + 16) = *(int*)((byte*)vector + 12);
 	}
@@ -30,7 +30,7 @@ internal unsafe partial class Module1
 		throw new LengthErrorException();
 	}
 
-	internal static BulletBase** BulletAllocator_Allocate(std.oe* allocator, uint count)
+	internal static BulletBase** BulletAllocator_Allocate(std.BulletPointerAllocator* allocator, uint count)
 	{
 		return (BulletBase**)@new(count * 4);
 	}
@@ -64,7 +64,7 @@ internal unsafe partial class Module1
 	/// vector&lt;string&gt;::push_back. A full buffer grows by half (at least one slot); the new
 	/// element is copied first, then the old elements are copied over and destroyed.
 	/// </summary>
-	internal static void StringVector_PushBack(std.jt* vector, std.BufferHandle* value)
+	internal static void StringVector_PushBack(std.StringVector* vector, std.basic_string* value)
 	{
 		uint size = (vector->_Mylast - vector->_Myfirst) / 28;
 		if (vector->_Mylast == vector->_Myend)
@@ -76,11 +76,11 @@ internal unsafe partial class Module1
 				capacity = size + 1;
 			}
 			byte* buffer = (byte*)@new(capacity * 28);
-			StringCopyConstruct((std.BufferHandle*)(buffer + size * 28), value);
+			StringCopyConstruct((std.basic_string*)(buffer + size * 28), value);
 			for (uint i = 0; i < size; i++)
 			{
-				std.BufferHandle* old = (std.BufferHandle*)(vector->_Myfirst + i * 28);
-				StringCopyConstruct((std.BufferHandle*)(buffer + i * 28), old);
+				std.basic_string* old = (std.basic_string*)(vector->_Myfirst + i * 28);
+				StringCopyConstruct((std.basic_string*)(buffer + i * 28), old);
 				StringDestruct(old);
 			}
 			delete(vector->_Myfirst);
@@ -90,7 +90,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			StringCopyConstruct((std.BufferHandle*)vector->_Mylast, value);
+			StringCopyConstruct((std.basic_string*)vector->_Mylast, value);
 		}
 		vector->_Mylast += 28;
 	}
@@ -98,11 +98,11 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// vector&lt;string&gt;::clear: destroys every string and keeps the buffer.
 	/// </summary>
-	internal static void StringVector_Clear(std.jt* vector)
+	internal static void StringVector_Clear(std.StringVector* vector)
 	{
 		for (uint item = vector->_Myfirst; item != vector->_Mylast; item += 28)
 		{
-			StringDestruct((std.BufferHandle*)item);
+			StringDestruct((std.basic_string*)item);
 		}
 		vector->_Mylast = vector->_Myfirst;
 	}
@@ -111,7 +111,7 @@ internal unsafe partial class Module1
 	/// Destroys each handle in [_First, _Last): its RCObject loses one count at +4 and is freed when
 	/// the count reaches zero. Null handles are skipped.
 	/// </summary>
-	internal static void DestroyRefCountedHandleRange(RefCountedHandle* _First, RefCountedHandle* _Last, std.kn* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal static void DestroyRefCountedHandleRange(RefCountedHandle* _First, RefCountedHandle* _Last, std.RefCountedHandleAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; _First != _Last; _First++)
 		{

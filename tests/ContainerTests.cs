@@ -36,14 +36,14 @@ public unsafe class ContainerTests
 	{
 		switch (m)
 		{
-			case "ew": Module1.PreIncrementEwIterator((std.ew.const_iterator*)it); break;
-			case "el": Module1.PreIncrementCharacterIterator((std.el.const_iterator*)it); break;
-			case "em": Module1.PreIncrementBrickIterator((std.em.const_iterator*)it); break;
-			case "gb": Module1.CharacterMapIterator_PreIncrement((std.gb.const_iterator*)it); break;
-			case "gb2": Module1.CharacterMapIterator_PostIncrement((std.gb.const_iterator*)it); break;
-			case "jj": Module1.StringIntMapIterator_Increment((std.jj.const_iterator*)it); break;
-			case "ly": Module1.StringStringMapIterator_PreIncrement((std.ly.const_iterator*)it); break;
-			default: Module1.IncrementIterator((std.pr.const_iterator*)it); break;
+			case "PhysicalObjectMap": Module1.PreIncrementEwIterator((std.PhysicalObjectMap.const_iterator*)it); break;
+			case "CharacterTree": Module1.PreIncrementCharacterIterator((std.CharacterTree.const_iterator*)it); break;
+			case "BrickTree": Module1.PreIncrementBrickIterator((std.BrickTree.const_iterator*)it); break;
+			case "CharacterMap": Module1.CharacterMapIterator_PreIncrement((std.CharacterMap.const_iterator*)it); break;
+			case "CharacterMapPostfix": Module1.CharacterMapIterator_PostIncrement((std.CharacterMap.const_iterator*)it); break;
+			case "StringIntMap": Module1.StringIntMapIterator_Increment((std.StringIntMap.const_iterator*)it); break;
+			case "StringStringMap": Module1.StringStringMapIterator_PreIncrement((std.StringStringMap.const_iterator*)it); break;
+			default: Module1.IncrementIterator((std.ResourceNameMap.const_iterator*)it); break;
 		}
 	}
 
@@ -51,28 +51,28 @@ public unsafe class ContainerTests
 	{
 		switch (m)
 		{
-			case "jj": Module1.StringIntMapIterator_Decrement((std.jj.const_iterator*)it); return true;
-			case "ly": Module1.StringStringMapIterator_PreDecrement((std.ly.const_iterator*)it); return true;
-			case "pr": Module1.DecrementIterator((std.pr.const_iterator*)it); return true;
+			case "StringIntMap": Module1.StringIntMapIterator_Decrement((std.StringIntMap.const_iterator*)it); return true;
+			case "StringStringMap": Module1.StringStringMapIterator_PreDecrement((std.StringStringMap.const_iterator*)it); return true;
+			case "ResourceNameMap": Module1.DecrementIterator((std.ResourceNameMap.const_iterator*)it); return true;
 			default: return false;
 		}
 	}
 
 	[Theory]
-	[InlineData("ew", 21)]
-	[InlineData("el", 21)]
-	[InlineData("em", 21)]
-	[InlineData("gb", 21)]
-	[InlineData("gb2", 21)]
-	[InlineData("jj", 45)]
-	[InlineData("ly", 69)]
-	[InlineData("pr", 45)]
+	[InlineData("PhysicalObjectMap", 21)]
+	[InlineData("CharacterTree", 21)]
+	[InlineData("BrickTree", 21)]
+	[InlineData("CharacterMap", 21)]
+	[InlineData("CharacterMapPostfix", 21)]
+	[InlineData("StringIntMap", 45)]
+	[InlineData("StringStringMap", 69)]
+	[InlineData("ResourceNameMap", 45)]
 	public void MapIsWalkedInOrderBothWays(string m, int nil)
 	{
 		var n = new byte*[6];
 		var map = Map(nil, n);
-		if (m == "gb") Assert.Equal((int)n[2], *(int*)Module1.CharacterMap_Root((std.gb*)map));
-		if (m == "ew") Assert.Equal((int)n[2], *(int*)Module1.PhysicalObjectMap_Root((std.ew*)map));
+		if (m == "CharacterMap") Assert.Equal((int)n[2], *(int*)Module1.CharacterMap_Root((std.CharacterMap*)map));
+		if (m == "PhysicalObjectMap") Assert.Equal((int)n[2], *(int*)Module1.PhysicalObjectMap_Root((std.PhysicalObjectMap*)map));
 		var it = (int*)Module1.@new(8);
 		it[0] = *(int*)map;
 		it[1] = (int)n[1];
@@ -105,25 +105,25 @@ public unsafe class ContainerTests
 			*(int*)(n[i] + 12) = 0;
 			Str(n[i] + 12, "key" + i);
 		}
-		Module1.DestroyTree((std.pr*)map, (std.qd._Node*)n[0]);
-		Module1.DestroyTree((std.pr*)map, (std.qd._Node*)n[4]);
+		Module1.DestroyTree((std.ResourceNameMap*)map, (std.ResourceNameMapNodeBase._Node*)n[0]);
+		Module1.DestroyTree((std.ResourceNameMap*)map, (std.ResourceNameMapNodeBase._Node*)n[4]);
 		*(byte**)(n[2] + 8) = n[0];
-		Assert.Equal("key2", new string(Module1.StringCStr((std.BufferHandle*)(n[2] + 12))));
-		Module1.DestroyTree((std.pr*)map, (std.qd._Node*)n[2]);
+		Assert.Equal("key2", new string(Module1.StringCStr((std.basic_string*)(n[2] + 12))));
+		Module1.DestroyTree((std.ResourceNameMap*)map, (std.ResourceNameMapNodeBase._Node*)n[2]);
 	}
 
-	static std.oa* Vec(params int[] items)
+	static std.BulletPointerVector* Vec(params int[] items)
 	{
 		var v = (int*)Module1.@new(24);
-		if (items.Length == 0) return (std.oa*)v;
+		if (items.Length == 0) return (std.BulletPointerVector*)v;
 		var buf = (int*)Module1.@new((uint)items.Length * 4);
 		for (int i = 0; i < items.Length; i++) buf[i] = items[i];
 		v[3] = (int)buf;
 		v[4] = v[5] = (int)(buf + items.Length);
-		return (std.oa*)v;
+		return (std.BulletPointerVector*)v;
 	}
 
-	static int[] Items(std.oa* v)
+	static int[] Items(std.BulletPointerVector* v)
 	{
 		var p = (int*)v;
 		var r = new int[(p[4] - p[3]) / 4];
@@ -150,12 +150,12 @@ public unsafe class ContainerTests
 		Module1.FreeVectorBuffer((std.jw*)Vec(7, 8, 9));
 	}
 
-	static void Str(byte* s, string v) => Module1.StringAssign((std.BufferHandle*)s, (sbyte*)Marshal.StringToHGlobalAnsi(v));
+	static void Str(byte* s, string v) => Module1.StringAssign((std.basic_string*)s, (sbyte*)Marshal.StringToHGlobalAnsi(v));
 
-	static string[] Strings(std.jt* v)
+	static string[] Strings(std.StringVector* v)
 	{
 		var r = new string[(v->_Mylast - v->_Myfirst) / 28];
-		for (int i = 0; i < r.Length; i++) r[i] = new string(Module1.StringCStr((std.BufferHandle*)(v->_Myfirst + i * 28)));
+		for (int i = 0; i < r.Length; i++) r[i] = new string(Module1.StringCStr((std.basic_string*)(v->_Myfirst + i * 28)));
 		return r;
 	}
 
@@ -163,18 +163,18 @@ public unsafe class ContainerTests
 	public void StringVectorIsRefilledAndCompared()
 	{
 		var menu = (byte*)Module1.@new(152);
-		var names = (std.jt*)(menu + 100);
+		var names = (std.StringVector*)(menu + 100);
 		var name = (byte*)Module1.@new(28);
 		for (int i = 0; i < 6; i++)
 		{
 			Str(name, "n" + i);
-			Module1.StringVector_PushBack(names, (std.BufferHandle*)name);
+			Module1.StringVector_PushBack(names, (std.basic_string*)name);
 		}
 		Str(menu + 124, "n3");
 		*(int*)(menu + 88) = 1;
 		*(int*)(menu + 92) = 5;
-		var list = (std.jt*)Module1.@new(24);
-		Module1.StringVector_PushBack(list, (std.BufferHandle*)(menu + 124));
+		var list = (std.StringVector*)Module1.@new(24);
+		Module1.StringVector_PushBack(list, (std.basic_string*)(menu + 124));
 		int highlight;
 		Module1.GameStateMenuMain_GetVisiblePlaygrounds((GameStateMenuMain*)menu, list, &highlight);
 		Assert.Equal(new[] { "n1", "n2", "n3", "n4" }, Strings(list));
@@ -183,12 +183,12 @@ public unsafe class ContainerTests
 		Module1.GameStateMenuMain_GetVisiblePlaygrounds((GameStateMenuMain*)menu, list, &highlight);
 		Assert.Equal(new[] { "n4", "n5" }, Strings(list));
 		Assert.Equal(-1, highlight);
-		var copy = (std.jt*)Module1.@new(24);
-		for (int i = 0; i < 2; i++) Module1.StringVector_PushBack(copy, (std.BufferHandle*)(menu + 124));
-		Module1.CopyStrings((std.BufferHandle*)list->_Myfirst, (std.BufferHandle*)list->_Mylast, (std.BufferHandle*)copy->_Myfirst);
+		var copy = (std.StringVector*)Module1.@new(24);
+		for (int i = 0; i < 2; i++) Module1.StringVector_PushBack(copy, (std.basic_string*)(menu + 124));
+		Module1.CopyStrings((std.basic_string*)list->_Myfirst, (std.basic_string*)list->_Mylast, (std.basic_string*)copy->_Myfirst);
 		Assert.Equal(new[] { "n4", "n5" }, Strings(copy));
-		Assert.True(Module1.StringLess_Compare(null, (std.BufferHandle*)copy->_Myfirst, (std.BufferHandle*)(copy->_Myfirst + 28)));
-		Assert.False(Module1.StringLess_Compare(null, (std.BufferHandle*)(copy->_Myfirst + 28), (std.BufferHandle*)copy->_Myfirst));
+		Assert.True(Module1.StringLess_Compare(null, (std.basic_string*)copy->_Myfirst, (std.basic_string*)(copy->_Myfirst + 28)));
+		Assert.False(Module1.StringLess_Compare(null, (std.basic_string*)(copy->_Myfirst + 28), (std.basic_string*)copy->_Myfirst));
 	}
 
 	[Fact]
@@ -204,7 +204,7 @@ public unsafe class ContainerTests
 		buf[2] = (int)freed;
 		v[3] = (uint)buf;
 		v[4] = v[5] = (uint)(buf + 3);
-		Module1.RefCountedHandleVector_Tidy((std.ki*)v);
+		Module1.RefCountedHandleVector_Tidy((std.RefCountedHandleVector*)v);
 		Assert.Equal(1, kept[1]);
 		Assert.Equal(new uint[] { 0, 0, 0 }, new[] { v[3], v[4], v[5] });
 	}

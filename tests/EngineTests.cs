@@ -214,7 +214,7 @@ public unsafe class EngineTests
 		ResourceManagerInstance = null;
 		var m = GetResourceManager();
 		Assert.True(m == GetResourceManager());
-		std.BufferHandle a = default, b = default;
+		std.basic_string a = default, b = default;
 		StringAssign(&a, (sbyte*)Marshal.StringToHGlobalAnsi("a"));
 		StringAssign(&b, (sbyte*)Marshal.StringToHGlobalAnsi("b"));
 		var q = ResourceManager_GetQuad(null, &a);
@@ -247,17 +247,17 @@ public unsafe class EngineTests
 	public void PointerVectorHelpersCheckOrderAndMoveOverlappingRanges()
 	{
 		var v = (int*)@new(24);
-		var it = (std.ou*)@new(8);
+		var it = (std.JParticlePointerVectorIterator*)@new(8);
 		v[3] = 8; v[4] = 4;
-		Assert.Throws<InvalidParameterException>(() => CreateParticleIterator((std.ox*)v, it));
+		Assert.Throws<InvalidParameterException>(() => CreateParticleIterator((std.JParticlePointerVector*)v, it));
 		var a = (JQuad**)@new(16);
 		var val = (JQuad*)9;
 		Assert.True(FillQuadPointers(null, a, 2, &val) == a + 2);
 		((int*)a)[2] = 5;
 		Assert.True(MoveQuadsBackward(a, a + 3, a + 4) == a + 1);
 		Assert.Equal(new[] { 9, 9, 9, 5 }, new[] { ((int*)a)[0], ((int*)a)[1], ((int*)a)[2], ((int*)a)[3] });
-		var i1 = (std.pr.const_iterator*)@new(8);
-		var i2 = (std.pr.const_iterator*)@new(8);
+		var i1 = (std.ResourceNameMap.const_iterator*)@new(8);
+		var i2 = (std.ResourceNameMap.const_iterator*)@new(8);
 		*(int*)i1 = 1; *(int*)i2 = 2;
 		Assert.Throws<InvalidParameterException>(() => AreIteratorsEqual(i1, i2));
 	}

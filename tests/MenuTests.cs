@@ -12,7 +12,7 @@ public unsafe class MenuTests
 	static int I(byte* p, int o) => *(int*)(p + o);
 	static void I(byte* p, int o, int v) => *(int*)(p + o) = v;
 	static void F(byte* p, int o, float v) => *(float*)(p + o) = v;
-	static std.BufferHandle* B(byte* p) => (std.BufferHandle*)p;
+	static std.basic_string* B(byte* p) => (std.basic_string*)p;
 	static void S(byte* h, string s) => Module1.StringAssign(B(h), A(s));
 	static string S(byte* h) => Marshal.PtrToStringAnsi((IntPtr)Module1.StringCStr(B(h)));
 	static sbyte* A(string s) => (sbyte*)Marshal.StringToHGlobalAnsi(s);
@@ -104,7 +104,7 @@ public unsafe class MenuTests
 	[Fact]
 	public void PagesAListOfSixNamesAndSelectsBySlot()
 	{
-		var m = N(300); var M = (GameStateMenuMain*)m; var page = (std.jt*)N(24); int hi;
+		var m = N(300); var M = (GameStateMenuMain*)m; var page = (std.StringVector*)N(24); int hi;
 		I(m, 220, 1); Module1.GameStateMenuMain_RebuildPlaygroundList(M);
 		S(m + 124, "1-3");
 		Module1.GameStateMenuMain_GetVisiblePlaygrounds(M, page, &hi);

@@ -9,7 +9,7 @@ public unsafe class NetworkTests
 {
 	static byte* Mem(int n) => (byte*)Module1.@new((uint)n);
 	static sbyte* S(string s) => (sbyte*)Marshal.StringToHGlobalAnsi(s);
-	static std.BufferHandle* Str(string s) { var h = (std.BufferHandle*)Mem(28); Module1.StringAssign(h, S(s)); return h; }
+	static std.basic_string* Str(string s) { var h = (std.basic_string*)Mem(28); Module1.StringAssign(h, S(s)); return h; }
 	static bool Wait(Func<bool> done) { for (int i = 0; i < 300 && !done(); i++) Thread.Sleep(10); return done(); }
 
 	[Fact]

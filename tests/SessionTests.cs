@@ -15,7 +15,7 @@ public unsafe class SessionTests
 		*I(v, 12) = b; *I(v, 16) = *I(v, 20) = b + count * stride; *(int*)b = (int)first;
 	}
 	static sbyte* Text(string s) => (sbyte*)Marshal.StringToHGlobalAnsi(s);
-	static string Str(std.BufferHandle* h) => new string(StringCStr(h));
+	static string Str(std.basic_string* h) => new string(StringCStr(h));
 	static GameStatePrototype* St(byte* s) => (GameStatePrototype*)s;
 	static GameStatePrototype* Part(byte* s) => (GameStatePrototype*)(s + 36);
 	static Player* P(byte* s, int p) => (Player*)At(s, 320 + 4 * p);
@@ -157,15 +157,15 @@ public unsafe class SessionTests
 		byte* s = State(), chars = New(24), players = New(24);
 		int* index = (int*)New(4);
 		Vec(chars, 4, 48);
-		GameStatePrototype_CollectCharacterSyncInfo(Part(s), (std.cv*)chars, index);
+		GameStatePrototype_CollectCharacterSyncInfo(Part(s), (std.CharacterSyncInfoVector*)chars, index);
 		Assert.Equal(4, *index);
 		Assert.Equal((3f, 10f), (*F(At(chars, 12), 144), *F(At(chars, 12), 152)));
 		*index = 1;
-		Assert.Throws<InvalidParameterException>(() => GameStatePrototype_CollectCharacterSyncInfo(Part(s), (std.cv*)chars, index));
+		Assert.Throws<InvalidParameterException>(() => GameStatePrototype_CollectCharacterSyncInfo(Part(s), (std.CharacterSyncInfoVector*)chars, index));
 		Vec(players, 2, 60);
 		for (int i = 0; i < 30; i++) *I(At(players, 12), i * 4) = i;
 		*index = 0;
-		GameStatePrototype_CollectPlayerSyncInfo(Part(s), (std.cw*)players, index);
+		GameStatePrototype_CollectPlayerSyncInfo(Part(s), (std.PlayerSyncInfoVector*)players, index);
 		Assert.Equal(2, *index);
 		for (int i = 0; i < 15; i++) Assert.Equal(15 + i, *I(Pb(s, 1), 112 + i * 4));
 	}
@@ -194,11 +194,11 @@ public unsafe class SessionTests
 		GameStatePrototype_ShowPendingDialog(Part(s));
 		Assert.Equal(-1, *I(s, 920));
 		s[884] = 0; *I(s, 916) = 2;
-		StringAssign((std.BufferHandle*)(s + 888), Text("retry?"));
+		StringAssign((std.basic_string*)(s + 888), Text("retry?"));
 		GameStatePrototype_ShowPendingDialog(Part(s));
 		*I(s, 916) = 4;
 		GameStatePrototype_ShowPendingDialog(Part(s));
-		Assert.Equal((2, "retry?"), (*I(s, 920), Str((std.BufferHandle*)(s + 924))));
+		Assert.Equal((2, "retry?"), (*I(s, 920), Str((std.basic_string*)(s + 924))));
 	}
 
 	[Fact]

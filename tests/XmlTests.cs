@@ -70,7 +70,7 @@ public unsafe class XmlTests
 		Assert.Equal(0x40u, Module1.MessageBoxType);
 	}
 
-	static std.ItemList* Buttons(int count, int span)
+	static std.SWButtonVector* Buttons(int count, int span)
 	{
 		var list = (byte*)Module1.@new(24);
 		var items = (byte*)Module1.@new((uint)(count * 20));
@@ -78,7 +78,7 @@ public unsafe class XmlTests
 		*(byte**)(list + 12) = items;
 		*(byte**)(list + 16) = items + span;
 		*(byte**)(list + 20) = items + count * 20;
-		return (std.ItemList*)list;
+		return (std.SWButtonVector*)list;
 	}
 
 	[Fact]
@@ -97,13 +97,13 @@ public unsafe class XmlTests
 		var list = Buttons(3, 40);
 		var first = *(byte**)((byte*)list + 12);
 		var it = (int*)Module1.@new(8);
-		Module1.BeginIterator(list, (std.ArrayIterator*)it);
+		Module1.BeginIterator(list, (std.SWButtonVectorIterator*)it);
 		Assert.Equal(new[] { 77, (int)first }, new[] { it[0], it[1] });
-		Module1.EndIterator(list, (std.ArrayIterator*)it);
+		Module1.EndIterator(list, (std.SWButtonVectorIterator*)it);
 		Assert.Equal(new[] { 77, (int)first + 40 }, new[] { it[0], it[1] });
 		var reversed = Buttons(3, -20);
-		Assert.Throws<Module1.InvalidParameterException>(() => { Module1.BeginIterator(reversed, (std.ArrayIterator*)it); });
-		Assert.Throws<Module1.InvalidParameterException>(() => { Module1.EndIterator(reversed, (std.ArrayIterator*)it); });
+		Assert.Throws<Module1.InvalidParameterException>(() => { Module1.BeginIterator(reversed, (std.SWButtonVectorIterator*)it); });
+		Assert.Throws<Module1.InvalidParameterException>(() => { Module1.EndIterator(reversed, (std.SWButtonVectorIterator*)it); });
 		Module1.Deallocate(null, (SWButton*)first, 3);
 	}
 }

@@ -6,13 +6,13 @@ namespace std;
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct Allocator
+internal unsafe struct SWButtonAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ArrayIterator
+internal unsafe struct SWButtonVectorIterator
 {
 }
 
@@ -24,7 +24,7 @@ internal unsafe struct BufferPointer
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ItemList
+internal unsafe struct SWButtonVector
 {
 }
 
@@ -42,19 +42,19 @@ internal unsafe struct _Nonscalar_ptr_iterator_tag
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct bn
+internal unsafe struct CharacterInfoVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct bo
+internal unsafe struct CharacterInfoAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct bp
+internal unsafe struct CharacterInfoVectorAuxBase
 {
 	[FieldOffset(0)]
 	internal void* _Ptr;
@@ -62,35 +62,19 @@ internal unsafe struct bp
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct cv
+internal unsafe struct CharacterSyncInfoVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct cw
+internal unsafe struct PlayerSyncInfoVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct el
-{
-	[NativeCppClass]
-	[StructLayout(LayoutKind.Explicit, Size = 8)]
-	internal unsafe struct const_iterator
-	{
-		[FieldOffset(0)]
-		internal void* _Ptr;
-
-		[FieldOffset(4)]
-		internal void* _Myptr;
-	}
-}
-
-[NativeCppClass]
-[StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct em
+internal unsafe struct CharacterTree
 {
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Explicit, Size = 8)]
@@ -106,19 +90,35 @@ internal unsafe struct em
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct en
+internal unsafe struct BrickTree
+{
+	[NativeCppClass]
+	[StructLayout(LayoutKind.Explicit, Size = 8)]
+	internal unsafe struct const_iterator
+	{
+		[FieldOffset(0)]
+		internal void* _Ptr;
+
+		[FieldOffset(4)]
+		internal void* _Myptr;
+	}
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Explicit, Size = 4)]
+internal unsafe struct CharacterTreeValue
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct eo
+internal unsafe struct BrickTreeValue
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ep
+internal unsafe struct CharacterTreeNodeBase
 {
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Explicit, Size = 48)]
@@ -129,7 +129,7 @@ internal unsafe struct ep
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct eq
+internal unsafe struct BrickTreeNodeBase
 {
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Explicit, Size = 48)]
@@ -140,19 +140,19 @@ internal unsafe struct eq
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct es
+internal unsafe struct CharacterPointerLess
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct et
+internal unsafe struct BrickPointerLess
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ew
+internal unsafe struct PhysicalObjectMap
 {
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Explicit, Size = 8)]
@@ -178,13 +178,13 @@ internal unsafe struct ew
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ex
+internal unsafe struct PhysicalObjectMapValue
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ey
+internal unsafe struct PhysicalObjectMapAuxBase
 {
 }
 
@@ -196,7 +196,7 @@ internal unsafe struct ez
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct fa
+internal unsafe struct PhysicalObjectMapNodeBase
 {
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Explicit, Size = 48)]
@@ -207,19 +207,19 @@ internal unsafe struct fa
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct fc
+internal unsafe struct CharacterTreeNodeAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct fe
+internal unsafe struct BrickTreeNodeAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct gb
+internal unsafe struct CharacterMap
 {
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Explicit, Size = 8)]
@@ -245,19 +245,19 @@ internal unsafe struct gb
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct gd
+internal unsafe struct CharacterMapValue
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ge
+internal unsafe struct CharacterMapAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct gf
+internal unsafe struct CharacterMapNodeBase
 {
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Explicit, Size = 48)]
@@ -268,79 +268,79 @@ internal unsafe struct gf
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct gh
+internal unsafe struct CharacterMapNodeAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct gm
+internal unsafe struct PlayingEffectDefineVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct go
+internal unsafe struct PlayingEffectDefineAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct gp
+internal unsafe struct UIntFloatMapAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct gt
+internal unsafe struct HurtValueItemVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct gv
+internal unsafe struct HurtValueItemAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct gw
+internal unsafe struct BattleItemUserEffectMapAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct hk
+internal unsafe struct PhysicalObjectPointerLess
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct hm
+internal unsafe struct PhysicalObjectPointerVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct hn
+internal unsafe struct PhysicalObjectSyncGroupVectorAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ho
+internal unsafe struct PhysicalObjectPointerAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct hp
+internal unsafe struct CharacterPointerVectorAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct hq
+internal unsafe struct PhysicalObjectMapNodeAllocator
 {
 }
 
@@ -357,19 +357,19 @@ internal unsafe struct hs
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct hu
+internal unsafe struct CharacterPointerVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct hv
+internal unsafe struct CharacterInfoVectorIterator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct hz
+internal unsafe struct CharacterPointerAllocator
 {
 }
 
@@ -387,19 +387,19 @@ internal unsafe struct ic
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ig
+internal unsafe struct PlayerInfoPointerVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ij
+internal unsafe struct BrickInfoAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ik
+internal unsafe struct BrickInfoVectorAuxBase
 {
 	[FieldOffset(0)]
 	internal void* _Ptr;
@@ -407,13 +407,13 @@ internal unsafe struct ik
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct il
+internal unsafe struct PlayerInfoPointerAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct im
+internal unsafe struct PlayerInfoPointerVectorAuxBase
 {
 	[FieldOffset(0)]
 	internal void* _Ptr;
@@ -421,13 +421,13 @@ internal unsafe struct im
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 32)]
-internal unsafe struct jj
+internal unsafe struct StringIntMap
 {
 	[FieldOffset(0)]
 	internal void* _Myproxy;
 
 	[FieldOffset(24)]
-	internal jo._Node* _Myhead;
+	internal StringIntMapNodeBase._Node* _Myhead;
 
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Explicit, Size = 8)]
@@ -437,7 +437,7 @@ internal unsafe struct jj
 		internal void* _Ptr;
 
 		[FieldOffset(4)]
-		internal jo._Node* _Myptr;
+		internal StringIntMapNodeBase._Node* _Myptr;
 	}
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Explicit, Size = 8)]
@@ -447,22 +447,22 @@ internal unsafe struct jj
 		internal void* _Ptr;
 
 		[FieldOffset(4)]
-		internal jo._Node* _Myptr;
+		internal StringIntMapNodeBase._Node* _Myptr;
 	}
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct jk
+internal unsafe struct StringLessPredicate
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 32)]
-internal unsafe struct jm
+internal unsafe struct StringIntPair
 {
 	[FieldOffset(0)]
-	internal BufferHandle _Myval;
+	internal basic_string _Myval;
 
 	[FieldOffset(28)]
 	internal int second;
@@ -470,7 +470,7 @@ internal unsafe struct jm
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct jn
+internal unsafe struct StringIntMapAuxBase
 {
 	[FieldOffset(0)]
 	internal void* _Ptr;
@@ -478,7 +478,7 @@ internal unsafe struct jn
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct jo
+internal unsafe struct StringIntMapNodeBase
 {
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Explicit, Size = 48)]
@@ -494,7 +494,7 @@ internal unsafe struct jo
 		internal _Node* _Right;
 
 		[FieldOffset(12)]
-		internal jm _Myval;
+		internal StringIntPair _Myval;
 
 		[FieldOffset(44)]
 		internal sbyte _Color;
@@ -506,13 +506,13 @@ internal unsafe struct jo
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct jq
+internal unsafe struct StringIntMapNodeAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 24)]
-internal unsafe struct jt
+internal unsafe struct StringVector
 {
 	[FieldOffset(8)]
 	internal int _Alval;
@@ -529,7 +529,7 @@ internal unsafe struct jt
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct jv
+internal unsafe struct StringAllocator
 {
 }
 
@@ -563,19 +563,19 @@ internal unsafe struct kd
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct kf
+internal unsafe struct BrickInfoPointerVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct kg
+internal unsafe struct BaseButtonPointerVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 24)]
-internal unsafe struct ki
+internal unsafe struct RefCountedHandleVector
 {
 	[FieldOffset(8)]
 	internal int _Alval;
@@ -592,33 +592,19 @@ internal unsafe struct ki
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct kk
+internal unsafe struct UShortVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct kl
+internal unsafe struct BaseButtonPointerAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct km
-{
-	[FieldOffset(0)]
-	internal void* _Ptr;
-}
-
-[NativeCppClass]
-[StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct kn
-{
-}
-
-[NativeCppClass]
-[StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ko
+internal unsafe struct BaseButtonPointerVectorAuxBase
 {
 	[FieldOffset(0)]
 	internal void* _Ptr;
@@ -626,25 +612,13 @@ internal unsafe struct ko
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct kp
+internal unsafe struct RefCountedHandleAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct kq
-{
-}
-
-[NativeCppClass]
-[StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct kr
-{
-}
-
-[NativeCppClass]
-[StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ks
+internal unsafe struct RefCountedHandleVectorAuxBase
 {
 	[FieldOffset(0)]
 	internal void* _Ptr;
@@ -652,25 +626,51 @@ internal unsafe struct ks
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct lf
+internal unsafe struct UShortAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct li
+internal unsafe struct UShortVectorAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct lj
+internal unsafe struct BrickInfoPointerAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ly
+internal unsafe struct BrickInfoPointerVectorAuxBase
+{
+	[FieldOffset(0)]
+	internal void* _Ptr;
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Explicit, Size = 4)]
+internal unsafe struct ViewBasePointerVector
+{
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Explicit, Size = 4)]
+internal unsafe struct ViewBasePointerAllocator
+{
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Explicit, Size = 4)]
+internal unsafe struct ViewBasePointerVectorAuxBase
+{
+}
+
+[NativeCppClass]
+[StructLayout(LayoutKind.Explicit, Size = 4)]
+internal unsafe struct StringStringMap
 {
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Explicit, Size = 8)]
@@ -696,19 +696,19 @@ internal unsafe struct ly
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct mb
+internal unsafe struct StringStringPair
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct mc
+internal unsafe struct StringStringMapAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct md
+internal unsafe struct StringStringMapNodeBase
 {
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Explicit, Size = 48)]
@@ -719,7 +719,7 @@ internal unsafe struct md
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct mf
+internal unsafe struct StringStringMapNodeAllocator
 {
 }
 
@@ -731,55 +731,55 @@ internal unsafe struct nd
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ne
+internal unsafe struct CharacterInfoPointerVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ni
+internal unsafe struct WeaponTestResultAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct nj
+internal unsafe struct WeaponTestResultVectorAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct nk
+internal unsafe struct CharacterInfoPointerAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct nl
+internal unsafe struct CharacterInfoPointerVectorAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct np
+internal unsafe struct ActionPointerVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct nq
+internal unsafe struct ActionPointerAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct nr
+internal unsafe struct ActionPointerVectorAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct nu
+internal unsafe struct BrickPointerVectorIterator
 {
 }
 
@@ -797,43 +797,43 @@ internal unsafe struct nw
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ny
+internal unsafe struct BrickPointerVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct nz
+internal unsafe struct PlayerPointerVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct oa
+internal unsafe struct BulletPointerVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct oc
+internal unsafe struct BrickPointerAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct od
+internal unsafe struct BrickPointerVectorAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct oe
+internal unsafe struct BulletPointerAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct of
+internal unsafe struct BulletPointerVectorAuxBase
 {
 }
 
@@ -845,61 +845,61 @@ internal unsafe struct og
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct oh
+internal unsafe struct PlayerPointerAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct oi
+internal unsafe struct PlayerPointerVectorAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct oo
+internal unsafe struct JQuadPointerVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ou
+internal unsafe struct JParticlePointerVectorIterator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ox
+internal unsafe struct JParticlePointerVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct oy
+internal unsafe struct JParticlePointerAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct oz
+internal unsafe struct JParticlePointerVectorAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct pa
+internal unsafe struct JQuadPointerAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct pb
+internal unsafe struct JQuadPointerVectorAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct pc
+internal unsafe struct JQuadPointerVectorIterator
 {
 }
 
@@ -911,7 +911,7 @@ internal unsafe struct pg
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct ph
+internal unsafe struct AuxContainerOwner
 {
 }
 
@@ -934,13 +934,13 @@ internal unsafe struct pj
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct pp
+internal unsafe struct JTexturePointerVectorIterator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct pr
+internal unsafe struct ResourceNameMap
 {
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Explicit, Size = 8)]
@@ -966,31 +966,31 @@ internal unsafe struct pr
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct pu
+internal unsafe struct JTexturePointerVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct pv
+internal unsafe struct JSpritePointerVector
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct px
+internal unsafe struct ResourceNameMapValue
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct py
+internal unsafe struct JTexturePointerAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct pz
+internal unsafe struct JTexturePointerVectorAuxBase
 {
 }
 
@@ -1002,19 +1002,19 @@ internal unsafe struct qa
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct qb
+internal unsafe struct JSpritePointerAllocator
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct qc
+internal unsafe struct JSpritePointerVectorAuxBase
 {
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct qd
+internal unsafe struct ResourceNameMapNodeBase
 {
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Explicit, Size = 48)]
@@ -1025,6 +1025,6 @@ internal unsafe struct qd
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal unsafe struct qf
+internal unsafe struct ResourceNameMapNodeAllocator
 {
 }

@@ -12,16 +12,16 @@ namespace std;
 [StructLayout(LayoutKind.Sequential, Size = 28)]
 [UnsafeValueType]
 [DebugInfoInPDB]
-internal struct BufferHandle
+internal struct basic_string
 {
 	[SpecialName]
-	public unsafe static void CopyFrom(BufferHandle* destination, BufferHandle* source)
+	public unsafe static void CopyFrom(basic_string* destination, basic_string* source)
 	{
 		Module1.StringCopyConstruct(destination, source);
 	}
 
 	[SpecialName]
-	public unsafe static void Destroy(BufferHandle* handle)
+	public unsafe static void Destroy(basic_string* handle)
 	{
 		Module1.StringDestruct(handle);
 	}
