@@ -972,17 +972,17 @@ internal partial class Module1
     return *(int*)((byte*)iterator + 4) != *(int*)((byte*)_Right + 4);
   }
 
-  internal static unsafe void ReleaseCharacterVectorStorage(std.WeaponTestResultVectorAuxBase* vector)
+  internal static unsafe void ReleaseWeaponTestResultVectorStorage(std.WeaponTestResultVectorAuxBase* vector)
   {
     delete(*(void**)vector);
   }
 
-  internal static unsafe void ReleaseWeaponTestResultVectorStorage(std.CharacterInfoPointerVectorAuxBase* vector)
+  internal static unsafe void ReleaseCharacterVectorStorage(std.CharacterInfoPointerVectorAuxBase* vector)
   {
     delete(*(void**)vector);
   }
 
-  internal static unsafe CharacterInfo** FillCharacterPointers(std.CharacterInfoPointerVector* vector, CharacterInfo** _Ptr, uint _Count, CharacterInfo** _Val)
+  internal static unsafe CharacterInfo** FillCharacterInfoPointers(std.CharacterInfoPointerVector* vector, CharacterInfo** _Ptr, uint _Count, CharacterInfo** _Val)
   {
     CharacterInfo** destination = _Ptr;
     for (uint remaining = _Count; remaining > 0u; remaining--)
@@ -1002,7 +1002,7 @@ internal partial class Module1
     delete(_Ptr);
   }
 
-  internal static unsafe void DeallocateCharacterPointers(std.CharacterInfoPointerAllocator* allocator, CharacterInfo** _Ptr, uint count)
+  internal static unsafe void DeallocateCharacterInfoPointers(std.CharacterInfoPointerAllocator* allocator, CharacterInfo** _Ptr, uint count)
   {
     delete(_Ptr);
   }
@@ -1010,7 +1010,7 @@ internal partial class Module1
   /// <summary>
   /// Same as the ushort copy, but with 4-byte elements. Example: 2 pointers take 8 bytes.
   /// </summary>
-  internal static unsafe CharacterInfo** CopyCharacterPointers(std.CharacterInfoPointerVector* vector, CharacterInfo** _First, CharacterInfo** _Last, CharacterInfo** _Ptr)
+  internal static unsafe CharacterInfo** CopyCharacterInfoPointers(std.CharacterInfoPointerVector* vector, CharacterInfo** _First, CharacterInfo** _Last, CharacterInfo** _Ptr)
   {
     uint count = (uint)(_Last - _First);
     int byteCount = (int)count * 4;
@@ -1026,7 +1026,7 @@ internal partial class Module1
   /// _Dest marks the end of the destination. The range is moved so that it finishes there, and its
   /// start is returned.
   /// </summary>
-  internal static unsafe CharacterInfo** MoveCharacterPointersBackward(CharacterInfo** _First, CharacterInfo** _Last, CharacterInfo** _Dest)
+  internal static unsafe CharacterInfo** MoveCharacterInfoPointersBackward(CharacterInfo** _First, CharacterInfo** _Last, CharacterInfo** _Dest)
   {
     int count = (int)(_Last - _First);
     int byteCount = count * 4;

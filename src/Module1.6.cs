@@ -446,10 +446,10 @@ internal unsafe partial class Module1
 		return *(int*)((nint)state + 188) == 3;
 	}
 
-	internal static void GameStatePrototype_ResetCameraZoom(GameStatePrototype* state)
+	internal static void GameStatePrototype_ResetCameraZoom(GameStatePrototype* statePart)
 	{
 		const float DefaultCameraZoom = 0.705f;
-		Camera_SetZoom((Camera*)((nint)state + 136), DefaultCameraZoom);
+		Camera_SetZoom((Camera*)((nint)statePart + 136), DefaultCameraZoom);
 	}
 
 	internal static ushort GameStatePrototype_GetVersion(GameStatePrototype* state)
@@ -457,9 +457,9 @@ internal unsafe partial class Module1
 		return 11;
 	}
 
-	internal static void GameStatePrototype_SetUid(GameStatePrototype* state, sbyte* uid)
+	internal static void GameStatePrototype_SetUid(GameStatePrototype* statePart, sbyte* uid)
 	{
-		GameManager* gameManager = (GameManager*)(nint)(*(int*)((nint)state + 20));
+		GameManager* gameManager = (GameManager*)(nint)(*(int*)((nint)statePart + 20));
 		if (gameManager != null)
 		{
 			GameManager_SetSessionName(gameManager, uid);
@@ -470,28 +470,28 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal static void GameStatePrototype_NotifyManager(GameStatePrototype* state)
+	internal static void GameStatePrototype_NotifyManager(GameStatePrototype* statePart)
 	{
-		GameManager* gameManager = (GameManager*)(nint)(*(int*)((nint)state + 20));
+		GameManager* gameManager = (GameManager*)(nint)(*(int*)((nint)statePart + 20));
 		if (gameManager != null)
 		{
 			GameManager_Notify(gameManager);
 		}
 	}
 
-	internal static void GameStatePrototype_StartManager(GameStatePrototype* state)
+	internal static void GameStatePrototype_StartManager(GameStatePrototype* statePart)
 	{
-		GameManager_Start((GameManager*)(nint)(*(int*)((nint)state + 20)));
+		GameManager_Start((GameManager*)(nint)(*(int*)((nint)statePart + 20)));
 	}
 
-	internal static void GameStatePrototype_StopManager(GameStatePrototype* state)
+	internal static void GameStatePrototype_StopManager(GameStatePrototype* statePart)
 	{
-		GameManager_Stop((GameManager*)(nint)(*(int*)((nint)state + 20)));
+		GameManager_Stop((GameManager*)(nint)(*(int*)((nint)statePart + 20)));
 	}
 
-	internal static std.basic_string* GameStatePrototype_GetSessionName(GameStatePrototype* state)
+	internal static std.basic_string* GameStatePrototype_GetSessionName(GameStatePrototype* statePart)
 	{
-		return (std.basic_string*)(nint)(*(int*)((nint)state + 20) + 48);
+		return (std.basic_string*)(nint)(*(int*)((nint)statePart + 20) + 48);
 	}
 
 	internal static void GameStatePrototype_CollectCharacterSyncInfo(GameStatePrototype* statePart, std.CharacterSyncInfoVector* characterSyncInfoArray, int* currentIndex)

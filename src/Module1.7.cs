@@ -206,7 +206,7 @@ partial class Module1
 	/// Does nothing when the particle has no quad. One product of floats 33 and 8 is passed as both
 	/// the x and the y scale.
 	/// </summary>
-	internal unsafe static void UpdateParticleQuad(JParticle* particle)
+	internal unsafe static void RenderParticle(JParticle* particle)
 	{
 		if (*((int*)particle + 3) != 0)
 		{
@@ -358,12 +358,12 @@ partial class Module1
 		*((byte*)_this + 1112) = (byte)(flag ? 1 : 0);
 	}
 
-	internal unsafe static void ReleaseOzStorage(std.JParticlePointerVectorAuxBase* _this)
+	internal unsafe static void ReleaseJParticlePointerVectorStorage(std.JParticlePointerVectorAuxBase* _this)
 	{
 		delete((void*)(*(int*)_this));
 	}
 
-	internal unsafe static void ReleasePbStorage(std.JQuadPointerVectorAuxBase* _this)
+	internal unsafe static void ReleaseJQuadPointerVectorStorage(std.JQuadPointerVectorAuxBase* _this)
 	{
 		delete((void*)(*(int*)_this));
 	}
@@ -385,7 +385,7 @@ partial class Module1
 		return(result);
 	}
 
-	internal unsafe static std.JParticlePointerVectorIterator* CreateParticleReverseIterator(std.JParticlePointerVector* _this, std.JParticlePointerVectorIterator* result)
+	internal unsafe static std.JParticlePointerVectorIterator* ParticleVector_End(std.JParticlePointerVector* _this, std.JParticlePointerVectorIterator* result)
 	{
 		int num = *((int*)_this + 4);
 		*(int*)result = 0;
@@ -424,7 +424,7 @@ partial class Module1
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static std.JQuadPointerVectorIterator* CreateQuadIterator(std.JQuadPointerVector* _this, std.JQuadPointerVectorIterator* result)
+	internal unsafe static std.JQuadPointerVectorIterator* QuadVector_End(std.JQuadPointerVector* _this, std.JQuadPointerVectorIterator* result)
 	{
 		int num = *((int*)_this + 4);
 		*(int*)result = 0;
@@ -454,7 +454,7 @@ partial class Module1
 		return((JQuad**)((byte*)_Ptr + _Count * 4u));
 	}
 
-	internal unsafe static std.JQuadPointerVectorIterator* CreateQuadEndIterator(std.JQuadPointerVector* _this, std.JQuadPointerVectorIterator* result)
+	internal unsafe static std.JQuadPointerVectorIterator* QuadVector_Begin(std.JQuadPointerVector* _this, std.JQuadPointerVectorIterator* result)
 	{
 		int num = *((int*)_this + 3);
 		*(int*)result = 0;
@@ -562,7 +562,7 @@ partial class Module1
 		return(ParticleSystemInstance);
 	}
 
-	internal unsafe static void ReleasePhStorage(std.AuxContainerOwner* _this)
+	internal unsafe static void ReleaseAuxContainer(std.AuxContainerOwner* _this)
 	{
 		delete((void*)(*(int*)_this));
 	}
@@ -954,7 +954,7 @@ partial class Module1
 		return(result);
 	}
 
-	internal unsafe static std.ResourceNameMap.iterator* CreateMapBeginIterator(std.ResourceNameMap* _this, std.ResourceNameMap.iterator* result)
+	internal unsafe static std.ResourceNameMap.iterator* CreateMapEndIterator(std.ResourceNameMap* _this, std.ResourceNameMap.iterator* result)
 	{
 		*((int*)result + 1) = *((int*)_this + 6);
 		*(int*)result = *(int*)_this;
@@ -984,7 +984,7 @@ partial class Module1
 		return(*((int*)_this + 1) == *((int*)_Right + 1));
 	}
 
-	internal unsafe static void ReleasePzStorage(std.JTexturePointerVectorAuxBase* _this)
+	internal unsafe static void ReleaseJTexturePointerVectorStorage(std.JTexturePointerVectorAuxBase* _this)
 	{
 		delete((void*)(*(int*)_this));
 	}
@@ -999,7 +999,7 @@ partial class Module1
 		delete((void*)(*(int*)_this));
 	}
 
-	internal unsafe static void ReleaseQcStorage(std.JSpritePointerVectorAuxBase* _this)
+	internal unsafe static void ReleaseJSpritePointerVectorStorage(std.JSpritePointerVectorAuxBase* _this)
 	{
 		delete((void*)(*(int*)_this));
 	}
@@ -1060,7 +1060,7 @@ partial class Module1
 		return((std.ResourceNameMapNodeBase._Node**)(*((int*)_this + 6) + 8));
 	}
 
-	internal unsafe static std.ResourceNameMapNodeBase._Node** GetMapFirstLink(std.ResourceNameMap* _this)
+	internal unsafe static std.ResourceNameMapNodeBase._Node** GetMapRootLink(std.ResourceNameMap* _this)
 	{
 		return((std.ResourceNameMapNodeBase._Node**)(*((int*)_this + 6) + 4));
 	}
@@ -1092,22 +1092,22 @@ partial class Module1
 		return((sbyte*)_Pnode + 45);
 	}
 
-	internal unsafe static std.ResourceNameMapNodeBase._Node** GetNodeHeadLink(std.ResourceNameMapNodeBase._Node* _Pnode)
+	internal unsafe static std.ResourceNameMapNodeBase._Node** GetMapNodeLeftLink(std.ResourceNameMapNodeBase._Node* _Pnode)
 	{
 		return((std.ResourceNameMapNodeBase._Node**)_Pnode);
 	}
 
-	internal unsafe static std.ResourceNameMapNodeBase._Node** GetNodeRightLink(std.ResourceNameMapNodeBase._Node* _Pnode)
+	internal unsafe static std.ResourceNameMapNodeBase._Node** GetMapNodeParentLink(std.ResourceNameMapNodeBase._Node* _Pnode)
 	{
 		return((std.ResourceNameMapNodeBase._Node**)((byte*)_Pnode + 4));
 	}
 
-	internal unsafe static std.ResourceNameMapNodeBase._Node** GetNodeParentLink(std.ResourceNameMapNodeBase._Node* _Pnode)
+	internal unsafe static std.ResourceNameMapNodeBase._Node** GetMapNodeRightLink(std.ResourceNameMapNodeBase._Node* _Pnode)
 	{
 		return((std.ResourceNameMapNodeBase._Node**)((byte*)_Pnode + 8));
 	}
 
-	internal unsafe static std.basic_string* GetNodeValueAddress(std.ResourceNameMapValue* _Val)
+	internal unsafe static std.basic_string* GetMapValueKey(std.ResourceNameMapValue* _Val)
 	{
 		return((std.basic_string*)_Val);
 	}

@@ -172,16 +172,16 @@ internal partial class Module1
 
 	/// <summary>
 	/// Copies the container's first word, used as the owner, and the word at index 6 into the
-	/// iterator. EwIteratorEquals later relies on the owner word matching.
+	/// iterator. PhysicalObjectIteratorEquals later relies on the owner word matching.
 	/// </summary>
-	internal unsafe static std.PhysicalObjectMap.iterator* MakeBeginIterator(std.PhysicalObjectMap* container, std.PhysicalObjectMap.iterator* result)
+	internal unsafe static std.PhysicalObjectMap.iterator* MakePhysicalObjectEndIterator(std.PhysicalObjectMap* container, std.PhysicalObjectMap.iterator* result)
 	{
 		*((int*)result + 1) = *((int*)container + 6);
 		*(int*)result = *(int*)container;
 		return result;
 	}
 
-	internal unsafe static void FreeStorageEy(std.PhysicalObjectMapAuxBase* storage)
+	internal unsafe static void FreePhysicalObjectMapStorage(std.PhysicalObjectMapAuxBase* storage)
 	{
 		delete((void*)(*(int*)storage));
 	}
@@ -286,7 +286,7 @@ internal partial class Module1
 		return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
 	}
 
-	internal unsafe static std.PhysicalObjectMap.const_iterator* PreIncrementEwIterator(std.PhysicalObjectMap.const_iterator* iterator)
+	internal unsafe static std.PhysicalObjectMap.const_iterator* PreIncrementPhysicalObjectIterator(std.PhysicalObjectMap.const_iterator* iterator)
 	{
 		PhysicalObjectMapIterator_Inc(iterator);
 		return iterator;
@@ -298,7 +298,7 @@ internal partial class Module1
 	/// over the same container should be compared.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool EwIteratorEquals(std.PhysicalObjectMap.const_iterator* iterator, std.PhysicalObjectMap.const_iterator* _Right)
+	internal unsafe static bool PhysicalObjectIteratorEquals(std.PhysicalObjectMap.const_iterator* iterator, std.PhysicalObjectMap.const_iterator* _Right)
 	{
 		uint num = (uint)(*(int*)iterator);
 		bool flag = num == 0U;
@@ -330,7 +330,7 @@ internal partial class Module1
 		return (std.BrickTreeNodeBase._Node*)(*((int*)iterator + 1));
 	}
 
-	internal unsafe static std.PhysicalObjectMapNodeBase._Node** FaNodeLeft(std.PhysicalObjectMapNodeBase._Node* _Pnode)
+	internal unsafe static std.PhysicalObjectMapNodeBase._Node** PhysicalObjectNodeLeft(std.PhysicalObjectMapNodeBase._Node* _Pnode)
 	{
 		return (std.PhysicalObjectMapNodeBase._Node**)_Pnode;
 	}
@@ -370,17 +370,17 @@ internal partial class Module1
 		return iterator;
 	}
 
-	internal unsafe static sbyte* FaNodeIsNil(std.PhysicalObjectMapNodeBase._Node* _Pnode)
+	internal unsafe static sbyte* PhysicalObjectNodeIsNil(std.PhysicalObjectMapNodeBase._Node* _Pnode)
 	{
 		return (sbyte*)_Pnode + 21;
 	}
 
-	internal unsafe static std.PhysicalObjectMapNodeBase._Node** FaNodeParent(std.PhysicalObjectMapNodeBase._Node* _Pnode)
+	internal unsafe static std.PhysicalObjectMapNodeBase._Node** PhysicalObjectNodeParent(std.PhysicalObjectMapNodeBase._Node* _Pnode)
 	{
 		return (std.PhysicalObjectMapNodeBase._Node**)_Pnode + 1;
 	}
 
-	internal unsafe static std.PhysicalObjectMapNodeBase._Node** FaNodeRight(std.PhysicalObjectMapNodeBase._Node* _Pnode)
+	internal unsafe static std.PhysicalObjectMapNodeBase._Node** PhysicalObjectNodeRight(std.PhysicalObjectMapNodeBase._Node* _Pnode)
 	{
 		return (std.PhysicalObjectMapNodeBase._Node**)_Pnode + 2;
 	}

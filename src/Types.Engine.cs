@@ -44,7 +44,7 @@ internal unsafe struct JParticleSystem
 {
 }
 
-/// <summary>+0 JTexture*, floats 1-4 texture coordinates, 5-8 colour (UpdateParticleQuad: red 5, blue 6, green 7, alpha 8), 9-12 x, y, width, height, 13-14 hot spot, 16-17 base hot spot, bytes 60/61 flips.</summary>
+/// <summary>+0 JTexture*, floats 1-4 texture coordinates, 5-8 colour (RenderParticle: red 5, blue 6, green 7, alpha 8), 9-12 x, y, width, height, 13-14 hot spot, 16-17 base hot spot, bytes 60/61 flips.</summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 72)]
 internal unsafe struct JQuad

@@ -36,7 +36,7 @@ public unsafe class ContainerTests
 	{
 		switch (m)
 		{
-			case "PhysicalObjectMap": Module1.PreIncrementEwIterator((std.PhysicalObjectMap.const_iterator*)it); break;
+			case "PhysicalObjectMap": Module1.PreIncrementPhysicalObjectIterator((std.PhysicalObjectMap.const_iterator*)it); break;
 			case "CharacterTree": Module1.PreIncrementCharacterIterator((std.CharacterTree.const_iterator*)it); break;
 			case "BrickTree": Module1.PreIncrementBrickIterator((std.BrickTree.const_iterator*)it); break;
 			case "CharacterMap": Module1.CharacterMapIterator_PreIncrement((std.CharacterMap.const_iterator*)it); break;

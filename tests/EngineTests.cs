@@ -92,12 +92,12 @@ public unsafe class EngineTests
 		float[] cur = { 0f, 2f, 0.7f, 0.5f, 0.1f, 0.2f, 0.3f };
 		for (int k = 0; k < cur.Length; k++)
 			F(p)[10 + 23 * k] = cur[k];
-		UpdateParticleQuad(p);
+		RenderParticle(p);
 		var d = Jge.Draws.Single();
 		Assert.Equal(("RenderQuad", (nint)GetRenderer(), (nint)q, 12f, 34f, 0.7f, 2f, 2f), (d.Call, d.Renderer, d.Target, d.X, d.Y, d.Angle, d.XScale, d.YScale));
 		Assert.Equal(new[] { 0.1f, 0.3f, 0.2f, 0.5f }, d.Color);
 		((int*)p)[3] = 0;
-		UpdateParticleQuad(p);
+		RenderParticle(p);
 		Assert.Single(Jge.Draws);
 	}
 
