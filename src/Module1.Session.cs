@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The session's own helpers beside Module1.6 (GameStatePrototype_*) and Module1.2 (Player::).
+/// The session's own helpers beside Module1.GameState (GameStatePrototype_*) and Module1.PlayersAndXml (Player::).
 /// State layout they add: +412 the level's bricks, a vector of Brick* (std.BrickPointerVector) kept sorted by
 /// _CompareDummyBrick_; +920 the shown dialog's type and +924 its text (std::string).
 /// The objects held as ints at +16 and +52 keep their playing effects (44-byte records) in a vector
