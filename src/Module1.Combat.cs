@@ -94,7 +94,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// The floating life numbers are drawn by the renderer, which is not in this fragment; the
+	/// The floating life numbers are drawn by the renderer, which is not among these routines; the
 	/// notice needs nothing from the game's own state.
 	/// </summary>
 	internal static void NotifyLifeChange(int owner, float lifeDelta)

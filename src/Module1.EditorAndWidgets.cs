@@ -98,7 +98,7 @@ JRenderer_RenderQuad(renderer,quad,a->mX,a->mY,0.0F,1.0F,1.0F);
 }
 internal static unsafe HandleResultType RadioButton_OnTouchDown(global::RadioButton* a, global::JTouch* touch)
 {
-// Any result other than EAT from the base button is reported as NONE.
+// Any result other than Handled from the base button is reported as NotHandled.
 if (BaseButton_HandleTouchDown((global::BaseButton*)a,touch)!=HandleResultType.Handled)
 {
 return HandleResultType.NotHandled;

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 /// <summary>
 /// Stands in for the ENet 1.2 library that was compiled into the game: only the functions the
-/// first commit calls, working on the same _ENetPeer/_ENetHost layouts (see Types.Network.cs).
+/// game calls, working on the same _ENetPeer/_ENetHost layouts (see Types.Network.cs).
 /// Commands queue on the peer's lists as ENet's do. Sending datagrams is left out: enet_protocol_send_outgoing_commands hands each
 /// queued packet to the stand-in host, which keeps a copy of its bytes in enetSentPackets.
 /// An outgoing command is ENet's: +0 next, +4 previous, +8 reliable sequence number, +12 sent

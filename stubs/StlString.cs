@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Stands in for the MSVC STL std::string held in the 28-byte std.basic_string. The first commit
+/// Stands in for the MSVC STL std::string held in the 28-byte std.basic_string. The game's code
 /// never reads inside a string, so the stand-in keeps its own layout there: +0 a heap block with
 /// the characters and a closing 0 (null while empty), +4 the length. All-zero memory is an empty
 /// string.
