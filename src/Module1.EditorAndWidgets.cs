@@ -72,7 +72,7 @@ internal static unsafe global::PlayerInfo** CopyPlayerInfoPointersBackward(globa
 int _Count_bytes;
 global::PlayerInfo** _Result;
 int _Count;
-_Count = (int)((int)((uint)((int)((int)_Last-(int)_First))>>2));
+_Count = (int)((uint)((int)((int)_Last-(int)_First))>>2);
 _Count_bytes = _Count*4;
 // Copies the range so that it ends at _Dest and returns its new start. memmove_s allows the source
 // and destination to overlap.
@@ -683,7 +683,7 @@ camera = &a->mCamera;
 newRatio = (float)((float)camera->mRatio+0.10000000149011612);
 if ((double)newRatio>1.0)
 {
-newRatio = (float)(1.0);
+newRatio = 1f;
 }
 camera->mRatio = (float)(newRatio);
 CameraClamp(camera);
@@ -698,7 +698,7 @@ newRatio = (float)((float)camera->mRatio-0.10000000149011612);
 // on.
 if ((double)newRatio<0.40999999642372131)
 {
-newRatio = (float)(0.40999999642372131);
+newRatio = 0.41f;
 }
 camera->mRatio = (float)(newRatio);
 CameraClamp(camera);
@@ -725,8 +725,8 @@ roundY = 0.5F;
 } else {
 roundY = -0.5F;
 }
-ix = (int)(double)((float)((float)((double)scaledX+(double)roundX)));
-iy = (int)(double)((float)((float)((double)scaledY+(double)roundY)));
+ix = (int)(double)((float)((double)scaledX+(double)roundX));
+iy = (int)(double)((float)((double)scaledY+(double)roundY));
 // Columns are clamped to [-50, 50] and rows to [-20, 20], so a touch outside the grid acts on the
 // nearest edge cell.
 if (ix<-50)
@@ -771,8 +771,8 @@ roundY = 0.5F;
 } else {
 roundY = -0.5F;
 }
-ix = (int)(double)((float)((float)((double)scaledX+(double)roundX)));
-iy = (int)(double)((float)((float)((double)scaledY+(double)roundY)));
+ix = (int)(double)((float)((double)scaledX+(double)roundX));
+iy = (int)(double)((float)((double)scaledY+(double)roundY));
 if (ix<-50)
 {
 ix = -50;
@@ -794,17 +794,17 @@ newBrickType = brickInfo->mBrickType;
 switch (newBrickType) {
 case 0:
 {
-brickInfo->mBrickType = (int)(10);
+brickInfo->mBrickType = 10;
 return result;
 }
 case 1:
 {
-brickInfo->mBrickType = (int)(11);
+brickInfo->mBrickType = 11;
 return result;
 }
 case 2:
 {
-brickInfo->mBrickType = (int)(12);
+brickInfo->mBrickType = 12;
 return result;
 }
 case 3:
@@ -813,7 +813,7 @@ return result;
 }
 case 4:
 {
-brickInfo->mBrickType = (int)(13);
+brickInfo->mBrickType = 13;
 return result;
 }
 case 5:
@@ -822,62 +822,62 @@ return result;
 }
 case 6:
 {
-brickInfo->mBrickType = (int)(14);
+brickInfo->mBrickType = 14;
 return result;
 }
 case 7:
 {
-brickInfo->mBrickType = (int)(15);
+brickInfo->mBrickType = 15;
 return result;
 }
 case 8:
 {
-brickInfo->mBrickType = (int)(16);
+brickInfo->mBrickType = 16;
 return result;
 }
 case 9:
 {
-brickInfo->mBrickType = (int)(17);
+brickInfo->mBrickType = 17;
 return result;
 }
 case 10:
 {
-brickInfo->mBrickType = (int)(6);
+brickInfo->mBrickType = 6;
 return result;
 }
 case 11:
 {
-brickInfo->mBrickType = (int)(7);
+brickInfo->mBrickType = 7;
 return result;
 }
 case 12:
 {
-brickInfo->mBrickType = (int)(8);
+brickInfo->mBrickType = 8;
 return result;
 }
 case 13:
 {
-brickInfo->mBrickType = (int)(9);
+brickInfo->mBrickType = 9;
 return result;
 }
 case 14:
 {
-brickInfo->mBrickType = (int)(0);
+brickInfo->mBrickType = 0;
 return result;
 }
 case 15:
 {
-brickInfo->mBrickType = (int)(1);
+brickInfo->mBrickType = 1;
 return result;
 }
 case 16:
 {
-brickInfo->mBrickType = (int)(2);
+brickInfo->mBrickType = 2;
 return result;
 }
 case 17:
 {
-brickInfo->mBrickType = (int)(4);
+brickInfo->mBrickType = 4;
 return result;
 }
 case 18:
@@ -906,12 +906,12 @@ case 30:
 case 31:
 case 32:
 {
-brickInfo->mBrickType = (int)((uint)((int)brickInfo->mBrickType+1));
+brickInfo->mBrickType = brickInfo->mBrickType+1;
 return result;
 }
 case 33:
 {
-brickInfo->mBrickType = (int)(20);
+brickInfo->mBrickType = (int)global::BrickType.BT_RAIL;
 return result;
 }
 }
@@ -944,8 +944,8 @@ roundY = 0.5F;
 } else {
 roundY = -0.5F;
 }
-ix = (int)(double)((float)((float)((double)scaledX+(double)roundX)));
-iy = (int)(double)((float)((float)((double)scaledY+(double)roundY)));
+ix = (int)(double)((float)((double)scaledX+(double)roundX));
+iy = (int)(double)((float)((double)scaledY+(double)roundY));
 if (ix<-50)
 {
 ix = -50;
@@ -968,7 +968,7 @@ charInfo->mRailBrickIndex = (int)(nextRailBrickIndex);
 // 0..Editor_CountRailBricks(a) inclusive.
 if ((int)nextRailBrickIndex>Editor_CountRailBricks(a))
 {
-charInfo->mRailBrickIndex = (int)(0);
+charInfo->mRailBrickIndex = 0;
 }return true;
 }
 else {
@@ -994,7 +994,7 @@ if (startRow>=-20)
 do
 {
 brickInfo = Editor_FindBrick(a,col,row,0);
-if (brickInfo!=null && (int)(brickInfo->mBrickType)==3)
+if (brickInfo!=null && brickInfo->mBrickType==(int)global::BrickType.BT_NORMAL)
 {
 break;
 }
@@ -1008,7 +1008,7 @@ if (startRow<=20)
 do
 {
 brickInfo = Editor_FindBrick(a,col,row,0);
-if (brickInfo!=null && (int)(brickInfo->mBrickType)==3)
+if (brickInfo!=null && brickInfo->mBrickType==(int)global::BrickType.BT_NORMAL)
 {
 break;
 }
@@ -1122,7 +1122,7 @@ internal static unsafe global::BaseButton** CopyBaseButtonPointersBackward(globa
 int _Count_bytes;
 global::BaseButton** _Result;
 int _Count;
-_Count = (int)((int)((uint)((int)((int)_Last-(int)_First))>>2));
+_Count = (int)((uint)((int)((int)_Last-(int)_First))>>2);
 _Count_bytes = _Count*4;
 _Result = (global::BaseButton**)((int)_Dest-_Count_bytes);
 if(0<_Count)
@@ -1147,7 +1147,7 @@ internal static unsafe global::BrickInfo** CopyBrickInfoPointersBackward(global:
 int _Count_bytes;
 global::BrickInfo** _Result;
 int _Count;
-_Count = (int)((int)((uint)((int)((int)_Last-(int)_First))>>2));
+_Count = (int)((uint)((int)((int)_Last-(int)_First))>>2);
 _Count_bytes = _Count*4;
 _Result = (global::BrickInfo**)((int)_Dest-_Count_bytes);
 if(0<_Count)

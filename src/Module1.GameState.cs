@@ -643,7 +643,7 @@ internal unsafe partial class Module1
 		for (int upper = row; upper >= -20; upper--)
 		{
 			Brick* brick = GameStatePrototype_FindBrick(state, col, upper);
-			if (brick != null && *(int*)((nint)brick + 108) == 3)
+			if (brick != null && *(int*)((nint)brick + 108) == (int)BrickType.BT_NORMAL)
 			{
 				break;
 			}
@@ -652,7 +652,7 @@ internal unsafe partial class Module1
 		for (int lower = row; lower <= 20; lower++)
 		{
 			Brick* brick = GameStatePrototype_FindBrick(state, col, lower);
-			if (brick != null && *(int*)((nint)brick + 108) == 3)
+			if (brick != null && *(int*)((nint)brick + 108) == (int)BrickType.BT_NORMAL)
 			{
 				break;
 			}
