@@ -1,12 +1,12 @@
 internal partial class Module1
 {
-internal static unsafe bool HsIteratorsDiffer(std.hs* a, std.hs* _Right)
+internal static unsafe bool HsIteratorsDiffer(std.hs* iterator, std.hs* _Right)
 {
 // Comparing iterators that are unbound, or bound to different containers, calls the
 // invalid-parameter handler before the pointer test.
 uint  container;
  int  hasContainer;
-container = (uint)((int)a->_Mydata);
+container = (uint)((int)iterator->_Mydata);
 if (container == 0) {
 hasContainer = 0;
 } else {
@@ -14,21 +14,21 @@ hasContainer = 1;
 }if (hasContainer == 0 || container != (uint)((int)_Right->_Mydata))
 {
 _invalid_parameter_noinfo();
-}return a->_Myptr != _Right->_Myptr;
+}return iterator->_Myptr != _Right->_Myptr;
 }
-internal static unsafe void CharacterInfoVector_FreeProxy(std.CharacterInfoVectorAuxBase* a)
+internal static unsafe void CharacterInfoVector_FreeProxy(std.CharacterInfoVectorAuxBase* storage)
 {
-delete((void*)a->_Ptr);
+delete((void*)storage->_Ptr);
 }
-internal static unsafe void BrickInfoVector_FreeProxy(std.BrickInfoVectorAuxBase* a)
+internal static unsafe void BrickInfoVector_FreeProxy(std.BrickInfoVectorAuxBase* storage)
 {
-delete((void*)a->_Ptr);
+delete((void*)storage->_Ptr);
 }
-internal static unsafe void PlayerInfoPointerVector_FreeProxy(std.PlayerInfoPointerVectorAuxBase* a)
+internal static unsafe void PlayerInfoPointerVector_FreeProxy(std.PlayerInfoPointerVectorAuxBase* storage)
 {
-delete((void*)a->_Ptr);
+delete((void*)storage->_Ptr);
 }
-internal static unsafe global::PlayerInfo** PlayerInfoPointerVector_Fill(std.PlayerInfoPointerVector* a, global::PlayerInfo** _Ptr, uint _Count, global::PlayerInfo** _Val)
+internal static unsafe global::PlayerInfo** PlayerInfoPointerVector_Fill(std.PlayerInfoPointerVector* vector, global::PlayerInfo** _Ptr, uint _Count, global::PlayerInfo** _Val)
 {
 global::PlayerInfo** _Result;
 uint _Oldcount=_Count;
@@ -45,15 +45,15 @@ _Result = (global::PlayerInfo**)((int)_Result+4);
 } while (0U<_Oldcount);
 }return (global::PlayerInfo**)((int)((uint)(_Count*4))+(int)_Ptr);
 }
-internal static unsafe void BrickInfoVector_Deallocate(std.BrickInfoAllocator* a, global::BrickInfo* _Ptr, uint __unnamed001)
+internal static unsafe void BrickInfoVector_Deallocate(std.BrickInfoAllocator* allocator, global::BrickInfo* _Ptr, uint count)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe void PlayerInfoPointerVector_Deallocate(std.PlayerInfoPointerAllocator* a, global::PlayerInfo** _Ptr, uint __unnamed001)
+internal static unsafe void PlayerInfoPointerVector_Deallocate(std.PlayerInfoPointerAllocator* allocator, global::PlayerInfo** _Ptr, uint count)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe global::PlayerInfo** PlayerInfoPointerVector_CopyUninitialized(std.PlayerInfoPointerVector* a, global::PlayerInfo** _First, global::PlayerInfo** _Last, global::PlayerInfo** _Ptr)
+internal static unsafe global::PlayerInfo** PlayerInfoPointerVector_CopyUninitialized(std.PlayerInfoPointerVector* vector, global::PlayerInfo** _First, global::PlayerInfo** _Last, global::PlayerInfo** _Ptr)
 {
 int _Count_bytes;
 uint _Count;
@@ -82,177 +82,177 @@ if(0<_Count)
 memmove_s((void*)_Result,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
 }return _Result;
 }
-internal static unsafe void RadioButton_Render(global::RadioButton* a, global::JRenderer* renderer)
+internal static unsafe void RadioButton_Render(global::RadioButton* radioButton, global::JRenderer* renderer)
 {
 global::JQuad* quad;
-if (a->mIsChecked)
+if (radioButton->mIsChecked)
 {
-quad = a->mCheckedQuad;
+quad = radioButton->mCheckedQuad;
 }
 else {
-quad = a->mUncheckedQuad;
-}if ((((int)quad)!=0) && a->isVisible)
+quad = radioButton->mUncheckedQuad;
+}if ((((int)quad)!=0) && radioButton->isVisible)
 {
-JRenderer_RenderQuad(renderer,quad,a->mX,a->mY,0.0F,1.0F,1.0F);
+JRenderer_RenderQuad(renderer,quad,radioButton->mX,radioButton->mY,0.0F,1.0F,1.0F);
 }
 }
-internal static unsafe HandleResultType RadioButton_OnTouchDown(global::RadioButton* a, global::JTouch* touch)
+internal static unsafe HandleResultType RadioButton_OnTouchDown(global::RadioButton* radioButton, global::JTouch* touch)
 {
 // Any result other than Handled from the base button is reported as NotHandled.
-if (BaseButton_HandleTouchDown((global::BaseButton*)a,touch)!=HandleResultType.Handled)
+if (BaseButton_HandleTouchDown((global::BaseButton*)radioButton,touch)!=HandleResultType.Handled)
 {
 return HandleResultType.NotHandled;
 }
 return HandleResultType.Handled;
 }
-internal static unsafe void ScrollBar_Render(global::ScrollBar* a, global::JRenderer* renderer)
+internal static unsafe void ScrollBar_Render(global::ScrollBar* scrollBar, global::JRenderer* renderer)
 {
 global::JQuad* quad;
 global::JQuad* thumbQuad;
 float thumbPosition;
-quad = a->mBar;
-if ((((int)quad)!=0) && a->isVisible)
+quad = scrollBar->mBar;
+if ((((int)quad)!=0) && scrollBar->isVisible)
 {
-JRenderer_RenderQuad(renderer,quad,a->mX,a->mY,0.0F,1.0F,1.0F);
+JRenderer_RenderQuad(renderer,quad,scrollBar->mX,scrollBar->mY,0.0F,1.0F,1.0F);
 }
-if (a->isVisible)
+if (scrollBar->isVisible)
 {
-thumbQuad = a->mThumb;
+thumbQuad = scrollBar->mThumb;
 if (thumbQuad!=null)
 {
-thumbPosition = ScrollBar_ValueToPosition(a,a->mValue);
-switch(a->mMode)
+thumbPosition = ScrollBar_ValueToPosition(scrollBar,scrollBar->mValue);
+switch(scrollBar->mMode)
 {
 case global::ScrollMode.SM_VERTICAL:
 {
-JRenderer_RenderQuad(renderer,thumbQuad,a->mX,(float)((double)a->mY+(double)thumbPosition),0.0F,1.0F,1.0F);
+JRenderer_RenderQuad(renderer,thumbQuad,scrollBar->mX,(float)((double)scrollBar->mY+(double)thumbPosition),0.0F,1.0F,1.0F);
 break;
 }
 case global::ScrollMode.SM_HORIZONTAL:
 {
-JRenderer_RenderQuad(renderer,thumbQuad,(float)((double)a->mX+(double)thumbPosition),a->mY,0.0F,1.0F,1.0F);
+JRenderer_RenderQuad(renderer,thumbQuad,(float)((double)scrollBar->mX+(double)thumbPosition),scrollBar->mY,0.0F,1.0F,1.0F);
 break;
 }
 }
 }
 }
 }
-internal static unsafe HandleResultType ScrollBar_OnTouchDown(global::ScrollBar* a, global::JTouch* touch)
+internal static unsafe HandleResultType ScrollBar_OnTouchDown(global::ScrollBar* scrollBar, global::JTouch* touch)
 {
 // A scroll only starts when the base button claims the touch. The later move and up handlers then
 // always update and consume it.
-if (BaseButton_HandleTouchDown((global::BaseButton*)a,touch)==HandleResultType.Handled)
+if (BaseButton_HandleTouchDown((global::BaseButton*)scrollBar,touch)==HandleResultType.Handled)
 {
-ScrollBar_SetValueFromTouch(a,touch->mX,touch->mY);
+ScrollBar_SetValueFromTouch(scrollBar,touch->mX,touch->mY);
 return HandleResultType.Handled;
 }
 else {
 return HandleResultType.NotHandled;
 }
 }
-internal static unsafe HandleResultType ScrollBar_OnTouchMove(global::ScrollBar* a, global::JTouch* touch)
+internal static unsafe HandleResultType ScrollBar_OnTouchMove(global::ScrollBar* scrollBar, global::JTouch* touch)
 {
-ScrollBar_SetValueFromTouch(a,touch->mX,touch->mY);
+ScrollBar_SetValueFromTouch(scrollBar,touch->mX,touch->mY);
 return HandleResultType.Handled;
 }
-internal static unsafe HandleResultType ScrollBar_OnTouchUp(global::ScrollBar* a, global::JTouch* touch)
+internal static unsafe HandleResultType ScrollBar_OnTouchUp(global::ScrollBar* scrollBar, global::JTouch* touch)
 {
-ScrollBar_SetValueFromTouch(a,touch->mX,touch->mY);
+ScrollBar_SetValueFromTouch(scrollBar,touch->mX,touch->mY);
 return HandleResultType.Handled;
 }
-internal static unsafe float ScrollBar_PositionToValue(global::ScrollBar* a, float posi)
+internal static unsafe float ScrollBar_PositionToValue(global::ScrollBar* scrollBar, float posi)
 {
 float result;
 // Maps a thumb offset to a value and clamps it to [min, max]. For example, scroll height 200,
 // thumb 20, range 0..100 and posi 90 give 90/180*100 = 50.
-result = (float)((float)(posi/((double)a->mScrollHeight-(double)a->mThumbHeight))*((double)a->mMaxValue-(double)a->mMinValue)+a->mMinValue);
-if ((double)result<(double)a->mMinValue)
+result = (float)((float)(posi/((double)scrollBar->mScrollHeight-(double)scrollBar->mThumbHeight))*((double)scrollBar->mMaxValue-(double)scrollBar->mMinValue)+scrollBar->mMinValue);
+if ((double)result<(double)scrollBar->mMinValue)
 {
-result = a->mMinValue;
+result = scrollBar->mMinValue;
 }
-if ((double)result>(double)a->mMaxValue)
+if ((double)result>(double)scrollBar->mMaxValue)
 {
-result = a->mMaxValue;
+result = scrollBar->mMaxValue;
 }
 return result;
 }
-internal static unsafe float ScrollBar_ValueToPosition(global::ScrollBar* a, float v)
+internal static unsafe float ScrollBar_ValueToPosition(global::ScrollBar* scrollBar, float v)
 {
 // Maps the current value back to a thumb offset within [0, scrollHeight - thumbHeight].
-return (float)((float)(((double)a->mValue-(double)a->mMinValue)/((double)a->mMaxValue-(double)a->mMinValue))*((double)a->mScrollHeight-(double)a->mThumbHeight));
+return (float)((float)(((double)scrollBar->mValue-(double)scrollBar->mMinValue)/((double)scrollBar->mMaxValue-(double)scrollBar->mMinValue))*((double)scrollBar->mScrollHeight-(double)scrollBar->mThumbHeight));
 }
-internal static unsafe global::AimType WeaponBase_GetAimType(global::WeaponBase* a)
+internal static unsafe global::AimType WeaponBase_GetAimType(global::WeaponBase* weapon)
 {
-return a->mAimType;
+return weapon->mAimType;
 }
-internal static unsafe int WeaponBase_GetNumBullet(global::WeaponBase* a)
+internal static unsafe int WeaponBase_GetNumBullet(global::WeaponBase* weapon)
 {
-return a->mNumBullet;
+return weapon->mNumBullet;
 }
-internal static unsafe float WeaponBase_GetReloadTime(global::WeaponBase* a)
+internal static unsafe float WeaponBase_GetReloadTime(global::WeaponBase* weapon)
 {
-return a->mReloadTime;
+return weapon->mReloadTime;
 }
-internal static unsafe float WeaponBase_GetWaitTimeAfterAttack(global::WeaponBase* a)
+internal static unsafe float WeaponBase_GetWaitTimeAfterAttack(global::WeaponBase* weapon)
 {
-return a->mWaitTimeAfterAttack;
+return weapon->mWaitTimeAfterAttack;
 }
-internal static unsafe float WeaponBase_GetWaitTimeBeforeRepeat(global::WeaponBase* a)
+internal static unsafe float WeaponBase_GetWaitTimeBeforeRepeat(global::WeaponBase* weapon)
 {
-return a->mWaitTimeBeforeRepeat;
+return weapon->mWaitTimeBeforeRepeat;
 }
-internal static unsafe float WeaponBase_GetRepeatDelay(global::WeaponBase* a)
+internal static unsafe float WeaponBase_GetRepeatDelay(global::WeaponBase* weapon)
 {
-return a->mRepeatDelay;
+return weapon->mRepeatDelay;
 }
-internal static unsafe int WeaponBase_GetFreeMaxAmmo(global::WeaponBase* a)
+internal static unsafe int WeaponBase_GetFreeMaxAmmo(global::WeaponBase* weapon)
 {
-return a->mFreeMaxAmmo;
+return weapon->mFreeMaxAmmo;
 }
-internal static unsafe int WeaponBase_GetFreeInitAmmo(global::WeaponBase* a)
+internal static unsafe int WeaponBase_GetFreeInitAmmo(global::WeaponBase* weapon)
 {
-return a->mFreeInitAmmo;
+return weapon->mFreeInitAmmo;
 }
-internal static unsafe global::SoundType WeaponBase_GetFireSound(global::WeaponBase* a)
+internal static unsafe global::SoundType WeaponBase_GetFireSound(global::WeaponBase* weapon)
 {
-return a->mFireSound;
+return weapon->mFireSound;
 }
-internal static unsafe global::SoundType WeaponBase_GetReloadSound(global::WeaponBase* a)
+internal static unsafe global::SoundType WeaponBase_GetReloadSound(global::WeaponBase* weapon)
 {
-return a->mReloadSound;
+return weapon->mReloadSound;
 }
-internal static unsafe int WeaponBase_GetTickTime(global::WeaponBase* a)
+internal static unsafe int WeaponBase_GetTickTime(global::WeaponBase* weapon)
 {
-return a->mTickTime;
+return weapon->mTickTime;
 }
-internal static unsafe std.StringIntMap.iterator* StringIntMap_End(std.StringIntMap* a, std.StringIntMap.iterator* b)
+internal static unsafe std.StringIntMap.iterator* StringIntMap_End(std.StringIntMap* map, std.StringIntMap.iterator* b)
 {
-b->_Myptr=a->_Myhead;
-b->_Ptr=a->_Myproxy;
+b->_Myptr=map->_Myhead;
+b->_Ptr=map->_Myproxy;
 return b;
 }
-internal static unsafe void StringIntPair_Destruct(std.StringIntPair* a)
+internal static unsafe void StringIntPair_Destruct(std.StringIntPair* pair)
 {
-StringDestruct(&a->_Myval);
+StringDestruct(&pair->_Myval);
 }
-internal static unsafe void StringIntMap_FreeProxy(std.StringIntMapAuxBase* a)
+internal static unsafe void StringIntMap_FreeProxy(std.StringIntMapAuxBase* storage)
 {
-delete((void*)a->_Ptr);
+delete((void*)storage->_Ptr);
 }
 internal static unsafe std.basic_string* StringIntMapNode_Key(std.StringIntMapNodeBase._Node* _Pnode)
 {
 return (std.basic_string*)&_Pnode->_Myval;
 }
-internal static unsafe bool StringLess_Compare(std.StringLessPredicate* a, std.basic_string* _Left, std.basic_string* _Right)
+internal static unsafe bool StringLess_Compare(std.StringLessPredicate* comparer, std.basic_string* _Left, std.basic_string* _Right)
 {
 return StringLess(_Left,_Right);
 }
-internal static unsafe bool StringIntMapIterator_Equals(std.StringIntMap.const_iterator* a, std.StringIntMap.const_iterator* _Right)
+internal static unsafe bool StringIntMapIterator_Equals(std.StringIntMap.const_iterator* iterator, std.StringIntMap.const_iterator* _Right)
 {
 uint  container;
  int  hasContainer;
 // Same container check as HsIteratorsDiffer, applied to tree iterators before testing equality.
-container = (uint)(a->_Ptr);
+container = (uint)(iterator->_Ptr);
 if (container == 0) {
 hasContainer = 0;
 } else {
@@ -260,11 +260,11 @@ hasContainer = 1;
 }if (hasContainer == 0 || container != (uint)(_Right->_Ptr))
 {
 _invalid_parameter_noinfo();
-}return a->_Myptr == _Right->_Myptr;
+}return iterator->_Myptr == _Right->_Myptr;
 }
-internal static unsafe std.StringIntMapNodeBase._Node* StringIntMapIterator_Node(std.StringIntMap.const_iterator* a)
+internal static unsafe std.StringIntMapNodeBase._Node* StringIntMapIterator_Node(std.StringIntMap.const_iterator* iterator)
 {
-return a->_Myptr;
+return iterator->_Myptr;
 }
 internal static unsafe sbyte* StringIntMapNode_IsNil(std.StringIntMapNodeBase._Node* _Pnode)
 {
@@ -282,38 +282,38 @@ internal static unsafe std.StringIntMapNodeBase._Node** StringIntMapNode_Right(s
 {
 return (std.StringIntMapNodeBase._Node**)&_Pnode->_Right;
 }
-internal static unsafe std.StringIntMapNodeBase._Node** StringIntMap_Rightmost(std.StringIntMap* a)
+internal static unsafe std.StringIntMapNodeBase._Node** StringIntMap_Rightmost(std.StringIntMap* map)
 {
-return (std.StringIntMapNodeBase._Node**)&a->_Myhead->_Right;
+return (std.StringIntMapNodeBase._Node**)&map->_Myhead->_Right;
 }
 internal static unsafe std.basic_string* StringIntPair_Key(std.StringIntPair* _Val)
 {
 return (std.basic_string*)_Val;
 }
-internal static unsafe void StringIntMap_Deallocate(std.StringIntMapNodeAllocator* a, std.StringIntMapNodeBase._Node* _Ptr, uint __unnamed001)
+internal static unsafe void StringIntMap_Deallocate(std.StringIntMapNodeAllocator* allocator, std.StringIntMapNodeBase._Node* _Ptr, uint count)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe std.StringIntMap.const_iterator* StringIntMapIterator_Increment(std.StringIntMap.const_iterator* a)
+internal static unsafe std.StringIntMap.const_iterator* StringIntMapIterator_Increment(std.StringIntMap.const_iterator* iterator)
 {
-StringIntMapIterator_Inc(a);
-return a;
+StringIntMapIterator_Inc(iterator);
+return iterator;
 }
-internal static unsafe std.StringIntMap.const_iterator* StringIntMapIterator_Decrement(std.StringIntMap.const_iterator* a)
+internal static unsafe std.StringIntMap.const_iterator* StringIntMapIterator_Decrement(std.StringIntMap.const_iterator* iterator)
 {
-StringIntMapIterator_Dec(a);
-return a;
+StringIntMapIterator_Dec(iterator);
+return iterator;
 }
 internal static unsafe sbyte* StringIntMapNode_Color(std.StringIntMapNodeBase._Node* _Pnode)
 {
 // Fixed byte offset 44 within the node.
 return (sbyte*)((int)_Pnode+44);
 }
-internal static unsafe std.StringIntMapNodeBase._Node** StringIntMap_Root(std.StringIntMap* a)
+internal static unsafe std.StringIntMapNodeBase._Node** StringIntMap_Root(std.StringIntMap* map)
 {
-return (std.StringIntMapNodeBase._Node**)&a->_Myhead->_Parent;
+return (std.StringIntMapNodeBase._Node**)&map->_Myhead->_Parent;
 }
-internal static unsafe void StringIntMap_EraseSubtree(std.StringIntMap* a, std.StringIntMapNodeBase._Node* _Rootnode)
+internal static unsafe void StringIntMap_EraseSubtree(std.StringIntMap* map, std.StringIntMapNodeBase._Node* _Rootnode)
 {
 // The right subtree is freed recursively and the left spine iteratively. The walk stops at the nil
 // sentinel, which is never freed here.
@@ -323,7 +323,7 @@ if ((byte)(_Rootnode->mIsNil) == 0)
 {
 do
 {
-StringIntMap_EraseSubtree(a,_Rootnode->_Right);
+StringIntMap_EraseSubtree(map,_Rootnode->_Right);
 _Pnode = _Pnode->_Left;
 // The left child was read into _Pnode before this node is destroyed and deleted.
 StringDestruct((std.basic_string*)&_Rootnode->_Myval);
@@ -332,33 +332,33 @@ _Rootnode = _Pnode;
 } while ((byte)(_Pnode->mIsNil) == 0);
 }
 }
-internal static unsafe void StringIntMap_DestroyNodeValue(std.StringIntMapNodeAllocator* a, std.StringIntMapNodeBase._Node* _Ptr)
+internal static unsafe void StringIntMap_DestroyNodeValue(std.StringIntMapNodeAllocator* allocator, std.StringIntMapNodeBase._Node* _Ptr)
 {
 StringDestruct((std.basic_string*)&_Ptr->_Myval);
 }
-internal static unsafe void DialogBase_Release(global::DialogBase* a)
+internal static unsafe void DialogBase_Release(global::DialogBase* dialog)
 {
-ViewBase_Release((global::ViewBase*)a);
+ViewBase_Release((global::ViewBase*)dialog);
 }
-internal static unsafe void DialogBase_Update(global::DialogBase* a, float dt)
+internal static unsafe void DialogBase_Update(global::DialogBase* dialog, float dt)
 {
-ViewBase_Update((global::ViewBase*)a,dt);
+ViewBase_Update((global::ViewBase*)dialog,dt);
 }
-internal static unsafe void FreeVectorBuffer(std.jw* a)
+internal static unsafe void FreeVectorBuffer(std.jw* vector)
 {
-delete((void*)a->_Myfirst);
+delete((void*)vector->_Myfirst);
 }
-internal static unsafe void StringVector_Tidy(std.StringVector* a)
+internal static unsafe void StringVector_Tidy(std.StringVector* vector)
 {
 std.basic_string* _Pnode;
 std.basic_string* _Last;
 uint _Ptr;
 // Destroys each 28-byte element and frees the block. The three pointers are reset even when
 // nothing was allocated, which leaves the vector empty.
-_Ptr = a->_Myfirst;
+_Ptr = vector->_Myfirst;
 if(0U!=_Ptr)
 {
-_Last = (std.basic_string*)a->_Mylast;
+_Last = (std.basic_string*)vector->_Mylast;
 _Pnode = (std.basic_string*)_Ptr;
 if ((int)_Pnode!=(int)_Last)
 {
@@ -367,16 +367,16 @@ do
 StringDestruct(_Pnode);
 _Pnode = (std.basic_string*)((int)_Pnode+28);
 } while ((int)_Pnode!=(int)_Last);
-}delete((void*)a->_Myfirst);
-}a->_Myfirst = 0;
-a->_Mylast = 0;
-a->_Myend = 0;
+}delete((void*)vector->_Myfirst);
+}vector->_Myfirst = 0;
+vector->_Mylast = 0;
+vector->_Myend = 0;
 }
-internal static unsafe void StringVector_Deallocate(std.StringAllocator* a, std.basic_string* _Ptr, uint __unnamed001)
+internal static unsafe void StringVector_Deallocate(std.StringAllocator* allocator, std.basic_string* _Ptr, uint count)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe void StringVector_Destroy(std.StringVector* a, std.basic_string* _First, std.basic_string* _Last)
+internal static unsafe void StringVector_Destroy(std.StringVector* vector, std.basic_string* _First, std.basic_string* _Last)
 {
 std.basic_string* _Pnode;
 _Pnode = _First;
@@ -410,7 +410,7 @@ StringCopyAssign((std.basic_string*)((int)_Fprev+(int)_Fnext),_Fnext);
 } while ((int)_Fnext!=(int)_First);
 }return _Result;
 }
-internal static unsafe void StringVector_ConstructElement(std.StringAllocator* a, std.basic_string* _Ptr, std.basic_string* _Val)
+internal static unsafe void StringVector_ConstructElement(std.StringAllocator* allocator, std.basic_string* _Ptr, std.basic_string* _Val)
 {
 std.basic_string* _Cleanup;
  void*  _Second;
@@ -430,25 +430,25 @@ if (!_Constructed) {
 delete((void*)_Cleanup,_Second);
 }}
 }
-internal static unsafe bool Editor_Init(global::Editor* a)
+internal static unsafe bool Editor_Init(global::Editor* editor)
 {
 // The editor's own setup runs only after the base view initialises. The select mode is set before
 // the grid points are passed to Editor_LoadGridPoints.
-if (ViewBase_Init((global::ViewBase*)a))
+if (ViewBase_Init((global::ViewBase*)editor))
 {
-Editor_InitCamera(a);
-Editor_CreateModeButtons(a);
-Editor_SetEditMode(a,global::EditMode.kEM_SELECT);
-Editor_ClearLevel(a);
-Editor_LoadGridPoints(a,StringCStr((std.basic_string*)&a->mEditGridPoints));
-Editor_ResetGesture(a);
+Editor_InitCamera(editor);
+Editor_CreateModeButtons(editor);
+Editor_SetEditMode(editor,global::EditMode.kEM_SELECT);
+Editor_ClearLevel(editor);
+Editor_LoadGridPoints(editor,StringCStr((std.basic_string*)&editor->mEditGridPoints));
+Editor_ResetGesture(editor);
 return true;
 }
 else {
 return false;
 }
 }
-internal static unsafe void Editor_Render(global::Editor* a)
+internal static unsafe void Editor_Render(global::Editor* editor)
 {
 global::JRenderer* renderer;
 renderer = GetRenderer();
@@ -461,195 +461,195 @@ JRenderer_FillRect(renderer,0,0,480,320);
 JRenderer_Flush(renderer);
 glColor4f(1.0F,1.0F,1.0F,1.0F);
 JRenderer_Flush(renderer);
-ApplyScreenScale(renderer,a->mCameraRatio);
-glTranslatef((float)((double)a->mCamera.mRoundedScreenWidth-(double)a->mCamera.mOffsetWidth),-(float)((double)a->mCamera.mRoundedScreenHeight-(double)a->mCamera.mOffsetHeight),0.0F);
-Editor_RenderEditArea(a,renderer);
-Editor_RenderBricks(a,renderer);
-Editor_RenderCharacters(a,renderer);
-if (a->mDragging)
+ApplyScreenScale(renderer,editor->mCameraRatio);
+glTranslatef((float)((double)editor->mCamera.mRoundedScreenWidth-(double)editor->mCamera.mOffsetWidth),-(float)((double)editor->mCamera.mRoundedScreenHeight-(double)editor->mCamera.mOffsetHeight),0.0F);
+Editor_RenderEditArea(editor,renderer);
+Editor_RenderBricks(editor,renderer);
+Editor_RenderCharacters(editor,renderer);
+if (editor->mDragging)
 {
-Editor_RenderDragPreview(a,renderer);
+Editor_RenderDragPreview(editor,renderer);
 }
-Editor_RenderCheckPointColumns(a,renderer);
+Editor_RenderCheckPointColumns(editor,renderer);
 // The transform is reset before Editor_RenderModeButtons, so the overlay is drawn without the camera scale or offset.
 ResetScreenProjection(renderer);
-Editor_RenderModeButtons(a,renderer);
-if (a->mSelecting)
+Editor_RenderModeButtons(editor,renderer);
+if (editor->mSelecting)
 {
-Editor_RenderSelection(a,renderer);
+Editor_RenderSelection(editor,renderer);
 }
 }
-internal static unsafe void Editor_OnTouchDown(global::Editor* a, float x, float y)
+internal static unsafe void Editor_OnTouchDown(global::Editor* editor, float x, float y)
 {
 float  ix;
 float  iy;
-if (a->mSelecting)
+if (editor->mSelecting)
 {
-Editor_UpdateSelection(a,x,y);
+Editor_UpdateSelection(editor,x,y);
 }
 else {
 global::BaseButton* button;
-button = Editor_FindButtonAt(a,x,y);
-a->mSelectedButton = button;
+button = Editor_FindButtonAt(editor,x,y);
+editor->mSelectedButton = button;
 if (button==null)
 {
-ix = (float)((((double)x-(double)a->mCamera.mRoundedScreenWidth)/a->mCamera.mRatio+a->mCamera.mOffsetWidth)/100.0);
-iy = (float)((((double)y-(double)a->mCamera.mRoundedScreenHeight)/a->mCamera.mRatio+a->mCamera.mOffsetHeight)/100.0);
-a->mInitMoveX = x;
-a->mInitMoveY = y;
-a->mIsMove = true;
-a->mIsScale = false;
+ix = (float)((((double)x-(double)editor->mCamera.mRoundedScreenWidth)/editor->mCamera.mRatio+editor->mCamera.mOffsetWidth)/100.0);
+iy = (float)((((double)y-(double)editor->mCamera.mRoundedScreenHeight)/editor->mCamera.mRatio+editor->mCamera.mOffsetHeight)/100.0);
+editor->mInitMoveX = x;
+editor->mInitMoveY = y;
+editor->mIsMove = true;
+editor->mIsScale = false;
 // Mode 0 has no case here, so a press in that mode only records the start point for panning in
 // Editor_OnTouchMove. Modes 12 and 13 place characters on press only; dragging does not repeat them.
-switch(a->mSelectedMode)
+switch(editor->mSelectedMode)
 {
 case 1:
 {
-Editor_SelectAt(a,ix,iy);
+Editor_SelectAt(editor,ix,iy);
 return;
 }
 case 2:
 {
-Editor_EraseBrick(a,ix,iy,0);
-Editor_EraseCharacter(a,ix,iy,0);
+Editor_EraseBrick(editor,ix,iy,0);
+Editor_EraseCharacter(editor,ix,iy,0);
 return;
 }
 case 3:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_RELOAD);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_RELOAD);
 return;
 }
 case 4:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_NORMAL);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_NORMAL);
 return;
 }
 case 5:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_SLOPE);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_SLOPE);
 return;
 }
 case 6:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_HALF);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_HALF);
 return;
 }
 case 7:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_CORNER);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_CORNER);
 return;
 }
 case 8:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_SPIKE);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_SPIKE);
 return;
 }
 case 9:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_START);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_START);
 return;
 }
 case 10:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_CHECKPOINT);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_CHECKPOINT);
 return;
 }
 case 11:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_RAIL);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_RAIL);
 return;
 }
 case 12:
 {
-Editor_PlaceCharacter(a,ix,iy,global::CharacterType.CHARACTER_REMOVABLE);
+Editor_PlaceCharacter(editor,ix,iy,global::CharacterType.CHARACTER_REMOVABLE);
 return;
 }
 case 13:
 {
-Editor_PlaceCharacter(a,ix,iy,global::CharacterType.CHARACTER_EXPLOSIVE);
+Editor_PlaceCharacter(editor,ix,iy,global::CharacterType.CHARACTER_EXPLOSIVE);
 return;
 }
 }
 }
 }
 }
-internal static unsafe void Editor_OnTouchMove(global::Editor* a, float x, float y)
+internal static unsafe void Editor_OnTouchMove(global::Editor* editor, float x, float y)
 {
-if (!a->mSelecting && a->mIsMove)
+if (!editor->mSelecting && editor->mIsMove)
 {
 // Any drag with the move flag set marks the gesture as a scale/drag, whatever the mode.
-a->mIsScale = true;
+editor->mIsScale = true;
 global::Camera* camera;
-camera = &a->mCamera;
+camera = &editor->mCamera;
 float  ix;
 float  iy;
 ix = (float)((((double)x-(double)camera->mRoundedScreenWidth)/camera->mRatio+camera->mOffsetWidth)/100.0);
 iy = (float)((((double)y-(double)camera->mRoundedScreenHeight)/camera->mRatio+camera->mOffsetHeight)/100.0);
-switch(a->mSelectedMode)
+switch(editor->mSelectedMode)
 {
 case 0:
 {
 // The pan uses the delta since the last move, and the start point is then reset, so each move
 // applies only its own increment.
-CameraPan(camera,(float)((double)x-(double)a->mInitMoveX),(float)((double)y-(double)a->mInitMoveY));
-a->mInitMoveX = x;
-a->mInitMoveY = y;
+CameraPan(camera,(float)((double)x-(double)editor->mInitMoveX),(float)((double)y-(double)editor->mInitMoveY));
+editor->mInitMoveX = x;
+editor->mInitMoveY = y;
 return;
 }
 case 1:
 {
-Editor_MoveSelected(a,ix,iy);
+Editor_MoveSelected(editor,ix,iy);
 return;
 }
 case 2:
 {
-Editor_EraseBrick(a,ix,iy,0);
-Editor_EraseCharacter(a,ix,iy,0);
+Editor_EraseBrick(editor,ix,iy,0);
+Editor_EraseCharacter(editor,ix,iy,0);
 return;
 }
 case 3:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_RELOAD);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_RELOAD);
 return;
 }
 case 4:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_NORMAL);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_NORMAL);
 return;
 }
 case 5:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_SLOPE);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_SLOPE);
 return;
 }
 case 6:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_HALF);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_HALF);
 return;
 }
 case 7:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_CORNER);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_CORNER);
 return;
 }
 case 8:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_SPIKE);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_SPIKE);
 return;
 }
 case 9:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_START);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_START);
 return;
 }
 case 10:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_CHECKPOINT);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_CHECKPOINT);
 return;
 }
 case 11:
 {
-Editor_PlaceBrick(a,ix,iy,global::BrickType.BT_RAIL);
+Editor_PlaceBrick(editor,ix,iy,global::BrickType.BT_RAIL);
 return;
 }
 }
@@ -659,13 +659,13 @@ internal static unsafe bool _CompareBrickInfoByCheckPointIndex_(global::BrickInf
 {
 return brick1->mCheckPointIndex < brick2->mCheckPointIndex;
 }
-internal static unsafe void Editor_OnAcceleration(global::Editor* a, float x, float y, float z)
+internal static unsafe void Editor_OnAcceleration(global::Editor* editor, float x, float y, float z)
 {
 }
-internal static unsafe void Editor_StopCamera(global::Editor* a)
+internal static unsafe void Editor_StopCamera(global::Editor* editor)
 {
 global::Camera* camera;
-camera = &a->mCamera;
+camera = &editor->mCamera;
 // Clears any pending camera motion and pins the bounds to the current offset.
 camera->mInited = 1;
 camera->mMoveWidth = 0.0F;
@@ -673,11 +673,11 @@ camera->mMoveHeight = 0.0F;
 camera->mBoundsLeft = camera->mOffsetWidth;
 camera->mBoundsTop = camera->mOffsetHeight;
 }
-internal static unsafe void Editor_ZoomIn(global::Editor* a)
+internal static unsafe void Editor_ZoomIn(global::Editor* editor)
 {
 float  newRatio;
 global::Camera* camera;
-camera = &a->mCamera;
+camera = &editor->mCamera;
 // Zoom in steps by 0.1 and is capped at 1.0. Zoom out in Editor_ZoomOut has a floor of 0.41. CameraClamp runs after
 // every change so the camera recomputes from the new ratio.
 newRatio = (float)((float)camera->mRatio+0.10000000149011612);
@@ -688,11 +688,11 @@ newRatio = 1f;
 camera->mRatio = (float)(newRatio);
 CameraClamp(camera);
 }
-internal static unsafe void Editor_ZoomOut(global::Editor* a)
+internal static unsafe void Editor_ZoomOut(global::Editor* editor)
 {
 float  newRatio;
 global::Camera* camera;
-camera = &a->mCamera;
+camera = &editor->mCamera;
 newRatio = (float)((float)camera->mRatio-0.10000000149011612);
 // The floor of 0.41 stops the ratio from reaching zero, which the screen-to-world division relies
 // on.
@@ -703,7 +703,7 @@ newRatio = 0.41f;
 camera->mRatio = (float)(newRatio);
 CameraClamp(camera);
 }
-internal static unsafe void Editor_SelectAt(global::Editor* a, float pX, float pY)
+internal static unsafe void Editor_SelectAt(global::Editor* editor, float pX, float pY)
 {
 int  iy;
 int  ix;
@@ -741,10 +741,10 @@ iy = -20;
 } else if (iy>20)
 {
 iy = 20;
-}a->mMinBrickInfo = Editor_FindBrick(a,ix,iy,0);
-a->mMinCharInfo = Editor_FindCharacter(a,ix,iy,0);
+}editor->mMinBrickInfo = Editor_FindBrick(editor,ix,iy,0);
+editor->mMinCharInfo = Editor_FindCharacter(editor,ix,iy,0);
 }
-internal static unsafe bool Editor_RotateBrickAt(global::Editor* a, float pX, float pY)
+internal static unsafe bool Editor_RotateBrickAt(global::Editor* editor, float pX, float pY)
 {
 bool result;
 global::BrickInfo* brickInfo;
@@ -785,7 +785,7 @@ iy = -20;
 } else if (iy>20)
 {
 iy = 20;
-}brickInfo = Editor_FindBrick(a,ix,iy,0);
+}brickInfo = Editor_FindBrick(editor,ix,iy,0);
 if (brickInfo==null)
 {
 result = false;
@@ -918,7 +918,7 @@ return result;
 }
 return result;
 }
-internal static unsafe bool Editor_CycleRailIndexAt(global::Editor* a, float pX, float pY)
+internal static unsafe bool Editor_CycleRailIndexAt(global::Editor* editor, float pX, float pY)
 {
 global::CharacterInfo* charInfo;
 int ix;
@@ -958,15 +958,15 @@ iy = -20;
 } else if (iy>20)
 {
 iy = 20;
-}charInfo = Editor_FindCharacter(a,ix,iy,0);
+}charInfo = Editor_FindCharacter(editor,ix,iy,0);
 if (charInfo!=null)
 {
 railBrickIndex = charInfo->mRailBrickIndex;
 nextRailBrickIndex = 1+railBrickIndex;
 charInfo->mRailBrickIndex = (int)(nextRailBrickIndex);
-// The index may equal Editor_CountRailBricks(a) and only wraps to 0 once it goes past it, so the cycle covers
-// 0..Editor_CountRailBricks(a) inclusive.
-if ((int)nextRailBrickIndex>Editor_CountRailBricks(a))
+// The index may equal Editor_CountRailBricks(editor) and only wraps to 0 once it goes past it, so the cycle covers
+// 0..Editor_CountRailBricks(editor) inclusive.
+if ((int)nextRailBrickIndex>Editor_CountRailBricks(editor))
 {
 charInfo->mRailBrickIndex = 0;
 }return true;
@@ -980,7 +980,7 @@ return false;
 /// at the grid edge (±20). If the start row itself holds a type-3 brick, minRow and maxRow are left
 /// as the caller passed them.
 /// </summary>
-internal static unsafe void Editor_GetCheckPointRowRange(global::Editor* a, global::BrickInfo* checkPointBrickInfo, int* minRow, int* maxRow)
+internal static unsafe void Editor_GetCheckPointRowRange(global::Editor* editor, global::BrickInfo* checkPointBrickInfo, int* minRow, int* maxRow)
 {
 global::BrickInfo* brickInfo;
 int col;
@@ -993,7 +993,7 @@ if (startRow>=-20)
 {
 do
 {
-brickInfo = Editor_FindBrick(a,col,row,0);
+brickInfo = Editor_FindBrick(editor,col,row,0);
 if (brickInfo!=null && brickInfo->mBrickType==(int)global::BrickType.BT_NORMAL)
 {
 break;
@@ -1007,7 +1007,7 @@ if (startRow<=20)
 {
 do
 {
-brickInfo = Editor_FindBrick(a,col,row,0);
+brickInfo = Editor_FindBrick(editor,col,row,0);
 if (brickInfo!=null && brickInfo->mBrickType==(int)global::BrickType.BT_NORMAL)
 {
 break;
@@ -1017,11 +1017,11 @@ row = row+1;
 } while (row<=20);
 }
 }
-internal static unsafe bool KdIteratorsDiffer(std.kd* a, std.kd* _Right)
+internal static unsafe bool KdIteratorsDiffer(std.kd* iterator, std.kd* _Right)
 {
 uint  container;
  int  hasContainer;
-container = (uint)((int)a->_Mydata);
+container = (uint)((int)iterator->_Mydata);
 if (container == 0) {
 hasContainer = 0;
 } else {
@@ -1029,21 +1029,21 @@ hasContainer = 1;
 }if (hasContainer == 0 || container != (uint)((int)_Right->_Mydata))
 {
 _invalid_parameter_noinfo();
-}return a->_Myptr != _Right->_Myptr;
+}return iterator->_Myptr != _Right->_Myptr;
 }
-internal static unsafe void BaseButtonPointerVector_FreeProxy(std.BaseButtonPointerVectorAuxBase* a)
+internal static unsafe void BaseButtonPointerVector_FreeProxy(std.BaseButtonPointerVectorAuxBase* storage)
 {
-delete((void*)a->_Ptr);
+delete((void*)storage->_Ptr);
 }
-internal static unsafe void RefCountedHandleVector_FreeProxy(std.RefCountedHandleVectorAuxBase* a)
+internal static unsafe void RefCountedHandleVector_FreeProxy(std.RefCountedHandleVectorAuxBase* storage)
 {
-delete((void*)a->_Ptr);
+delete((void*)storage->_Ptr);
 }
-internal static unsafe void BrickInfoPointerVector_FreeProxy(std.BrickInfoPointerVectorAuxBase* a)
+internal static unsafe void BrickInfoPointerVector_FreeProxy(std.BrickInfoPointerVectorAuxBase* storage)
 {
-delete((void*)a->_Ptr);
+delete((void*)storage->_Ptr);
 }
-internal static unsafe global::BaseButton** BaseButtonPointerVector_Fill(std.BaseButtonPointerVector* a, global::BaseButton** _Ptr, uint _Count, global::BaseButton** _Val)
+internal static unsafe global::BaseButton** BaseButtonPointerVector_Fill(std.BaseButtonPointerVector* vector, global::BaseButton** _Ptr, uint _Count, global::BaseButton** _Val)
 {
 global::BaseButton** _Result;
 uint _Oldcount=_Count;
@@ -1058,27 +1058,27 @@ _Result = (global::BaseButton**)((int)_Result+4);
 } while (0U<_Oldcount);
 }return (global::BaseButton**)((int)((uint)(_Count*4))+(int)_Ptr);
 }
-internal static unsafe void RefCountedHandleVector_Destroy(std.RefCountedHandleVector* a, global::RefCountedHandle* _First, global::RefCountedHandle* _Last)
+internal static unsafe void RefCountedHandleVector_Destroy(std.RefCountedHandleVector* vector, global::RefCountedHandle* _First, global::RefCountedHandle* _Last)
 {
-DestroyRefCountedHandleRange(_First,_Last,(std.RefCountedHandleAllocator*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
+DestroyRefCountedHandleRange(_First,_Last,(std.RefCountedHandleAllocator*)&vector->_Alval,default(std._Nonscalar_ptr_iterator_tag));
 }
-internal static unsafe void RefCountedHandleVector_Tidy(std.RefCountedHandleVector* a)
+internal static unsafe void RefCountedHandleVector_Tidy(std.RefCountedHandleVector* vector)
 {
 uint _Last;
 uint _Ptr;
 // Destroys the elements through the allocator and frees the block. The pointers are then zeroed in
 // every case.
-_Ptr = a->_Myfirst;
+_Ptr = vector->_Myfirst;
 if(0U!=_Ptr)
 {
-_Last = a->_Mylast;
-DestroyRefCountedHandleRange((global::RefCountedHandle*)_Ptr,(global::RefCountedHandle*)_Last,(std.RefCountedHandleAllocator*)&a->_Alval,default(std._Nonscalar_ptr_iterator_tag));
-delete((void*)a->_Myfirst);
-}a->_Myfirst = 0U;
-a->_Mylast = 0U;
-a->_Myend = 0U;
+_Last = vector->_Mylast;
+DestroyRefCountedHandleRange((global::RefCountedHandle*)_Ptr,(global::RefCountedHandle*)_Last,(std.RefCountedHandleAllocator*)&vector->_Alval,default(std._Nonscalar_ptr_iterator_tag));
+delete((void*)vector->_Myfirst);
+}vector->_Myfirst = 0U;
+vector->_Mylast = 0U;
+vector->_Myend = 0U;
 }
-internal static unsafe global::BrickInfo** BrickInfoPointerVector_Fill(std.BrickInfoPointerVector* a, global::BrickInfo** _Ptr, uint _Count, global::BrickInfo** _Val)
+internal static unsafe global::BrickInfo** BrickInfoPointerVector_Fill(std.BrickInfoPointerVector* vector, global::BrickInfo** _Ptr, uint _Count, global::BrickInfo** _Val)
 {
 global::BrickInfo** _Result;
 uint _Oldcount=_Count;
@@ -1093,19 +1093,19 @@ _Result = (global::BrickInfo**)((int)_Result+4);
 } while (0U<_Oldcount);
 }return (global::BrickInfo**)((int)((uint)(_Count*4))+(int)_Ptr);
 }
-internal static unsafe void BaseButtonPointerVector_Deallocate(std.BaseButtonPointerAllocator* a, global::BaseButton** _Ptr, uint __unnamed001)
+internal static unsafe void BaseButtonPointerVector_Deallocate(std.BaseButtonPointerAllocator* allocator, global::BaseButton** _Ptr, uint count)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe void RefCountedHandleVector_Deallocate(std.RefCountedHandleAllocator* a, global::RefCountedHandle* _Ptr, uint __unnamed001)
+internal static unsafe void RefCountedHandleVector_Deallocate(std.RefCountedHandleAllocator* allocator, global::RefCountedHandle* _Ptr, uint count)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe void BrickInfoPointerVector_Deallocate(std.BrickInfoPointerAllocator* a, global::BrickInfo** _Ptr, uint __unnamed001)
+internal static unsafe void BrickInfoPointerVector_Deallocate(std.BrickInfoPointerAllocator* allocator, global::BrickInfo** _Ptr, uint count)
 {
 delete((void*)_Ptr);
 }
-internal static unsafe global::BaseButton** BaseButtonPointerVector_CopyUninitialized(std.BaseButtonPointerVector* a, global::BaseButton** _First, global::BaseButton** _Last, global::BaseButton** _Ptr)
+internal static unsafe global::BaseButton** BaseButtonPointerVector_CopyUninitialized(std.BaseButtonPointerVector* vector, global::BaseButton** _First, global::BaseButton** _Last, global::BaseButton** _Ptr)
 {
 int _Count_bytes;
 uint _Count;
@@ -1130,7 +1130,7 @@ if(0<_Count)
 memmove_s((void*)_Result,(uint)(_Count_bytes),(void*)_First,(uint)(_Count_bytes));
 }return _Result;
 }
-internal static unsafe global::BrickInfo** BrickInfoPointerVector_CopyUninitialized(std.BrickInfoPointerVector* a, global::BrickInfo** _First, global::BrickInfo** _Last, global::BrickInfo** _Ptr)
+internal static unsafe global::BrickInfo** BrickInfoPointerVector_CopyUninitialized(std.BrickInfoPointerVector* vector, global::BrickInfo** _First, global::BrickInfo** _Last, global::BrickInfo** _Ptr)
 {
 int _Count_bytes;
 uint _Count;

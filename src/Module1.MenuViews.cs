@@ -557,7 +557,7 @@ internal unsafe partial class Module1
         return (ViewBase**)((int)(_Count * 4U) + (int)_Ptr);
     }
 
-    internal static unsafe void DeallocateViewPointers(std.ViewBasePointerAllocator* allocator, ViewBase** _Ptr, uint __unnamed001) {
+    internal static unsafe void DeallocateViewPointers(std.ViewBasePointerAllocator* allocator, ViewBase** _Ptr, uint count) {
         delete((void*)_Ptr);
     }
 
@@ -1120,7 +1120,7 @@ internal unsafe partial class Module1
         return (std.basic_string*)_Val;
     }
 
-    internal static unsafe void StringStringMap_Deallocate(std.StringStringMapNodeAllocator* allocator, std.StringStringMapNodeBase._Node* _Ptr, uint __unnamed001) {
+    internal static unsafe void StringStringMap_Deallocate(std.StringStringMapNodeAllocator* allocator, std.StringStringMapNodeBase._Node* _Ptr, uint count) {
         delete((void*)_Ptr);
     }
 

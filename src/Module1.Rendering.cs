@@ -419,7 +419,7 @@ partial class Module1
 		return((JParticle**)((byte*)_Ptr + _Count * 4u));
 	}
 
-	internal unsafe static void FreeParticlePointers(std.JParticlePointerAllocator* _this, JParticle** _Ptr, uint __unnamed001)
+	internal unsafe static void FreeParticlePointers(std.JParticlePointerAllocator* _this, JParticle** _Ptr, uint count)
 	{
 		delete((void*)_Ptr);
 	}
@@ -467,7 +467,7 @@ partial class Module1
 		return(result);
 	}
 
-	internal unsafe static void FreeQuadPointers(std.JQuadPointerAllocator* _this, JQuad** _Ptr, uint __unnamed001)
+	internal unsafe static void FreeQuadPointers(std.JQuadPointerAllocator* _this, JQuad** _Ptr, uint count)
 	{
 		delete((void*)_Ptr);
 	}
@@ -602,7 +602,7 @@ partial class Module1
 		return(_this);
 	}
 
-	internal unsafe static void FreeMapNode(std.pj* _this, std.pi._Node* _Ptr, uint __unnamed001)
+	internal unsafe static void FreeMapNode(std.pj* _this, std.pi._Node* _Ptr, uint count)
 	{
 		delete((void*)_Ptr);
 	}
@@ -1021,7 +1021,7 @@ partial class Module1
 		return((JTexture**)((byte*)_Ptr + _Count * 4u));
 	}
 
-	internal unsafe static void FreeTexturePointers(std.JTexturePointerAllocator* _this, JTexture** _Ptr, uint __unnamed001)
+	internal unsafe static void FreeTexturePointers(std.JTexturePointerAllocator* _this, JTexture** _Ptr, uint count)
 	{
 		delete((void*)_Ptr);
 	}
@@ -1112,7 +1112,7 @@ partial class Module1
 		return((std.basic_string*)_Val);
 	}
 
-	internal unsafe static void FreeMapNodes(std.ResourceNameMapNodeAllocator* _this, std.ResourceNameMapNodeBase._Node* _Ptr, uint __unnamed001)
+	internal unsafe static void FreeMapNodes(std.ResourceNameMapNodeAllocator* _this, std.ResourceNameMapNodeBase._Node* _Ptr, uint count)
 	{
 		delete((void*)_Ptr);
 	}
@@ -1123,7 +1123,7 @@ partial class Module1
 		Module1.StringDestruct((std.basic_string*)ptr);
 	}
 
-	internal unsafe static void FreeSpritePointers(std.JSpritePointerAllocator* _this, JSprite** _Ptr, uint __unnamed001)
+	internal unsafe static void FreeSpritePointers(std.JSpritePointerAllocator* _this, JSprite** _Ptr, uint count)
 	{
 		delete((void*)_Ptr);
 	}
