@@ -294,12 +294,12 @@ internal static unsafe void StringIntMap_Deallocate(std.StringIntMapNodeAllocato
 {
 delete((void*)_Ptr);
 }
-internal static unsafe std.StringIntMap.const_iterator* StringIntMapIterator_Increment(std.StringIntMap.const_iterator* iterator)
+internal static unsafe std.StringIntMap.const_iterator* StringIntMapIterator_PreIncrement(std.StringIntMap.const_iterator* iterator)
 {
 StringIntMapIterator_Inc(iterator);
 return iterator;
 }
-internal static unsafe std.StringIntMap.const_iterator* StringIntMapIterator_Decrement(std.StringIntMap.const_iterator* iterator)
+internal static unsafe std.StringIntMap.const_iterator* StringIntMapIterator_PreDecrement(std.StringIntMap.const_iterator* iterator)
 {
 StringIntMapIterator_Dec(iterator);
 return iterator;

@@ -41,7 +41,7 @@ public unsafe class ContainerTests
 			case "BrickTree": Module1.PreIncrementBrickIterator((std.BrickTree.const_iterator*)it); break;
 			case "CharacterMap": Module1.CharacterMapIterator_PreIncrement((std.CharacterMap.const_iterator*)it); break;
 			case "CharacterMapPostfix": Module1.CharacterMapIterator_PostIncrement((std.CharacterMap.const_iterator*)it); break;
-			case "StringIntMap": Module1.StringIntMapIterator_Increment((std.StringIntMap.const_iterator*)it); break;
+			case "StringIntMap": Module1.StringIntMapIterator_PreIncrement((std.StringIntMap.const_iterator*)it); break;
 			case "StringStringMap": Module1.StringStringMapIterator_PreIncrement((std.StringStringMap.const_iterator*)it); break;
 			default: Module1.IncrementIterator((std.ResourceNameMap.const_iterator*)it); break;
 		}
@@ -51,7 +51,7 @@ public unsafe class ContainerTests
 	{
 		switch (m)
 		{
-			case "StringIntMap": Module1.StringIntMapIterator_Decrement((std.StringIntMap.const_iterator*)it); return true;
+			case "StringIntMap": Module1.StringIntMapIterator_PreDecrement((std.StringIntMap.const_iterator*)it); return true;
 			case "StringStringMap": Module1.StringStringMapIterator_PreDecrement((std.StringStringMap.const_iterator*)it); return true;
 			case "ResourceNameMap": Module1.DecrementIterator((std.ResourceNameMap.const_iterator*)it); return true;
 			default: return false;
