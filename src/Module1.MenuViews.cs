@@ -364,12 +364,12 @@ internal unsafe partial class Module1
     }
 
     internal static unsafe void GameStateMenuMain_AppendPlaygroundName(GameStateMenuMain* menu, sbyte* str) {
-        std.basic_string* ptr = (std.basic_string*)((int)menu + 124);
+        std.basic_string* playgroundName = (std.basic_string*)((int)menu + 124);
         // Input is appended only while the playground name is shorter than 20 characters, so the
         // stored name never grows past 20 plus the length of the last append.
-        if (StringLength(ptr) < 20U)
+        if (StringLength(playgroundName) < 20U)
         {
-            StringAppend(ptr, str);
+            StringAppend(playgroundName, str);
         }
     }
 
@@ -383,19 +383,19 @@ internal unsafe partial class Module1
     }
 
     internal static unsafe void GameStateMenuMain_AppendRoomName(GameStateMenuMain* menu, sbyte* str) {
-        std.basic_string* ptr = (std.basic_string*)((int)menu + 152);
+        std.basic_string* roomName = (std.basic_string*)((int)menu + 152);
         // The room name takes appends only below 30 characters. GameStateMenuMain_IsRoomNameValid accepts a room name of 1 to 30
         // characters, so an empty name is rejected.
-        if (StringLength(ptr) < 30U)
+        if (StringLength(roomName) < 30U)
         {
-            StringAppend(ptr, str);
+            StringAppend(roomName, str);
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GameStateMenuMain_IsRoomNameValid(GameStateMenuMain* menu) {
-        std.basic_string* obj = (std.basic_string*)((int)menu + 152);
-        return StringLength(obj) > 0U && StringLength(obj) <= 30U;
+        std.basic_string* roomName = (std.basic_string*)((int)menu + 152);
+        return StringLength(roomName) > 0U && StringLength(roomName) <= 30U;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -418,27 +418,27 @@ internal unsafe partial class Module1
     }
 
     internal static unsafe void GameStateMenuMain_AppendRoomPassword(GameStateMenuMain* menu, sbyte* str) {
-        std.basic_string* ptr = (std.basic_string*)((int)menu + 184);
+        std.basic_string* roomPassword = (std.basic_string*)((int)menu + 184);
         // The password takes appends only below 3 characters. GameStateMenuMain_IsRoomPasswordValid accepts either no password or
         // exactly 3 characters, so a partial password of 1 or 2 characters is invalid.
-        if (StringLength(ptr) < 3U)
+        if (StringLength(roomPassword) < 3U)
         {
-            StringAppend(ptr, str);
+            StringAppend(roomPassword, str);
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GameStateMenuMain_IsRoomPasswordValid(GameStateMenuMain* menu) {
-        std.basic_string* obj = (std.basic_string*)((int)menu + 184);
-        return StringLength(obj) == 0U || StringLength(obj) == 3U;
+        std.basic_string* roomPassword = (std.basic_string*)((int)menu + 184);
+        return StringLength(roomPassword) == 0U || StringLength(roomPassword) == 3U;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GameStateMenuMain_IsCurrentViewType13(GameStateMenuMain* menu) {
         // This method receives a pointer 8 bytes into the menu, so it steps back by 8 to reach the
         // menu object itself. View type 13 is the one checked for.
-        ViewBase* obj = GameStateMenuMain_GetCurrentView((GameStateMenuMain*)((int)menu + -8));
-        return obj != null && *(int*)((int)obj + 4) == 13;
+        ViewBase* currentView = GameStateMenuMain_GetCurrentView((GameStateMenuMain*)((int)menu + -8));
+        return currentView != null && *(int*)((int)currentView + 4) == 13;
     }
 
     /// <summary>
@@ -543,14 +543,14 @@ internal unsafe partial class Module1
     internal static unsafe ViewBase** FillViewPointers(std.ViewBasePointerVector* allocator, ViewBase** _Ptr, uint _Count, ViewBase** _Val)
     {
         uint remaining = _Count;
-        ViewBase** ptr = _Ptr;
+        ViewBase** dest = _Ptr;
         if (0U < _Count)
         {
             do
             {
-                *(int*)ptr = *(int*)_Val;
+                *(int*)dest = *(int*)_Val;
                 remaining -= 1U;
-                ptr = (ViewBase**)((int)ptr + 4);
+                dest = (ViewBase**)((int)dest + 4);
             }
             while (remaining > 0U);
         }

@@ -12,80 +12,80 @@ internal partial class Module1
 
 	internal unsafe static int HandleAcknowledge(_ENetHost* host, _ENetEvent* @event, _ENetPeer* peer, ENetProtocol* command)
 	{
-		uint num = ntohs(*(ushort*)((byte*)command + 6));
-		uint num2 = *(uint*)((byte*)host + 40);
+		uint receivedSentTime = ntohs(*(ushort*)((byte*)command + 6));
+		uint serviceTime = *(uint*)((byte*)host + 40);
 		// Rebuild a 32-bit sent time from the 16-bit echo by borrowing the high half of the host's
 		// current time.
-		num |= num2 & 0xFFFF0000u;
+		receivedSentTime |= serviceTime & 0xFFFF0000u;
 		// If the echo has bit 15 set but now does not, the low half wrapped since sending. For
 		// example, now 0x00021000 and echo 0xF000 give 0x0002F000, which becomes 0x0001F000.
-		if ((num & 0x8000) > (num2 & 0x8000))
+		if ((receivedSentTime & 0x8000) > (serviceTime & 0x8000))
 		{
-			num -= 65536;
+			receivedSentTime -= 65536;
 		}
 		// A difference this large means the sent time is ahead of now, so the acknowledgement is
 		// dropped.
-		if (num2 - num >= 86400000)
+		if (serviceTime - receivedSentTime >= 86400000)
 		{
 			return 0;
 		}
 		*(int*)((byte*)peer + 64) = *(int*)((byte*)host + 40);
 		*(int*)((byte*)peer + 72) = 0;
-		uint num3 = ((num2 - num >= 86400000) ? (num - num2) : (num2 - num));
-		enet_peer_throttle(peer, num3);
-		uint num4 = *(uint*)((byte*)peer + 144);
+		uint roundTripTime = ((serviceTime - receivedSentTime >= 86400000) ? (receivedSentTime - serviceTime) : (serviceTime - receivedSentTime));
+		enet_peer_throttle(peer, roundTripTime);
+		uint variance = *(uint*)((byte*)peer + 144);
 		// Variance first decays by a quarter before the new sample is added.
-		uint num5 = num4 - (num4 >> 2);
-		*(uint*)((byte*)peer + 144) = num5;
-		uint num6 = *(uint*)((byte*)peer + 140);
-		uint num16;
-		if (num3 < num6)
+		uint decayedVariance = variance - (variance >> 2);
+		*(uint*)((byte*)peer + 144) = decayedVariance;
+		uint meanRoundTripTime = *(uint*)((byte*)peer + 140);
+		uint newRoundTripTime;
+		if (roundTripTime < meanRoundTripTime)
 		{
 			// Mean moves one eighth toward the sample, and variance gains a quarter of the
 			// deviation. Mean 100 with sample 180 gives 110, plus 17.
-			num16 = num6 - ((num6 - num3) >> 3);
-			*(uint*)((byte*)peer + 140) = num16;
-			*(uint*)((byte*)peer + 144) = ((num16 - num3) >> 2) + num5;
+			newRoundTripTime = meanRoundTripTime - ((meanRoundTripTime - roundTripTime) >> 3);
+			*(uint*)((byte*)peer + 140) = newRoundTripTime;
+			*(uint*)((byte*)peer + 144) = ((newRoundTripTime - roundTripTime) >> 2) + decayedVariance;
 		}
 		else
 		{
-			num16 = num6 + ((num3 - num6) >> 3);
-			*(uint*)((byte*)peer + 140) = num16;
-			*(uint*)((byte*)peer + 144) = ((num3 - num16) >> 2) + num5;
+			newRoundTripTime = meanRoundTripTime + ((roundTripTime - meanRoundTripTime) >> 3);
+			*(uint*)((byte*)peer + 140) = newRoundTripTime;
+			*(uint*)((byte*)peer + 144) = ((roundTripTime - newRoundTripTime) >> 2) + decayedVariance;
 		}
 		// Track the lowest mean and highest variance seen in the current window.
-		if (num16 < *(uint*)((byte*)peer + 128))
+		if (newRoundTripTime < *(uint*)((byte*)peer + 128))
 		{
-			*(uint*)((byte*)peer + 128) = num16;
+			*(uint*)((byte*)peer + 128) = newRoundTripTime;
 		}
-		uint num11 = *(uint*)((byte*)peer + 144);
-		if (num11 > *(uint*)((byte*)peer + 136))
+		uint roundTripTimeVariance = *(uint*)((byte*)peer + 144);
+		if (roundTripTimeVariance > *(uint*)((byte*)peer + 136))
 		{
-			*(uint*)((byte*)peer + 136) = num11;
+			*(uint*)((byte*)peer + 136) = roundTripTimeVariance;
 		}
-		uint num12 = *(uint*)((byte*)peer + 108);
-		uint num13 = *(uint*)((byte*)host + 40);
-		uint num14 = num13 - num12;
-		uint num15 = ((num14 >= 86400000) ? (num12 - num13) : num14);
+		uint windowStart = *(uint*)((byte*)peer + 108);
+		uint currentServiceTime = *(uint*)((byte*)host + 40);
+		uint difference = currentServiceTime - windowStart;
+		uint elapsed = ((difference >= 86400000) ? (windowStart - currentServiceTime) : difference);
 		// With no window started (zero) or the interval at offset 120 elapsed, publish the
 		// window's extremes and start a new one.
-		if (num12 == 0 || num15 >= *(uint*)((byte*)peer + 120))
+		if (windowStart == 0 || elapsed >= *(uint*)((byte*)peer + 120))
 		{
 			*(int*)((byte*)peer + 124) = *(int*)((byte*)peer + 128);
 			*(int*)((byte*)peer + 132) = *(int*)((byte*)peer + 136);
-			*(uint*)((byte*)peer + 128) = num16;
-			*(uint*)((byte*)peer + 136) = num11;
+			*(uint*)((byte*)peer + 128) = newRoundTripTime;
+			*(uint*)((byte*)peer + 136) = roundTripTimeVariance;
 			*(int*)((byte*)peer + 108) = *(int*)((byte*)host + 40);
 		}
-		uint num17 = ntohs(*(ushort*)((byte*)command + 4));
+		uint reliableSequenceNumber = ntohs(*(ushort*)((byte*)command + 4));
 		// The returned command kind decides below whether a pending state change may complete.
-		ENetProtocolCommand eNetProtocolCommand = enet_protocol_remove_sent_reliable_command(peer, (ushort)num17, *(byte*)((byte*)command + 1));
+		ENetProtocolCommand acknowledgedCommand = enet_protocol_remove_sent_reliable_command(peer, (ushort)reliableSequenceNumber, *(byte*)((byte*)command + 1));
 		switch (*(int*)((byte*)peer + 24))
 		{
 		// Only an acknowledged verify-connect finishes the handshake; any other command fails with
 		// -1.
 		case PeerStateAcknowledgingConnect:
-			if (eNetProtocolCommand != ENetProtocolCommand.ENET_PROTOCOL_COMMAND_VERIFY_CONNECT)
+			if (acknowledgedCommand != ENetProtocolCommand.ENET_PROTOCOL_COMMAND_VERIFY_CONNECT)
 			{
 				return -1;
 			}
@@ -93,19 +93,19 @@ internal partial class Module1
 			break;
 		case PeerStateDisconnectLater:
 		{
-			_ENetPeer* ptr = (_ENetPeer*)((byte*)peer + 188);
-			_ENetPeer* ptr2 = (_ENetPeer*)((byte*)peer + 196);
-			_ENetPeer* ptr3 = (_ENetPeer*)((byte*)peer + 172);
+			_ENetPeer* outgoingReliableCommands = (_ENetPeer*)((byte*)peer + 188);
+			_ENetPeer* outgoingUnreliableCommands = (_ENetPeer*)((byte*)peer + 196);
+			_ENetPeer* sentReliableCommands = (_ENetPeer*)((byte*)peer + 172);
 			// Each list head pointing to itself means that list is empty; only then is the
 			// deferred disconnect sent.
-			if (*(_ENetPeer**)ptr == ptr && *(_ENetPeer**)ptr2 == ptr2 && *(_ENetPeer**)ptr3 == ptr3)
+			if (*(_ENetPeer**)outgoingReliableCommands == outgoingReliableCommands && *(_ENetPeer**)outgoingUnreliableCommands == outgoingUnreliableCommands && *(_ENetPeer**)sentReliableCommands == sentReliableCommands)
 			{
 				enet_peer_disconnect(peer, *(uint*)((byte*)peer + 336));
 			}
 			break;
 		}
 		case PeerStateDisconnecting:
-			if (eNetProtocolCommand != ENetProtocolCommand.ENET_PROTOCOL_COMMAND_DISCONNECT)
+			if (acknowledgedCommand != ENetProtocolCommand.ENET_PROTOCOL_COMMAND_DISCONNECT)
 			{
 				return -1;
 			}
@@ -128,33 +128,33 @@ internal partial class Module1
 		{
 			enet_protocol_remove_sent_reliable_command(peer, 1, 255);
 			*(ushort*)((byte*)peer + 4) = ntohs(*(ushort*)((byte*)command + 4));
-			ushort num = ntohs(*(ushort*)((byte*)command + 6));
+			ushort mtu = ntohs(*(ushort*)((byte*)command + 6));
 			// MTU is clamped to 576..4096 and may only lower the peer's current value.
-			if (num < 576)
+			if (mtu < 576)
 			{
-				num = 576;
+				mtu = 576;
 			}
-			else if (num > 4096)
+			else if (mtu > 4096)
 			{
-				num = 4096;
+				mtu = 4096;
 			}
-			if (num < *(ushort*)((byte*)peer + 148))
+			if (mtu < *(ushort*)((byte*)peer + 148))
 			{
-				*(ushort*)((byte*)peer + 148) = num;
+				*(ushort*)((byte*)peer + 148) = mtu;
 			}
-			uint num2 = ntohl((uint)(*(int*)((byte*)command + 8)));
+			uint windowSize = ntohl((uint)(*(int*)((byte*)command + 8)));
 			// Window size is clamped to 4096..32768 and likewise may only shrink.
-			if (num2 < 4096)
+			if (windowSize < 4096)
 			{
-				num2 = 4096;
+				windowSize = 4096;
 			}
-			else if (num2 > 32768)
+			else if (windowSize > 32768)
 			{
-				num2 = 32768;
+				windowSize = 32768;
 			}
-			if (num2 < *(uint*)((byte*)peer + 152))
+			if (windowSize < *(uint*)((byte*)peer + 152))
 			{
-				*(int*)((byte*)peer + 152) = (int)num2;
+				*(int*)((byte*)peer + 152) = (int)windowSize;
 			}
 			*(int*)((byte*)peer + 36) = (int)ntohl((uint)(*(int*)((byte*)command + 16)));
 			*(int*)((byte*)peer + 40) = (int)ntohl((uint)(*(int*)((byte*)command + 20)));
@@ -180,13 +180,13 @@ internal partial class Module1
 			{
 				return 0;
 			}
-			ushort num = (ushort)wParam;
-			switch (num)
+			ushort controlId = (ushort)wParam;
+			switch (controlId)
 			{
 			// OK (1) or Cancel (2) closes the dialog, with the button id as the result.
 			case 1:
 			case 2:
-				EndDialog(hDlg, num);
+				EndDialog(hDlg, controlId);
 				return 1;
 			default:
 				return 0;
@@ -213,28 +213,28 @@ internal partial class Module1
 
 	internal unsafe static std.SWButtonVectorIterator* BeginIterator(std.SWButtonVector* list, std.SWButtonVectorIterator* iterator)
 	{
-		SWButton* ptr = *(SWButton**)((byte*)list + 12);
+		SWButton* first = *(SWButton**)((byte*)list + 12);
 		*(int*)iterator = 0;
 		// Begin must not lie past end, or the invalid-parameter handler runs.
-		if (!(ptr <= *(SWButton**)((byte*)list + 16)))
+		if (!(first <= *(SWButton**)((byte*)list + 16)))
 		{
 			_invalid_parameter_noinfo();
 		}
 		*(int*)iterator = *(int*)list;
-		*(SWButton**)((byte*)iterator + 4) = ptr;
+		*(SWButton**)((byte*)iterator + 4) = first;
 		return iterator;
 	}
 
 	internal unsafe static std.SWButtonVectorIterator* EndIterator(std.SWButtonVector* list, std.SWButtonVectorIterator* iterator)
 	{
-		SWButton* ptr = *(SWButton**)((byte*)list + 16);
+		SWButton* last = *(SWButton**)((byte*)list + 16);
 		*(int*)iterator = 0;
-		if (!(*(SWButton**)((byte*)list + 12) <= ptr))
+		if (!(*(SWButton**)((byte*)list + 12) <= last))
 		{
 			_invalid_parameter_noinfo();
 		}
 		*(int*)iterator = *(int*)list;
-		*(SWButton**)((byte*)iterator + 4) = ptr;
+		*(SWButton**)((byte*)iterator + 4) = last;
 		return iterator;
 	}
 

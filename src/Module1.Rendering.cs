@@ -8,13 +8,13 @@ partial class Module1
 	{
 		// The range length is counted in 4-byte pointers. memmove_s allows overlapping ranges.
 		// Returns one past the last element written, or _Ptr when the range is empty.
-		int num;
-		uint num2 = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
-		num = (int)num2 * 4;
-		byte* end = (byte*)_Ptr + num;
-		if (num2 > 0u)
+		int byteCount;
+		uint count = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
+		byteCount = (int)count * 4;
+		byte* end = (byte*)_Ptr + byteCount;
+		if (count > 0u)
 		{
-			memmove_s((void*)_Ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s((void*)_Ptr, (uint)byteCount, (void*)_First, (uint)byteCount);
 		}
 		return((Player**)end);
 	}
@@ -25,16 +25,16 @@ partial class Module1
 	/// </summary>
 	internal unsafe static Player** CopyPlayerRangeBackward(Player** _First, Player** _Last, Player** _Dest)
 	{
-		int num;
-		int num2 = (int)((byte*)_Last - (byte*)_First) >> 2;
-		Player** ptr;
-		num = num2 * 4;
-		ptr = (Player**)((byte*)_Dest - num);
-		if (num2 > 0)
+		int byteCount;
+		int count = (int)((byte*)_Last - (byte*)_First) >> 2;
+		Player** start;
+		byteCount = count * 4;
+		start = (Player**)((byte*)_Dest - byteCount);
+		if (count > 0)
 		{
-			memmove_s((void*)ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s((void*)start, (uint)byteCount, (void*)_First, (uint)byteCount);
 		}
-		return(ptr);
+		return(start);
 	}
 
 	/// <summary>
@@ -44,47 +44,47 @@ partial class Module1
 	{
 		if (*((int*)networkManager + 1) != 0 && *((int*)networkManager + 2) != 0)
 		{
-			_ENetPacket* eNetPacket = enet_packet_create((void*)buffer, length, (uint)packetFlag);
-			enet_peer_send((_ENetPeer*)(*((int*)networkManager + 2)), 0, eNetPacket);
+			_ENetPacket* packet = enet_packet_create((void*)buffer, length, (uint)packetFlag);
+			enet_peer_send((_ENetPeer*)(*((int*)networkManager + 2)), 0, packet);
 			// The host field at byte 40 gets the current timeGetTime minus ENetTimeBase before enet_protocol_send_outgoing_commands runs.
-			_ENetHost* eNetHost = (_ENetHost*)(*((int*)networkManager + 1));
-			*(int*)((byte*)eNetHost + 40) = (int)(timeGetTime() - ENetTimeBase);
-			enet_protocol_send_outgoing_commands(eNetHost, 0, 0);
+			_ENetHost* host = (_ENetHost*)(*((int*)networkManager + 1));
+			*(int*)((byte*)host + 40) = (int)(timeGetTime() - ENetTimeBase);
+			enet_protocol_send_outgoing_commands(host, 0, 0);
 		}
 	}
 
 	/// <summary>
 	/// Lazily creates the single file holder: int 0 is the C file handle and int 1 is the length.
-	/// The finally block frees the allocation only if an exception escapes before flag is set. A
+	/// The finally block frees the allocation only if an exception escapes before constructed is set. A
 	/// null allocation leaves FileSystemInstance null, so the next call tries again.
 	/// </summary>
 	internal unsafe static JFileSystem* GetFileHandleInstance()
 	{
 		if (FileSystemInstance == null)
 		{
-			JFileSystem* ptr = (JFileSystem*)@new(8u);
-			bool flag = false;
+			JFileSystem* memory = (JFileSystem*)@new(8u);
+			bool constructed = false;
 			JFileSystem* result;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					*(int*)ptr = 0;
-					*((int*)ptr + 1) = 0;
-					result = ptr;
-					flag = true;
+					*(int*)memory = 0;
+					*((int*)memory + 1) = 0;
+					result = memory;
+					constructed = true;
 				}
 				else
 				{
 					result = null;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
-					delete(ptr);
+					delete(memory);
 				}
 			}
 			FileSystemInstance = result;
@@ -107,10 +107,10 @@ partial class Module1
 	/// </summary>
 	internal unsafe static void CloseFileHandle(JFileSystem* fileSystem)
 	{
-		uint num = (uint)(*(int*)fileSystem);
-		if (num != 0u)
+		uint fileHandle = (uint)(*(int*)fileSystem);
+		if (fileHandle != 0u)
 		{
-			fclose(num);
+			fclose(fileHandle);
 			*(int*)fileSystem = 0;
 			*((int*)fileSystem + 1) = 0;
 		}
@@ -126,22 +126,22 @@ partial class Module1
 		*((int*)data + 5) = 0;
 		*((float*)data + 2) = 0f;
 		*((float*)data + 3) = 0f;
-		int num = *((int*)data + 4);
+		int keyCount = *((int*)data + 4);
 		// With no keys the value is left as is and the slope stays 0. With one key the value holds
 		// at that key.
-		if (num > 0)
+		if (keyCount > 0)
 		{
 			*(float*)data = *((float*)data + 14);
 			*((int*)data + 5) = 1;
 			// With two or more keys the first segment runs to key 1. Example: keys (0,10) and
 			// (2,30) with scale 1 give duration 2, target 30 and slope 10, so after dt 0.5 the
 			// value is 15.
-			if (1 < num)
+			if (1 < keyCount)
 			{
 				*((float*)data + 3) = (float)((double)(*((float*)data + 7)) * (double)(*((float*)data + 22)) - (double)(*((float*)data + 6)) * (double)(*((float*)data + 22)));
-				float num2 = *((float*)data + 15);
-				*((float*)data + 1) = num2;
-				*((float*)data + 2) = (float)(((double)num2 - (double)(*(float*)data)) / *((float*)data + 3));
+				float target = *((float*)data + 15);
+				*((float*)data + 1) = target;
+				*((float*)data + 2) = (float)(((double)target - (double)(*(float*)data)) / *((float*)data + 3));
 				*((int*)data + 5) = 2;
 			}
 		}
@@ -151,10 +151,10 @@ partial class Module1
 	{
 		// At most 8 keys are kept and extra calls are ignored. Keys must be added in ascending
 		// time order, since segment durations are differences of consecutive times.
-		int num = *((int*)data + 4);
-		if (num < 8)
+		int keyCount = *((int*)data + 4);
+		if (keyCount < 8)
 		{
-			*((float*)data + num + 6) = keyTime;
+			*((float*)data + keyCount + 6) = keyTime;
 			*((float*)data + *((int*)data + 4) + 14) = keyValue;
 			*((int*)data + 4) = *((int*)data + 4) + 1;
 		}
@@ -162,38 +162,38 @@ partial class Module1
 
 	internal unsafe static void UpdateParticleCurve(JParticleData* data, float dt)
 	{
-		int num;
-		float num2 = (float)((double)dt * (double)(*((float*)data + 2)) + (double)(*(float*)data));
-		*(float*)data = num2;
+		int nextKey;
+		float value = (float)((double)dt * (double)(*((float*)data + 2)) + (double)(*(float*)data));
+		*(float*)data = value;
 		// Clamp in the direction of travel so a large dt never carries the value past the segment
 		// target.
 		if (*((float*)data + 2) < 0f)
 		{
-			if ((double)num2 < (double)(*((float*)data + 1)))
+			if ((double)value < (double)(*((float*)data + 1)))
 			{
 				*(float*)data = *((float*)data + 1);
 			}
 		}
-		else if (*((float*)data + 2) > 0f && (double)num2 > (double)(*((float*)data + 1)))
+		else if (*((float*)data + 2) > 0f && (double)value > (double)(*((float*)data + 1)))
 		{
 			*(float*)data = *((float*)data + 1);
 		}
-		float num3;
-		float num4 = (float)((double)(*((float*)data + 3)) - (double)dt);
-		*((float*)data + 3) = num4;
-		if (num4 <= 0f)
+		float target;
+		float timeLeft = (float)((double)(*((float*)data + 3)) - (double)dt);
+		*((float*)data + 3) = timeLeft;
+		if (timeLeft <= 0f)
 		{
-			num = *((int*)data + 5);
+			nextKey = *((int*)data + 5);
 			// Each new segment starts from the current value, not the stored key value, so any
 			// overshoot or lag from the previous step is absorbed into the new slope. Leftover
 			// negative time is dropped, because the new duration overwrites it.
-			if (num < *((int*)data + 4))
+			if (nextKey < *((int*)data + 4))
 			{
-				*((float*)data + 3) = (float)((double)(*((float*)data + num + 6)) * (double)(*((float*)data + 22)) - (double)(*((float*)data + num + 5)) * (double)(*((float*)data + 22)));
-				num3 = *((float*)data + num + 14);
-				*((float*)data + 1) = num3;
-				*((float*)data + 2) = (float)(((double)num3 - (double)(*(float*)data)) / *((float*)data + 3));
-				*((int*)data + 5) = num + 1;
+				*((float*)data + 3) = (float)((double)(*((float*)data + nextKey + 6)) * (double)(*((float*)data + 22)) - (double)(*((float*)data + nextKey + 5)) * (double)(*((float*)data + 22)));
+				target = *((float*)data + nextKey + 14);
+				*((float*)data + 1) = target;
+				*((float*)data + 2) = (float)(((double)target - (double)(*(float*)data)) / *((float*)data + 3));
+				*((int*)data + 5) = nextKey + 1;
 			}
 			else
 			{
@@ -210,13 +210,13 @@ partial class Module1
 	{
 		if (*((int*)particle + 3) != 0)
 		{
-			JQuad* jQuad = (JQuad*)(*((int*)particle + 3));
-			*((float*)jQuad + 5) = *((float*)particle + 102);
-			*((float*)jQuad + 7) = *((float*)particle + 125);
-			*((float*)jQuad + 6) = *((float*)particle + 148);
-			*((float*)jQuad + 8) = *((float*)particle + 79);
-			float num = (float)((double)(*((float*)particle + 33)) * (double)(*((float*)particle + 8)));
-			JRenderer_RenderQuad(ParticleRenderer, (JQuad*)(*((int*)particle + 3)), *((float*)particle + 1), *((float*)particle + 2), *((float*)particle + 56), num, num);
+			JQuad* quad = (JQuad*)(*((int*)particle + 3));
+			*((float*)quad + 5) = *((float*)particle + 102);
+			*((float*)quad + 7) = *((float*)particle + 125);
+			*((float*)quad + 6) = *((float*)particle + 148);
+			*((float*)quad + 8) = *((float*)particle + 79);
+			float scale = (float)((double)(*((float*)particle + 33)) * (double)(*((float*)particle + 8)));
+			JRenderer_RenderQuad(ParticleRenderer, (JQuad*)(*((int*)particle + 3)), *((float*)particle + 1), *((float*)particle + 2), *((float*)particle + 56), scale, scale);
 		}
 	}
 
@@ -241,18 +241,18 @@ partial class Module1
 		int i = 0;
 		if (i < *((int*)_this + 5))
 		{
-			int* ptr = (int*)((byte*)_this + 24);
+			int* slot = (int*)((byte*)_this + 24);
 			do
 			{
-				JParticleEmitter* jParticleEmitter = (JParticleEmitter*)(*ptr);
-				if (jParticleEmitter != null)
+				JParticleEmitter* emitter = (JParticleEmitter*)(*slot);
+				if (emitter != null)
 				{
-					Module1.JParticleEmitter_Destruct(jParticleEmitter);
-					delete(jParticleEmitter);
-					*ptr = 0;
+					Module1.JParticleEmitter_Destruct(emitter);
+					delete(emitter);
+					*slot = 0;
 				}
 				i++;
-				ptr++;
+				slot++;
 			}
 			while (i < *((int*)_this + 5));
 		}
@@ -264,35 +264,35 @@ partial class Module1
 	/// </summary>
 	internal unsafe static bool AreAllEmittersFinished(JParticleEffect* _this)
 	{
-		uint num;
-		bool flag = true;
-		int num2 = *((int*)_this + 5);
-		if (0 < num2)
+		uint remaining;
+		bool allFinished = true;
+		int emitterCount = *((int*)_this + 5);
+		if (0 < emitterCount)
 		{
-			int* ptr = (int*)((byte*)_this + 24);
-			num = (uint)num2;
+			int* slot = (int*)((byte*)_this + 24);
+			remaining = (uint)emitterCount;
 			do
 			{
-				JParticleEmitter* ptr2 = (JParticleEmitter*)(*ptr);
-				int num3;
-				if ((*((byte*)ptr2 + 1085) == 0 && *((int*)ptr2 + 274) == 0))
+				JParticleEmitter* emitter = (JParticleEmitter*)(*slot);
+				int finished;
+				if ((*((byte*)emitter + 1085) == 0 && *((int*)emitter + 274) == 0))
 				{
-					num3 = 1;
+					finished = 1;
 				}
 				else
 				{
-					num3 = 0;
+					finished = 0;
 				}
-				if (num3 == 0)
+				if (finished == 0)
 				{
-					flag = false;
+					allFinished = false;
 				}
-				ptr++;
-				num -= 1u;
+				slot++;
+				remaining -= 1u;
 			}
-			while (num > 0u);
+			while (remaining > 0u);
 		}
-		return(flag);
+		return(allFinished);
 	}
 
 	/// <summary>
@@ -305,22 +305,22 @@ partial class Module1
 		int i = 0;
 		if (i < *((int*)_this + 5))
 		{
-			int* ptr = (int*)((byte*)_this + 24);
+			int* slot = (int*)((byte*)_this + 24);
 			do
 			{
-				JParticleEmitter* jParticleEmitter = (JParticleEmitter*)(*ptr);
-				*((sbyte*)jParticleEmitter + 1085) = 1;
-				*((int*)jParticleEmitter + 274) = 0;
-				*((int*)jParticleEmitter + 273) = *((int*)jParticleEmitter + 269);
-				Module1.ResetParticleCurve((JParticleData*)((byte*)jParticleEmitter + 16));
-				*((float*)jParticleEmitter + 272) = 0f;
-				int num = (int)(double)(*((float*)jParticleEmitter + 4));
-				if (num > 0)
+				JParticleEmitter* emitter = (JParticleEmitter*)(*slot);
+				*((sbyte*)emitter + 1085) = 1;
+				*((int*)emitter + 274) = 0;
+				*((int*)emitter + 273) = *((int*)emitter + 269);
+				Module1.ResetParticleCurve((JParticleData*)((byte*)emitter + 16));
+				*((float*)emitter + 272) = 0f;
+				int particleCount = (int)(double)(*((float*)emitter + 4));
+				if (particleCount > 0)
 				{
-					Module1.JParticleEmitter_EmitParticles(jParticleEmitter, num);
+					Module1.JParticleEmitter_EmitParticles(emitter, particleCount);
 				}
 				i++;
-				ptr++;
+				slot++;
 			}
 			while (i < *((int*)_this + 5));
 		}
@@ -332,13 +332,13 @@ partial class Module1
 	/// </summary>
 	internal unsafe static void RestartEmitter(JParticleEmitter* _this)
 	{
-		JParticleEmitter* ptr = (JParticleEmitter*)((byte*)_this + 16);
-		Module1.ResetParticleCurve((JParticleData*)ptr);
+		JParticleEmitter* curve = (JParticleEmitter*)((byte*)_this + 16);
+		Module1.ResetParticleCurve((JParticleData*)curve);
 		*((float*)_this + 272) = 0f;
-		int num = (int)(double)(*((float*)ptr));
-		if (num > 0)
+		int particleCount = (int)(double)(*((float*)curve));
+		if (particleCount > 0)
 		{
-			Module1.JParticleEmitter_EmitParticles(_this, num);
+			Module1.JParticleEmitter_EmitParticles(_this, particleCount);
 		}
 	}
 
@@ -374,27 +374,27 @@ partial class Module1
 	/// </summary>
 	internal unsafe static std.JParticlePointerVectorIterator* CreateParticleIterator(std.JParticlePointerVector* _this, std.JParticlePointerVectorIterator* result)
 	{
-		int num = *((int*)_this + 3);
+		int first = *((int*)_this + 3);
 		*(int*)result = 0;
-		if (((uint)num > (uint)(*((int*)_this + 4))))
+		if (((uint)first > (uint)(*((int*)_this + 4))))
 		{
 			_invalid_parameter_noinfo();
 		}
 		*(int*)result = *(int*)_this;
-		*((int*)result + 1) = num;
+		*((int*)result + 1) = first;
 		return(result);
 	}
 
 	internal unsafe static std.JParticlePointerVectorIterator* ParticleVector_End(std.JParticlePointerVector* _this, std.JParticlePointerVectorIterator* result)
 	{
-		int num = *((int*)_this + 4);
+		int last = *((int*)_this + 4);
 		*(int*)result = 0;
-		if ((uint)(*((int*)_this + 3)) > (uint)num)
+		if ((uint)(*((int*)_this + 3)) > (uint)last)
 		{
 			_invalid_parameter_noinfo();
 		}
 		*(int*)result = *(int*)_this;
-		*((int*)result + 1) = num;
+		*((int*)result + 1) = last;
 		return(result);
 	}
 
@@ -404,17 +404,17 @@ partial class Module1
 	/// </summary>
 	internal unsafe static JParticle** FillParticlePointers(std.JParticlePointerVector* _this, JParticle** _Ptr, uint _Count, JParticle** _Val)
 	{
-		JParticle** ptr = _Ptr;
-		uint num = _Count;
+		JParticle** slot = _Ptr;
+		uint remaining = _Count;
 		if (_Count > 0u)
 		{
 			do
 			{
-				*(int*)ptr = *(int*)_Val;
-				num -= 1u;
-				ptr = (JParticle**)((byte*)ptr + 4);
+				*(int*)slot = *(int*)_Val;
+				remaining -= 1u;
+				slot = (JParticle**)((byte*)slot + 4);
 			}
-			while (num != 0u);
+			while (remaining != 0u);
 		}
 		return((JParticle**)((byte*)_Ptr + _Count * 4u));
 	}
@@ -426,44 +426,44 @@ partial class Module1
 
 	internal unsafe static std.JQuadPointerVectorIterator* QuadVector_End(std.JQuadPointerVector* _this, std.JQuadPointerVectorIterator* result)
 	{
-		int num = *((int*)_this + 4);
+		int last = *((int*)_this + 4);
 		*(int*)result = 0;
-		if ((uint)(*((int*)_this + 3)) > (uint)num)
+		if ((uint)(*((int*)_this + 3)) > (uint)last)
 		{
 			_invalid_parameter_noinfo();
 		}
 		*(int*)result = *(int*)_this;
-		*((int*)result + 1) = num;
+		*((int*)result + 1) = last;
 		return(result);
 	}
 
 	internal unsafe static JQuad** FillQuadPointers(std.JQuadPointerVector* _this, JQuad** _Ptr, uint _Count, JQuad** _Val)
 	{
-		JQuad** ptr = _Ptr;
-		uint num = _Count;
+		JQuad** slot = _Ptr;
+		uint remaining = _Count;
 		if (_Count > 0u)
 		{
 			do
 			{
-				*(int*)ptr = *(int*)_Val;
-				num -= 1u;
-				ptr = (JQuad**)((byte*)ptr + 4);
+				*(int*)slot = *(int*)_Val;
+				remaining -= 1u;
+				slot = (JQuad**)((byte*)slot + 4);
 			}
-			while (num != 0u);
+			while (remaining != 0u);
 		}
 		return((JQuad**)((byte*)_Ptr + _Count * 4u));
 	}
 
 	internal unsafe static std.JQuadPointerVectorIterator* QuadVector_Begin(std.JQuadPointerVector* _this, std.JQuadPointerVectorIterator* result)
 	{
-		int num = *((int*)_this + 3);
+		int first = *((int*)_this + 3);
 		*(int*)result = 0;
-		if ((uint)num > (uint)(*((int*)_this + 4)))
+		if ((uint)first > (uint)(*((int*)_this + 4)))
 		{
 			_invalid_parameter_noinfo();
 		}
 		*(int*)result = *(int*)_this;
-		*((int*)result + 1) = num;
+		*((int*)result + 1) = first;
 		return(result);
 	}
 
@@ -474,56 +474,56 @@ partial class Module1
 
 	internal unsafe static JParticle** MoveParticlesForward(std.JParticlePointerVector* _this, JParticle** _First, JParticle** _Last, JParticle** _Ptr)
 	{
-		int num;
-		uint num2 = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
-		num = (int)num2 * 4;
-		byte* end = (byte*)_Ptr + num;
-		if (num2 > 0u)
+		int byteCount;
+		uint count = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
+		byteCount = (int)count * 4;
+		byte* end = (byte*)_Ptr + byteCount;
+		if (count > 0u)
 		{
-			memmove_s((void*)_Ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s((void*)_Ptr, (uint)byteCount, (void*)_First, (uint)byteCount);
 		}
 		return((JParticle**)end);
 	}
 
 	internal unsafe static JParticle** MoveParticlesBackward(JParticle** _First, JParticle** _Last, JParticle** _Dest)
 	{
-		int num;
-		int num2 = (int)((byte*)_Last - (byte*)_First) >> 2;
-		JParticle** ptr;
-		num = num2 * 4;
-		ptr = (JParticle**)((byte*)_Dest - num);
-		if (num2 > 0)
+		int byteCount;
+		int count = (int)((byte*)_Last - (byte*)_First) >> 2;
+		JParticle** start;
+		byteCount = count * 4;
+		start = (JParticle**)((byte*)_Dest - byteCount);
+		if (count > 0)
 		{
-			memmove_s((void*)ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s((void*)start, (uint)byteCount, (void*)_First, (uint)byteCount);
 		}
-		return(ptr);
+		return(start);
 	}
 
 	internal unsafe static JQuad** MoveQuadsForward(std.JQuadPointerVector* _this, JQuad** _First, JQuad** _Last, JQuad** _Ptr)
 	{
-		int num;
-		uint num2 = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
-		num = (int)num2 * 4;
-		byte* end = (byte*)_Ptr + num;
-		if (num2 > 0u)
+		int byteCount;
+		uint count = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
+		byteCount = (int)count * 4;
+		byte* end = (byte*)_Ptr + byteCount;
+		if (count > 0u)
 		{
-			memmove_s((void*)_Ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s((void*)_Ptr, (uint)byteCount, (void*)_First, (uint)byteCount);
 		}
 		return((JQuad**)end);
 	}
 
 	internal unsafe static JQuad** MoveQuadsBackward(JQuad** _First, JQuad** _Last, JQuad** _Dest)
 	{
-		int num;
-		int num2 = (int)((byte*)_Last - (byte*)_First) >> 2;
-		JQuad** ptr;
-		num = num2 * 4;
-		ptr = (JQuad**)((byte*)_Dest - num);
-		if (num2 > 0)
+		int byteCount;
+		int count = (int)((byte*)_Last - (byte*)_First) >> 2;
+		JQuad** start;
+		byteCount = count * 4;
+		start = (JQuad**)((byte*)_Dest - byteCount);
+		if (count > 0)
 		{
-			memmove_s((void*)ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s((void*)start, (uint)byteCount, (void*)_First, (uint)byteCount);
 		}
-		return(ptr);
+		return(start);
 	}
 
 	/// <summary>
@@ -534,27 +534,27 @@ partial class Module1
 	{
 		if (ParticleSystemInstance == null)
 		{
-			JParticleSystem* ptr = (JParticleSystem*)@new(32u);
-			bool flag = false;
+			JParticleSystem* memory = (JParticleSystem*)@new(32u);
+			bool constructed = false;
 			JParticleSystem* result;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					result = Module1.JParticleSystem_Construct(ptr);
-					flag = true;
+					result = Module1.JParticleSystem_Construct(memory);
+					constructed = true;
 				}
 				else
 				{
 					result = null;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
-					delete(ptr);
+					delete(memory);
 				}
 			}
 			ParticleSystemInstance = result;
@@ -573,32 +573,32 @@ partial class Module1
 	/// </summary>
 	internal unsafe static std.AuxContainerOwner* AllocateAuxContainer(std.AuxContainerOwner* _this, std.pg* _Al)
 	{
-		void* ptr = @new(4u);
-		std._Aux_cont* ptr2;
-		std._Aux_cont* ptr3 = (std._Aux_cont*)ptr;
-		bool flag = false;
+		void* memory = @new(4u);
+		std._Aux_cont* proxy;
+		std._Aux_cont* ptr3 = (std._Aux_cont*)memory;
+		bool constructed = false;
 		try
 		{
-			if (ptr != null)
+			if (memory != null)
 			{
-				*(int*)ptr = (int)_this;
-				ptr2 = (std._Aux_cont*)ptr;
-				flag = true;
+				*(int*)memory = (int)_this;
+				proxy = (std._Aux_cont*)memory;
+				constructed = true;
 			}
 			else
 			{
-				ptr2 = null;
-				flag = true;
+				proxy = null;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				delete(ptr3, ptr);
+				delete(ptr3, memory);
 			}
 		}
-		*(int*)_this = (int)ptr2;
+		*(int*)_this = (int)proxy;
 		return(_this);
 	}
 
@@ -640,10 +640,10 @@ partial class Module1
 		*(int*)_this = (int)tex;
 		*((float*)_this + 9) = 0f;
 		*((float*)_this + 10) = 0f;
-		float num = (float)(*(int*)tex);
-		*((float*)_this + 11) = num;
-		float num2 = (float)(*((int*)tex + 1));
-		*((float*)_this + 12) = num2;
+		float width = (float)(*(int*)tex);
+		*((float*)_this + 11) = width;
+		float height = (float)(*((int*)tex + 1));
+		*((float*)_this + 12) = height;
 		*((float*)_this + 13) = 0f;
 		*((float*)_this + 16) = 0f;
 		*((float*)_this + 14) = 0f;
@@ -654,7 +654,7 @@ partial class Module1
 		*((float*)_this + 5) = 1f;
 		*((sbyte*)_this + 60) = 0;
 		*((sbyte*)_this + 61) = 0;
-		Module1.JQuad_SetTextureRect(_this, 0f, 0f, num, num2);
+		Module1.JQuad_SetTextureRect(_this, 0f, 0f, width, height);
 		return(_this);
 	}
 
@@ -679,9 +679,9 @@ partial class Module1
 	/// </summary>
 	internal static void SetPerspective(float fovy, float aspect, float zNear, float zFar)
 	{
-		float num = (float)((double)(float)(Math.Tan(fovy * 3.1415927410125732 / 360.0)) * (double)zNear);
-		float num2 = -num;
-		Module1.glFrustumf((float)((double)num2 * (double)aspect), (float)((double)num * (double)aspect), num2, num, zNear, zFar);
+		float top = (float)((double)(float)(Math.Tan(fovy * 3.1415927410125732 / 360.0)) * (double)zNear);
+		float bottom = -top;
+		Module1.glFrustumf((float)((double)bottom * (double)aspect), (float)((double)top * (double)aspect), bottom, top, zNear, zFar);
 	}
 
 	/// <summary>
@@ -692,32 +692,32 @@ partial class Module1
 	{
 		if (RendererInstance == null)
 		{
-			JRenderer* ptr = (JRenderer*)@new(20u);
-			bool flag = false;
+			JRenderer* memory = (JRenderer*)@new(20u);
+			bool constructed = false;
 			JRenderer* result;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					*(int*)ptr = -1;
-					*((sbyte*)ptr + 4) = 1;
-					*((sbyte*)ptr + 5) = 0;
-					*((sbyte*)ptr + 6) = 0;
-					*((int*)ptr + 2) = 0;
-					result = ptr;
-					flag = true;
+					*(int*)memory = -1;
+					*((sbyte*)memory + 4) = 1;
+					*((sbyte*)memory + 5) = 0;
+					*((sbyte*)memory + 6) = 0;
+					*((int*)memory + 2) = 0;
+					result = memory;
+					constructed = true;
 				}
 				else
 				{
 					result = null;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
-					delete(ptr);
+					delete(memory);
 				}
 			}
 			RendererInstance = result;
@@ -761,30 +761,30 @@ partial class Module1
 	internal unsafe static void ApplyScreenScale(JRenderer* _this, float percentage)
 	{
 		Module1.JRenderer_Flush(_this);
-		float num = (float)(1.0 / percentage);
-		double num2 = num * (double)(480);
-		float num3 = (float)((num2 - 480.0) * -0.5);
-		double num4 = num * (double)(320);
-		float num5 = (float)((num4 - 320.0) * -0.5);
+		float scale = (float)(1.0 / percentage);
+		double viewWidth = scale * (double)(480);
+		float minX = (float)((viewWidth - 480.0) * -0.5);
+		double viewHeight = scale * (double)(320);
+		float minY = (float)((viewHeight - 320.0) * -0.5);
 		Module1.glMatrixMode(5889u);
 		Module1.glLoadIdentity();
 		*((float*)_this + 3) = 0f;
 		*((float*)_this + 4) = 0f;
-		ProjectionMinX = num3;
-		ProjectionMinY = num5;
-		ProjectionMaxX = (float)((double)num3 + num2);
-		ProjectionMaxY = (float)((double)num5 + num4);
-		Module1.glOrthof(num3, ProjectionMaxX, num5, ProjectionMaxY, 0f, 100f);
+		ProjectionMinX = minX;
+		ProjectionMinY = minY;
+		ProjectionMaxX = (float)((double)minX + viewWidth);
+		ProjectionMaxY = (float)((double)minY + viewHeight);
+		Module1.glOrthof(minX, ProjectionMaxX, minY, ProjectionMaxY, 0f, 100f);
 		Module1.glMatrixMode(5888u);
 		Module1.glLoadIdentity();
 		// Orientation 1, 2 and 3 rotate the 480x320 screen by -90, 90 and 180 degrees about a
 		// translated origin. Any other value keeps the identity modelview.
-		int num6 = *((int*)_this + 2);
-		if (num6 != 1)
+		int orientation = *((int*)_this + 2);
+		if (orientation != 1)
 		{
-			if (num6 != 2)
+			if (orientation != 2)
 			{
-				if (num6 == 3)
+				if (orientation == 3)
 				{
 					Module1.glTranslatef(480f, 320f, 0f);
 					Module1.glRotatef(180f, 0f, 0f, 1f);
@@ -824,12 +824,12 @@ partial class Module1
 		Module1.glDisable(2929u);
 		Module1.glDisable(2896u);
 		Module1.glDisableClientState(32885u);
-		int num = *((int*)_this + 2);
-		if (num != 1)
+		int orientation = *((int*)_this + 2);
+		if (orientation != 1)
 		{
-			if (num != 2)
+			if (orientation != 2)
 			{
-				if (num == 3)
+				if (orientation == 3)
 				{
 					Module1.glTranslatef(480f, 320f, 0f);
 					Module1.glRotatef(180f, 0f, 0f, 1f);
@@ -900,27 +900,27 @@ partial class Module1
 	{
 		if (ResourceManagerInstance == null)
 		{
-			JResourceManager* ptr = (JResourceManager*)@new(420u);
-			bool flag = false;
+			JResourceManager* memory = (JResourceManager*)@new(420u);
+			bool constructed = false;
 			JResourceManager* result;
 			try
 			{
-				if (ptr != null)
+				if (memory != null)
 				{
-					result = Module1.JResourceManager_Construct(ptr);
-					flag = true;
+					result = Module1.JResourceManager_Construct(memory);
+					constructed = true;
 				}
 				else
 				{
 					result = null;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
-					delete(ptr);
+					delete(memory);
 				}
 			}
 			ResourceManagerInstance = result;
@@ -930,27 +930,27 @@ partial class Module1
 
 	internal unsafe static std.JTexturePointerVectorIterator* CreateTextureIterator(std.JTexturePointerVector* _this, std.JTexturePointerVectorIterator* result)
 	{
-		int num = *((int*)_this + 3);
+		int first = *((int*)_this + 3);
 		*(int*)result = 0;
-		if ((uint)num > (uint)(*((int*)_this + 4)))
+		if ((uint)first > (uint)(*((int*)_this + 4)))
 		{
 			_invalid_parameter_noinfo();
 		}
 		*(int*)result = *(int*)_this;
-		*((int*)result + 1) = num;
+		*((int*)result + 1) = first;
 		return(result);
 	}
 
 	internal unsafe static std.JTexturePointerVectorIterator* CreateTextureEndIterator(std.JTexturePointerVector* _this, std.JTexturePointerVectorIterator* result)
 	{
-		int num = *((int*)_this + 4);
+		int last = *((int*)_this + 4);
 		*(int*)result = 0;
-		if ((uint)(*((int*)_this + 3)) > (uint)num)
+		if ((uint)(*((int*)_this + 3)) > (uint)last)
 		{
 			_invalid_parameter_noinfo();
 		}
 		*(int*)result = *(int*)_this;
-		*((int*)result + 1) = num;
+		*((int*)result + 1) = last;
 		return(result);
 	}
 
@@ -967,17 +967,17 @@ partial class Module1
 	/// </summary>
 	internal unsafe static bool AreIteratorsEqual(std.ResourceNameMap.const_iterator* _this, std.ResourceNameMap.const_iterator* _Right)
 	{
-		uint num = (uint)(*(int*)_this);
-		int num2;
-		if (num == 0u)
+		uint container = (uint)(*(int*)_this);
+		int hasContainer;
+		if (container == 0u)
 		{
-			num2 = 0;
+			hasContainer = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasContainer = 1;
 		}
-		if (num2 == 0 || (uint)(*(int*)_Right) != num)
+		if (hasContainer == 0 || (uint)(*(int*)_Right) != container)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -1006,17 +1006,17 @@ partial class Module1
 
 	internal unsafe static JTexture** FillTexturePointers(std.JTexturePointerVector* _this, JTexture** _Ptr, uint _Count, JTexture** _Val)
 	{
-		JTexture** ptr = _Ptr;
-		uint num = _Count;
+		JTexture** slot = _Ptr;
+		uint remaining = _Count;
 		if (_Count > 0u)
 		{
 			do
 			{
-				*(int*)ptr = *(int*)_Val;
-				num -= 1u;
-				ptr = (JTexture**)((byte*)ptr + 4);
+				*(int*)slot = *(int*)_Val;
+				remaining -= 1u;
+				slot = (JTexture**)((byte*)slot + 4);
 			}
-			while (num != 0u);
+			while (remaining != 0u);
 		}
 		return((JTexture**)((byte*)_Ptr + _Count * 4u));
 	}
@@ -1037,21 +1037,21 @@ partial class Module1
 	/// </summary>
 	internal unsafe static void DestroyTree(std.ResourceNameMap* _this, std.ResourceNameMapNodeBase._Node* _Rootnode)
 	{
-		std.ResourceNameMapNodeBase._Node* ptr = _Rootnode;
+		std.ResourceNameMapNodeBase._Node* _Pnode = _Rootnode;
 		if (*((sbyte*)_Rootnode + 45) == 0)
 		{
 			do
 			{
-				Module1.DestroyTree(_this, (std.ResourceNameMapNodeBase._Node*)(*((int*)ptr + 2)));
+				Module1.DestroyTree(_this, (std.ResourceNameMapNodeBase._Node*)(*((int*)_Pnode + 2)));
 				// The next link must be read before the node is deleted. The value at offset 12 is
 				// destroyed before the node memory is freed.
-				ptr = (std.ResourceNameMapNodeBase._Node*)(*(int*)ptr);
-				std.ResourceNameMapValue* ptr2 = (std.ResourceNameMapValue*)((byte*)_Rootnode + 12);
-				Module1.StringDestruct((std.basic_string*)ptr2);
+				_Pnode = (std.ResourceNameMapNodeBase._Node*)(*(int*)_Pnode);
+				std.ResourceNameMapValue* nodeValue = (std.ResourceNameMapValue*)((byte*)_Rootnode + 12);
+				Module1.StringDestruct((std.basic_string*)nodeValue);
 				delete(_Rootnode);
-				_Rootnode = ptr;
+				_Rootnode = _Pnode;
 			}
-			while (*((sbyte*)ptr + 45) == 0);
+			while (*((sbyte*)_Pnode + 45) == 0);
 		}
 	}
 
@@ -1067,17 +1067,17 @@ partial class Module1
 
 	internal unsafe static JSprite** FillSpritePointers(std.JSpritePointerVector* _this, JSprite** _Ptr, uint _Count, JSprite** _Val)
 	{
-		JSprite** ptr = _Ptr;
-		uint num = _Count;
+		JSprite** slot = _Ptr;
+		uint remaining = _Count;
 		if (_Count > 0u)
 		{
 			do
 			{
-				*(int*)ptr = *(int*)_Val;
-				num -= 1u;
-				ptr = (JSprite**)((byte*)ptr + 4);
+				*(int*)slot = *(int*)_Val;
+				remaining -= 1u;
+				slot = (JSprite**)((byte*)slot + 4);
 			}
-			while (num != 0u);
+			while (remaining != 0u);
 		}
 		return((JSprite**)((byte*)_Ptr + _Count * 4u));
 	}
@@ -1119,8 +1119,8 @@ partial class Module1
 
 	internal unsafe static void DestroyNodeValueAt(std.ResourceNameMapNodeAllocator* _this, std.ResourceNameMapNodeBase._Node* _Ptr)
 	{
-		std.ResourceNameMapValue* ptr = (std.ResourceNameMapValue*)((byte*)_Ptr + 12);
-		Module1.StringDestruct((std.basic_string*)ptr);
+		std.ResourceNameMapValue* nodeValue = (std.ResourceNameMapValue*)((byte*)_Ptr + 12);
+		Module1.StringDestruct((std.basic_string*)nodeValue);
 	}
 
 	internal unsafe static void FreeSpritePointers(std.JSpritePointerAllocator* _this, JSprite** _Ptr, uint count)
@@ -1147,55 +1147,55 @@ partial class Module1
 
 	internal unsafe static JTexture** MoveTexturesForward(std.JTexturePointerVector* _this, JTexture** _First, JTexture** _Last, JTexture** _Ptr)
 	{
-		int num;
-		uint num2 = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
-		num = (int)num2 * 4;
-		byte* end = (byte*)_Ptr + num;
-		if (num2 > 0u)
+		int byteCount;
+		uint count = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
+		byteCount = (int)count * 4;
+		byte* end = (byte*)_Ptr + byteCount;
+		if (count > 0u)
 		{
-			memmove_s((void*)_Ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s((void*)_Ptr, (uint)byteCount, (void*)_First, (uint)byteCount);
 		}
 		return((JTexture**)end);
 	}
 
 	internal unsafe static JTexture** MoveTexturesBackward(JTexture** _First, JTexture** _Last, JTexture** _Dest)
 	{
-		int num;
-		int num2 = (int)((byte*)_Last - (byte*)_First) >> 2;
-		JTexture** ptr;
-		num = num2 * 4;
-		ptr = (JTexture**)((byte*)_Dest - num);
-		if (num2 > 0)
+		int byteCount;
+		int count = (int)((byte*)_Last - (byte*)_First) >> 2;
+		JTexture** start;
+		byteCount = count * 4;
+		start = (JTexture**)((byte*)_Dest - byteCount);
+		if (count > 0)
 		{
-			memmove_s((void*)ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s((void*)start, (uint)byteCount, (void*)_First, (uint)byteCount);
 		}
-		return(ptr);
+		return(start);
 	}
 
 	internal unsafe static JSprite** MoveSpritesForward(std.JSpritePointerVector* _this, JSprite** _First, JSprite** _Last, JSprite** _Ptr)
 	{
-		int num;
-		uint num2 = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
-		num = (int)num2 * 4;
-		byte* end = (byte*)_Ptr + num;
-		if (num2 > 0u)
+		int byteCount;
+		uint count = (uint)((int)((byte*)_Last - (byte*)_First) >> 2);
+		byteCount = (int)count * 4;
+		byte* end = (byte*)_Ptr + byteCount;
+		if (count > 0u)
 		{
-			memmove_s((void*)_Ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s((void*)_Ptr, (uint)byteCount, (void*)_First, (uint)byteCount);
 		}
 		return((JSprite**)end);
 	}
 
 	internal unsafe static JSprite** MoveSpritesBackward(JSprite** _First, JSprite** _Last, JSprite** _Dest)
 	{
-		int num;
-		int num2 = (int)((byte*)_Last - (byte*)_First) >> 2;
-		JSprite** ptr;
-		num = num2 * 4;
-		ptr = (JSprite**)((byte*)_Dest - num);
-		if (num2 > 0)
+		int byteCount;
+		int count = (int)((byte*)_Last - (byte*)_First) >> 2;
+		JSprite** start;
+		byteCount = count * 4;
+		start = (JSprite**)((byte*)_Dest - byteCount);
+		if (count > 0)
 		{
-			memmove_s((void*)ptr, (uint)num, (void*)_First, (uint)num);
+			memmove_s((void*)start, (uint)byteCount, (void*)_First, (uint)byteCount);
 		}
-		return(ptr);
+		return(start);
 	}
 }

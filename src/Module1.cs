@@ -68,11 +68,11 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void UpdateBulletSounds(BulletBase* bullet)
 	{
-		bool flag = *((int*)bullet + 59) == 0;
-		bool flag2 = !flag;
+		bool fieldIsZero = *((int*)bullet + 59) == 0;
+		bool flying = !fieldIsZero;
 		// The byte at 336 holds the flying state from the previous call. Bullet kinds with no case
 		// here, such as 4, 7 and 8, are silent in flight, but their state is still recorded.
-		if (flag2 && *((byte*)bullet + 336) == 0)
+		if (flying && *((byte*)bullet + 336) == 0)
 		{
 			switch (*((int*)bullet + 25))
 			{
@@ -108,12 +108,12 @@ internal partial class Module1
 				break;
 			}
 		}
-		*((bool*)bullet + 336) = flag2;
-		flag = *((int*)bullet + 67) == 0;
-		bool flag3 = !flag;
+		*((bool*)bullet + 336) = flying;
+		fieldIsZero = *((int*)bullet + 67) == 0;
+		bool hit = !fieldIsZero;
 		// This is the same edge test for the hit sound, with the previous state kept at byte 337.
 		// Kinds 7, 8 and 15 to 18 have a hit sound but no flying sound.
-		if (flag3 && *((byte*)bullet + 337) == 0)
+		if (hit && *((byte*)bullet + 337) == 0)
 		{
 			switch (*((int*)bullet + 25))
 			{
@@ -167,7 +167,7 @@ internal partial class Module1
 				break;
 			}
 		}
-		*((bool*)bullet + 337) = flag3;
+		*((bool*)bullet + 337) = hit;
 	}
 
 	/// <summary>
@@ -203,20 +203,20 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void EraseCharacterSubtree(std.CharacterTree* tree, std.CharacterTreeNodeBase._Node* _Rootnode)
 	{
-		std.CharacterTreeNodeBase._Node* ptr = _Rootnode;
-		bool flag = *((sbyte*)_Rootnode + 21) == 0;
-		if (flag)
+		std.CharacterTreeNodeBase._Node* _Pnode = _Rootnode;
+		bool rootNotNil = *((sbyte*)_Rootnode + 21) == 0;
+		if (rootNotNil)
 		{
 			do
 			{
-				EraseCharacterSubtree(tree, (std.CharacterTreeNodeBase._Node*)(*((int*)ptr + 2)));
+				EraseCharacterSubtree(tree, (std.CharacterTreeNodeBase._Node*)(*((int*)_Pnode + 2)));
 				// Read the left link before the delete below, because the node's memory is invalid
 				// afterwards.
-				ptr = (std.CharacterTreeNodeBase._Node*)(*(int*)ptr);
+				_Pnode = (std.CharacterTreeNodeBase._Node*)(*(int*)_Pnode);
 				delete((void*)_Rootnode);
-				_Rootnode = ptr;
+				_Rootnode = _Pnode;
 			}
-			while (*((sbyte*)ptr + 21) == 0);
+			while (*((sbyte*)_Pnode + 21) == 0);
 		}
 	}
 
@@ -255,18 +255,18 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void EraseBrickSubtree(std.BrickTree* tree, std.BrickTreeNodeBase._Node* _Rootnode)
 	{
-		std.BrickTreeNodeBase._Node* ptr = _Rootnode;
-		bool flag = *((sbyte*)_Rootnode + 21) == 0;
-		if (flag)
+		std.BrickTreeNodeBase._Node* _Pnode = _Rootnode;
+		bool rootNotNil = *((sbyte*)_Rootnode + 21) == 0;
+		if (rootNotNil)
 		{
 			do
 			{
-				EraseBrickSubtree(tree, (std.BrickTreeNodeBase._Node*)(*((int*)ptr + 2)));
-				ptr = (std.BrickTreeNodeBase._Node*)(*(int*)ptr);
+				EraseBrickSubtree(tree, (std.BrickTreeNodeBase._Node*)(*((int*)_Pnode + 2)));
+				_Pnode = (std.BrickTreeNodeBase._Node*)(*(int*)_Pnode);
 				delete((void*)_Rootnode);
-				_Rootnode = ptr;
+				_Rootnode = _Pnode;
 			}
-			while (*((sbyte*)ptr + 21) == 0);
+			while (*((sbyte*)_Pnode + 21) == 0);
 		}
 	}
 
@@ -300,20 +300,20 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool PhysicalObjectIteratorEquals(std.PhysicalObjectMap.const_iterator* iterator, std.PhysicalObjectMap.const_iterator* _Right)
 	{
-		uint num = (uint)(*(int*)iterator);
-		bool flag = num == 0U;
-		int num2;
-		if (flag)
+		uint owner = (uint)(*(int*)iterator);
+		bool noOwner = owner == 0U;
+		int hasOwner;
+		if (noOwner)
 		{
-			num2 = 0;
+			hasOwner = 0;
 		}
 		else
 		{
-			num2 = 1;
+			hasOwner = 1;
 		}
 		// Fails when the left iterator has no owner or its owner differs from the right one's.
-		bool flag2 = (byte)num2 == 0 || (byte)(((int)num == *(int*)_Right) ? 1 : 0) == 0;
-		if (flag2)
+		bool ownerInvalid = (byte)hasOwner == 0 || (byte)(((int)owner == *(int*)_Right) ? 1 : 0) == 0;
+		if (ownerInvalid)
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -418,18 +418,18 @@ internal partial class Module1
 	{
 		*((float*)bullet + 86) = pX;
 		*((float*)bullet + 87) = pY;
-		byte b;
+		byte param1Byte;
 		// Any nonzero param1 becomes a boolean flag, and its magnitude is discarded.
-		bool flag = param1 != 0f;
-		if (flag)
+		bool param1Nonzero = param1 != 0f;
+		if (param1Nonzero)
 		{
-			b = 1;
+			param1Byte = 1;
 		}
 		else
 		{
-			b = 0;
+			param1Byte = 0;
 		}
-		*((byte*)bullet + 352) = b;
+		*((byte*)bullet + 352) = param1Byte;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -457,12 +457,12 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void BrickCreatorInit(BulletBrickCreator* bullet, float pX, float pY, float param1, float param2)
 	{
-		float num = pX + param1;
-		*((float*)bullet + 86) = num;
-		float num2 = pY + param2;
-		*((float*)bullet + 87) = num2;
-		*((float*)bullet + 21) = num;
-		*((float*)bullet + 22) = num2;
+		float posX = pX + param1;
+		*((float*)bullet + 86) = posX;
+		float posY = pY + param2;
+		*((float*)bullet + 87) = posY;
+		*((float*)bullet + 21) = posX;
+		*((float*)bullet + 22) = posY;
 	}
 
 	/// <summary>
@@ -471,11 +471,11 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void CannonUpdate(BulletCannon* bullet, float dt)
 	{
-		b2Body* ptr = (b2Body*)(*((int*)bullet + 19));
-		*(short*)ptr = (short)((ushort)(*(short*)ptr) & 65527);
-		*((float*)ptr + 37) = 0f;
-		bool flag = *((int*)bullet + 16) == 0;
-		if (!flag)
+		b2Body* body = (b2Body*)(*((int*)bullet + 19));
+		*(short*)body = (short)((ushort)(*(short*)body) & 65527);
+		*((float*)body + 37) = 0f;
+		bool notFinished = *((int*)bullet + 16) == 0;
+		if (!notFinished)
 		{
 			*((sbyte*)bullet + 132) = 1;
 		}
@@ -540,15 +540,15 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void GrenadeUpdate(BulletGrenade* bullet, float dt)
 	{
-		bool flag = *((byte*)bullet + 132) == 0;
-		if (flag)
+		bool notDone = *((byte*)bullet + 132) == 0;
+		if (notDone)
 		{
-			b2Body* ptr = (b2Body*)(*((int*)bullet + 19));
-			*(short*)ptr = (short)((ushort)(*(short*)ptr) & 65527);
-			*((float*)ptr + 37) = 0f;
+			b2Body* body = (b2Body*)(*((int*)bullet + 19));
+			*(short*)body = (short)((ushort)(*(short*)body) & 65527);
+			*((float*)body + 37) = 0f;
 			*((int*)bullet + 31) = *((int*)bullet + 31) - 1;
-			bool flag2 = *((int*)bullet + 31) <= 0;
-			if (flag2)
+			bool expired = *((int*)bullet + 31) <= 0;
+			if (expired)
 			{
 				*((sbyte*)bullet + 132) = 1;
 				ResetBodyMotion((b2Body*)(*((int*)bullet + 19)));
@@ -579,13 +579,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void PricklyBallUpdate(BulletPricklyBall* bullet, float dt)
 	{
-		b2Body* ptr = (b2Body*)(*((int*)bullet + 19));
-		*(short*)ptr = (short)((ushort)(*(short*)ptr) & 65527);
-		*((float*)ptr + 37) = 0f;
+		b2Body* body = (b2Body*)(*((int*)bullet + 19));
+		*(short*)body = (short)((ushort)(*(short*)body) & 65527);
+		*((float*)body + 37) = 0f;
 		BulletPricklyBall_Step(bullet);
 		*((int*)bullet + 31) = *((int*)bullet + 31) - 1;
-		bool flag = *((int*)bullet + 31) <= 0;
-		if (flag)
+		bool expired = *((int*)bullet + 31) <= 0;
+		if (expired)
 		{
 			*((sbyte*)bullet + 132) = 1;
 		}
@@ -626,17 +626,17 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool WeaponBoxIsClosed(BulletWeaponBox* bullet)
 	{
-		int num;
-		bool flag = *((byte*)bullet + 354) == 0;
-		if (flag)
+		int result;
+		bool closed = *((byte*)bullet + 354) == 0;
+		if (closed)
 		{
-			num = 1;
+			result = 1;
 		}
 		else
 		{
-			num = 0;
+			result = 0;
 		}
-		return num != 0;
+		return result != 0;
 	}
 
 	internal unsafe static void WeaponBoxTableUpdate(BulletWeaponBoxTable* bullet, float dt)
@@ -666,37 +666,37 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void CameraClamp(Camera* camera)
 	{
-		float num = *((float*)camera + 4) / *((float*)camera + 12);
-		float num2 = *((float*)camera + 5) / *((float*)camera + 12);
-		bool flag = *((float*)camera + 10) - *((float*)camera + 6) < num;
-		if (flag)
+		float halfWidth = *((float*)camera + 4) / *((float*)camera + 12);
+		float halfHeight = *((float*)camera + 5) / *((float*)camera + 12);
+		bool pastMinX = *((float*)camera + 10) - *((float*)camera + 6) < halfWidth;
+		if (pastMinX)
 		{
-			*((float*)camera + 10) = num + *((float*)camera + 6);
+			*((float*)camera + 10) = halfWidth + *((float*)camera + 6);
 		}
-		bool flag2 = *((float*)camera + 7) - *((float*)camera + 10) < num;
-		if (flag2)
+		bool pastMaxX = *((float*)camera + 7) - *((float*)camera + 10) < halfWidth;
+		if (pastMaxX)
 		{
-			*((float*)camera + 10) = *((float*)camera + 7) - num;
+			*((float*)camera + 10) = *((float*)camera + 7) - halfWidth;
 		}
-		bool flag3 = *((float*)camera + 11) - *((float*)camera + 8) < num2;
-		if (flag3)
+		bool pastMinY = *((float*)camera + 11) - *((float*)camera + 8) < halfHeight;
+		if (pastMinY)
 		{
-			*((float*)camera + 11) = *((float*)camera + 8) + num2;
+			*((float*)camera + 11) = *((float*)camera + 8) + halfHeight;
 		}
-		bool flag4 = *((float*)camera + 9) - *((float*)camera + 11) < num2;
-		if (flag4)
+		bool pastMaxY = *((float*)camera + 9) - *((float*)camera + 11) < halfHeight;
+		if (pastMaxY)
 		{
-			*((float*)camera + 11) = *((float*)camera + 9) - num2;
+			*((float*)camera + 11) = *((float*)camera + 9) - halfHeight;
 		}
 		// When the world is narrower than the view, the earlier clamps conflict, so the centre is
 		// put at the middle instead. This check must stay after them so that it wins.
-		bool flag5 = *((float*)camera + 7) - *((float*)camera + 6) < *((float*)camera + 2) / *((float*)camera + 12);
-		if (flag5)
+		bool narrowerThanView = *((float*)camera + 7) - *((float*)camera + 6) < *((float*)camera + 2) / *((float*)camera + 12);
+		if (narrowerThanView)
 		{
 			*((float*)camera + 10) = (*((float*)camera + 7) + *((float*)camera + 6)) * 0.5f;
 		}
-		bool flag6 = *((float*)camera + 9) - *((float*)camera + 8) < *((float*)camera + 3) / *((float*)camera + 12);
-		if (flag6)
+		bool shorterThanView = *((float*)camera + 9) - *((float*)camera + 8) < *((float*)camera + 3) / *((float*)camera + 12);
+		if (shorterThanView)
 		{
 			*((float*)camera + 11) = (*((float*)camera + 9) + *((float*)camera + 8)) * 0.5f;
 		}
@@ -717,34 +717,34 @@ internal partial class Module1
 	{
 		*((int*)camera + 13) = (int)type;
 		// Only the BallAndFlag target precomputes the allowed range for the centre.
-		bool flag = type != CameraFollowTargetType.BallAndFlag;
-		if (!flag)
+		bool notBallAndFlag = type != CameraFollowTargetType.BallAndFlag;
+		if (!notBallAndFlag)
 		{
-			float num = *((float*)camera + 4) / *((float*)camera + 12);
-			float num2 = *((float*)camera + 5) / *((float*)camera + 12);
-			float num3 = *((float*)camera + 6) + num;
-			*((float*)camera + 24) = num3;
-			float num4 = *((float*)camera + 7) - num;
-			*((float*)camera + 25) = num4;
-			float num5 = *((float*)camera + 8) + num2;
-			*((float*)camera + 26) = num5;
-			float num6 = *((float*)camera + 9) - num2;
-			*((float*)camera + 27) = num6;
+			float halfWidth = *((float*)camera + 4) / *((float*)camera + 12);
+			float halfHeight = *((float*)camera + 5) / *((float*)camera + 12);
+			float minX = *((float*)camera + 6) + halfWidth;
+			*((float*)camera + 24) = minX;
+			float maxX = *((float*)camera + 7) - halfWidth;
+			*((float*)camera + 25) = maxX;
+			float minY = *((float*)camera + 8) + halfHeight;
+			*((float*)camera + 26) = minY;
+			float maxY = *((float*)camera + 9) - halfHeight;
+			*((float*)camera + 27) = maxY;
 			// When the allowed range inverts because the world is smaller than the view, both
 			// limits collapse to its midpoint.
-			bool flag2 = num4 < num3;
-			if (flag2)
+			bool xInverted = maxX < minX;
+			if (xInverted)
 			{
-				float num7 = (num4 + num3) * 0.5f;
-				*((float*)camera + 25) = num7;
-				*((float*)camera + 24) = num7;
+				float midX = (maxX + minX) * 0.5f;
+				*((float*)camera + 25) = midX;
+				*((float*)camera + 24) = midX;
 			}
-			bool flag3 = num6 < num5;
-			if (flag3)
+			bool yInverted = maxY < minY;
+			if (yInverted)
 			{
-				float num8 = (num6 + num5) * 0.5f;
-				*((float*)camera + 26) = num8;
-				*((float*)camera + 27) = num8;
+				float midY = (maxY + minY) * 0.5f;
+				*((float*)camera + 26) = midY;
+				*((float*)camera + 27) = midY;
 			}
 			*((float*)camera + 22) = (*((float*)camera + 25) - *((float*)camera + 24)) * 2f + (*((float*)camera + 27) - *((float*)camera + 26)) * 2f;
 			*((float*)camera + 23) = 0f;
@@ -757,38 +757,38 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void CharacterApplyWalk(Character* character)
 	{
-		int num;
-		bool flag = *((float*)character + 30) > 0f;
-		if (flag)
+		int alive;
+		bool hasLife = *((float*)character + 30) > 0f;
+		if (hasLife)
 		{
-			num = 1;
+			alive = 1;
 		}
 		else
 		{
-			num = 0;
+			alive = 0;
 		}
-		bool flag2 = (byte)num != 0;
-		if (flag2)
+		bool isAlive = (byte)alive != 0;
+		if (isAlive)
 		{
-			bool flag3 = *((byte*)character + 128) != 0;
-			float num2;
-			b2Body* ptr;
-			if (flag3)
+			bool walkLeft = *((byte*)character + 128) != 0;
+			float leftVelocity;
+			b2Body* leftBody;
+			if (walkLeft)
 			{
-				num2 = -(*((float*)character + 50));
-				ptr = (b2Body*)(*((int*)character + 19));
-				*((float*)ptr + 17) = num2;
-				*((float*)ptr + 19) = 0f;
+				leftVelocity = -(*((float*)character + 50));
+				leftBody = (b2Body*)(*((int*)character + 19));
+				*((float*)leftBody + 17) = leftVelocity;
+				*((float*)leftBody + 19) = 0f;
 			}
 			else
 			{
-				bool flag4 = *((byte*)character + 129) != 0;
-				if (flag4)
+				bool walkRight = *((byte*)character + 129) != 0;
+				if (walkRight)
 				{
-					float num3 = *((float*)character + 50);
-					b2Body* ptr2 = (b2Body*)(*((int*)character + 19));
-					*((float*)ptr2 + 17) = num3;
-					*((float*)ptr2 + 19) = 0f;
+					float rightVelocity = *((float*)character + 50);
+					b2Body* rightBody = (b2Body*)(*((int*)character + 19));
+					*((float*)rightBody + 17) = rightVelocity;
+					*((float*)rightBody + 19) = 0f;
 				}
 			}
 		}
@@ -803,15 +803,15 @@ internal partial class Module1
 		*((float*)character + 34) = targetX;
 		*((float*)character + 35) = targetY;
 		Character_ClampTarget(character);
-		bool flag = *((float*)character + 34) > 0f && *((byte*)character + 156) != 0;
-		if (flag)
+		bool clearFacing = *((float*)character + 34) > 0f && *((byte*)character + 156) != 0;
+		if (clearFacing)
 		{
 			*((sbyte*)character + 156) = 0;
 		}
 		else
 		{
-			bool flag2 = *((float*)character + 34) < 0f && *((byte*)character + 156) == 0;
-			if (flag2)
+			bool setFacing = *((float*)character + 34) < 0f && *((byte*)character + 156) == 0;
+			if (setFacing)
 			{
 				*((sbyte*)character + 156) = 1;
 			}
@@ -824,9 +824,9 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void CharacterTargetFromAngle(Character* character, float angle, float power, float* targetX, float* targetY)
 	{
-		float num = (float)(power * 1.2000000476837158 + 0.30000001192092896);
-		*targetX = (float)((float)Math.Cos((double)angle) * (double)num);
-		*targetY = (float)((float)Math.Sin((double)angle) * (double)num);
+		float length = (float)(power * 1.2000000476837158 + 0.30000001192092896);
+		*targetX = (float)((float)Math.Cos((double)angle) * (double)length);
+		*targetY = (float)((float)Math.Sin((double)angle) * (double)length);
 	}
 
 	/// <summary>
@@ -836,16 +836,16 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static float CharacterGetPower(Character* character, float targetX, float targetY)
 	{
-		bool flag = *((byte*)character + 296) != 0;
+		bool fixedPower = *((byte*)character + 296) != 0;
 		float result;
-		if (flag)
+		if (fixedPower)
 		{
 			result = *((float*)character + 75);
 		}
 		else
 		{
-			float num = (float)Math.Sqrt((double)(targetY * targetY + targetX * targetX));
-			result = (float)(((double)num - 0.30000001192092896) / 1.2000000476837158);
+			float length = (float)Math.Sqrt((double)(targetY * targetY + targetX * targetX));
+			result = (float)(((double)length - 0.30000001192092896) / 1.2000000476837158);
 		}
 		return result;
 	}
@@ -856,9 +856,9 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static HandleResultType CharacterHandleRelease(Character* character, float x, float y)
 	{
-		bool flag = *((byte*)character + 144) != 0;
+		bool handleActive = *((byte*)character + 144) != 0;
 		HandleResultType result;
-		if (flag)
+		if (handleActive)
 		{
 			*((sbyte*)character + 144) = 0;
 			result = HandleResultType.Handled;
@@ -877,23 +877,23 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void CharacterAddLife(Character* character, float life)
 	{
-		int num;
-		bool flag = *((float*)character + 30) > 0f;
-		if (flag)
+		int alive;
+		bool hasLife = *((float*)character + 30) > 0f;
+		if (hasLife)
 		{
-			num = 1;
+			alive = 1;
 		}
 		else
 		{
-			num = 0;
+			alive = 0;
 		}
-		bool flag2 = (byte)num != 0;
-		if (flag2)
+		bool isAlive = (byte)alive != 0;
+		if (isAlive)
 		{
-			float num2 = life + *((float*)character + 30);
-			*((float*)character + 30) = num2;
-			bool flag3 = num2 > *((float*)character + 29);
-			if (flag3)
+			float newLife = life + *((float*)character + 30);
+			*((float*)character + 30) = newLife;
+			bool overMax = newLife > *((float*)character + 29);
+			if (overMax)
 			{
 				*((float*)character + 30) = *((float*)character + 29);
 			}
@@ -906,8 +906,8 @@ internal partial class Module1
 	internal unsafe static bool CharacterIsAlive(Character* character)
 	{
 		int result;
-		bool flag = *((float*)character + 30) > 0f;
-		if (flag)
+		bool hasLife = *((float*)character + 30) > 0f;
+		if (hasLife)
 		{
 			result = 1;
 		}
@@ -944,8 +944,8 @@ internal partial class Module1
 	internal unsafe static bool CharacterCanShoot(Character* character, [MarshalAs(UnmanagedType.U1)] bool bForRenderTargetLine)
 	{
 		int result;
-		bool flag = *((int*)character + 41) > 0 && Character_IsFreeToShoot(character, bForRenderTargetLine);
-		if (flag)
+		bool canShoot = *((int*)character + 41) > 0 && Character_IsFreeToShoot(character, bForRenderTargetLine);
+		if (canShoot)
 		{
 			result = 1;
 		}
@@ -964,17 +964,17 @@ internal partial class Module1
 	{
 		*((bool*)character + 296) = flag;
 		*((float*)character + 76) = 1f;
-		float num;
+		float fixedValue;
 		bool flag2 = *((int*)character + 33) == 3;
 		if (flag2)
 		{
-			num = 1f;
+			fixedValue = 1f;
 		}
 		else
 		{
-			num = 0f;
+			fixedValue = 0f;
 		}
-		*((float*)character + 75) = num;
+		*((float*)character + 75) = fixedValue;
 	}
 
 	/// <summary>
@@ -982,85 +982,85 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void RendererEquipWeapon(CharacterRenderer* renderer, Character* character, WeaponType weaponType)
 	{
-		CharacterRenderState* ptr = CharacterRenderer_GetRenderState(renderer, character);
+		CharacterRenderState* renderState = CharacterRenderer_GetRenderState(renderer, character);
 		switch (weaponType)
 		{
 		case WeaponType.Gun:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipGun, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.EquipGun, false);
 			break;
 		case WeaponType.Stick:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipStick, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.EquipStick, false);
 			break;
 		case WeaponType.BouncingBomb:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipBomb, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.EquipBomb, false);
 			break;
 		case WeaponType.PricklyBall:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipPricklyball, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.EquipPricklyball, false);
 			break;
 		case WeaponType.Exchange:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipExchange, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.EquipExchange, false);
 			break;
 		case WeaponType.Nail:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipNail, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.EquipNail, false);
 			break;
 		case WeaponType.Cannon:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipCannon, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.EquipCannon, false);
 			break;
 		case WeaponType.Grenade:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipGrenade, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.EquipGrenade, false);
 			break;
 		case WeaponType.Treasure:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipTreasure, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.EquipTreasure, false);
 			break;
 		case WeaponType.BloodSucker:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipBloodSucker, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.EquipBloodSucker, false);
 			break;
 		case WeaponType.Food:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipFood, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.EquipFood, false);
 			break;
 		case WeaponType.Hadouken:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipHadouken, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.EquipHadouken, false);
 			break;
 		case WeaponType.Shoryuken:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipShoryuken, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.EquipShoryuken, false);
 			break;
 		case WeaponType.BrickCreator:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.EquipBrickCreator, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.EquipBrickCreator, false);
 			break;
 		}
 	}
 
 	internal unsafe static void RendererUpdateDevilWalk(CharacterRenderer* renderer, Character* character)
 	{
-		CharacterRenderState* ptr = CharacterRenderer_GetRenderState(renderer, character);
-		int num;
+		CharacterRenderState* renderState = CharacterRenderer_GetRenderState(renderer, character);
+		int notDevilWalk;
 		// The devil walk is chosen when Character_IsDevilForm holds and int 52 is negative. Its sound plays on every
 		// such call, while the animation restarts only if it is not already current.
-		bool flag = Character_IsDevilForm(character) && *((int*)character + 52) < 0;
-		if (flag)
+		bool useDevilWalk = Character_IsDevilForm(character) && *((int*)character + 52) < 0;
+		if (useDevilWalk)
 		{
-			num = 0;
+			notDevilWalk = 0;
 		}
 		else
 		{
-			num = 1;
+			notDevilWalk = 1;
 		}
-		bool flag2 = (byte)num == 0;
-		if (flag2)
+		bool devilWalk = (byte)notDevilWalk == 0;
+		if (devilWalk)
 		{
 			SoundManager_PlaySound(GetSoundManager(), SoundType.BrickDestroy);
-			bool flag3 = *(int*)(*((int*)ptr + 2) * 28 + (nint)AnimationRecords) != (int)CharacterAnimType.WalkDevil;
-			if (flag3)
+			bool notAlreadyDevilWalk = *(int*)(*((int*)renderState + 2) * 28 + (nint)AnimationRecords) != (int)CharacterAnimType.WalkDevil;
+			if (notAlreadyDevilWalk)
 			{
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.WalkDevil, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.WalkDevil, false);
 			}
 		}
 		else
 		{
-			bool flag4 = !Character_IsDevilForm(character);
-			if (flag4)
+			bool notDevilForm = !Character_IsDevilForm(character);
+			if (notDevilForm)
 			{
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.WalkAngleToDevil, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.WalkAngleToDevil, false);
 			}
 		}
 	}
@@ -1071,16 +1071,16 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void RendererStand(CharacterRenderer* renderer, Character* character)
 	{
-		CharacterRenderState* ptr = CharacterRenderer_GetRenderState(renderer, character);
-		CharacterAnimType characterAnimType = (CharacterAnimType)(*(int*)(*((int*)ptr + 2) * 28 + (nint)AnimationRecords));
-		switch (characterAnimType)
+		CharacterRenderState* renderState = CharacterRenderer_GetRenderState(renderer, character);
+		CharacterAnimType animType = (CharacterAnimType)(*(int*)(*((int*)renderState + 2) * 28 + (nint)AnimationRecords));
+		switch (animType)
 		{
 		case CharacterAnimType.WalkDevilToAngle:
 		case CharacterAnimType.WalkAngleToDevil:
 		case CharacterAnimType.WalkDevilAngleToNormal:
 			break;
 		default:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.Stand, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.Stand, false);
 			break;
 		}
 	}
@@ -1091,40 +1091,40 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void RendererAttack(CharacterRenderer* renderer, Character* character)
 	{
-		CharacterRenderState* ptr = CharacterRenderer_GetRenderState(renderer, character);
+		CharacterRenderState* renderState = CharacterRenderer_GetRenderState(renderer, character);
 		switch (*((int*)character + 33))
 		{
 		case 0:
 		{
-			int num = CharacterRenderer_GetDirectionFrame(renderer, character, 9);
-			switch (num)
+			int frame = CharacterRenderer_GetDirectionFrame(renderer, character, 9);
+			switch (frame)
 			{
 			case 0:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun8Again, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun8Again, false);
 				break;
 			case 1:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun8, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun8, false);
 				break;
 			case 2:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun7, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun7, false);
 				break;
 			case 3:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun6, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun6, false);
 				break;
 			case 4:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun5, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun5, false);
 				break;
 			case 5:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun4, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun4, false);
 				break;
 			case 6:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun3, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun3, false);
 				break;
 			case 7:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun2, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun2, false);
 				break;
 			case 8:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun1, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun1, false);
 				break;
 			}
 			*(sbyte*)((nint)ShotGunEffect + 12) = 1;
@@ -1133,42 +1133,42 @@ internal partial class Module1
 			break;
 		}
 		case 1:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackStick, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackStick, false);
 			break;
 		case 2:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackHandSign, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackHandSign, false);
 			break;
 		case 3:
 		{
-			int num = CharacterRenderer_GetDirectionFrame(renderer, character, 9);
-			switch (num)
+			int frame = CharacterRenderer_GetDirectionFrame(renderer, character, 9);
+			switch (frame)
 			{
 			case 0:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun8A, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun8A, false);
 				break;
 			case 1:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun8a, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun8a, false);
 				break;
 			case 2:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun7a, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun7a, false);
 				break;
 			case 3:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun6a, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun6a, false);
 				break;
 			case 4:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun5a, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun5a, false);
 				break;
 			case 5:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun4a, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun4a, false);
 				break;
 			case 6:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun3a, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun3a, false);
 				break;
 			case 7:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun2a, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun2a, false);
 				break;
 			case 8:
-				CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun1a, false);
+				CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun1a, false);
 				break;
 			}
 			*(sbyte*)((nint)ShotGunAEffect + 12) = 1;
@@ -1177,34 +1177,34 @@ internal partial class Module1
 			break;
 		}
 		case 4:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGunA, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGunA, false);
 			break;
 		case 5:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun2A, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun2A, false);
 			break;
 		case 6:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackCannon, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackCannon, false);
 			break;
 		case 7:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackBomb, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackBomb, false);
 			break;
 		case 8:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGun3A, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGun3A, false);
 			break;
 		case 9:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackCannonA, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackCannonA, false);
 			break;
 		case 10:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackBombA, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackBombA, false);
 			break;
 		case 11:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackSlashSword, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackSlashSword, false);
 			break;
 		case 12:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackShotGunCross, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackShotGunCross, false);
 			break;
 		case 13:
-			CharacterRenderer_SetAnimation(renderer, ptr, CharacterAnimType.AttackSnakeHand, false);
+			CharacterRenderer_SetAnimation(renderer, renderState, CharacterAnimType.AttackSnakeHand, false);
 			break;
 		}
 	}
@@ -1216,8 +1216,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool RendererIsEquipAnim(CharacterRenderer* renderer, CharacterRenderState* renderState)
 	{
-		CharacterAnimType characterAnimType = (CharacterAnimType)(*(int*)(*((int*)renderState + 2) * 28 + (nint)AnimationRecords));
-		int result = ((characterAnimType > CharacterAnimType.WalkAngleToAcrobat && characterAnimType < CharacterAnimType.DevilStand) || (uint)(characterAnimType - CharacterAnimType.EquipStick) <= 13u) ? 1 : 0;
+		CharacterAnimType animType = (CharacterAnimType)(*(int*)(*((int*)renderState + 2) * 28 + (nint)AnimationRecords));
+		int result = ((animType > CharacterAnimType.WalkAngleToAcrobat && animType < CharacterAnimType.DevilStand) || (uint)(animType - CharacterAnimType.EquipStick) <= 13u) ? 1 : 0;
 		return (byte)result != 0;
 	}
 
@@ -1227,8 +1227,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool RendererIsStandAnim(CharacterRenderer* renderer, CharacterRenderState* renderState)
 	{
-		CharacterAnimType characterAnimType = (CharacterAnimType)(*(int*)(*((int*)renderState + 2) * 28 + (nint)AnimationRecords));
-		int result = ((characterAnimType >= CharacterAnimType.Stand && characterAnimType < CharacterAnimType.WalkAngleToAcrobat) || (uint)(characterAnimType - CharacterAnimType.StandBundle) <= 13u) ? 1 : 0;
+		CharacterAnimType animType = (CharacterAnimType)(*(int*)(*((int*)renderState + 2) * 28 + (nint)AnimationRecords));
+		int result = ((animType >= CharacterAnimType.Stand && animType < CharacterAnimType.WalkAngleToAcrobat) || (uint)(animType - CharacterAnimType.StandBundle) <= 13u) ? 1 : 0;
 		return (byte)result != 0;
 	}
 }

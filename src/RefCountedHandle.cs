@@ -11,14 +11,14 @@ internal struct RefCountedHandle
 	[SpecialName]
 	public unsafe static void CopyAndRetain(RefCountedHandle* destination, RefCountedHandle* source)
 	{
-		int num = *(int*)source;
-		*(int*)destination = num;
+		int handle = *(int*)source;
+		*(int*)destination = handle;
 		// A zero handle is copied without touching any count; otherwise the count at offset 4
 		// gains one.
-		if (num != 0)
+		if (handle != 0)
 		{
-			RCObject* ptr = (RCObject*)num;
-			*(int*)((byte*)ptr + 4) += 1;
+			RCObject* rcObject = (RCObject*)handle;
+			*(int*)((byte*)rcObject + 4) += 1;
 		}
 	}
 }
